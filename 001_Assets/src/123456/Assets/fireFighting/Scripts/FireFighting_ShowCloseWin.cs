@@ -1,0 +1,41 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using haxe.lang;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class FireFighting_ShowCloseWin : MonoBehaviour
+{
+	public FireFighting_ShowCloseWin()
+	{
+	}
+
+	public virtual void Awake()
+	{
+		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxFireFightingShowClose");
+	}
+
+	public virtual IEnumerator on_HxFireFightingShowClose(Notification e)
+	{
+		object reciveEvent = Reflect.@field(e.data, "EventThingsName");
+		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reciveEvent, "Show"))
+		{
+			ClickLayer.NowClickLayer = 1;
+			this.animation.Play("Windows_Show");
+		}
+		else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reciveEvent, "Hide"))
+		{
+			ClickLayer.NowClickLayer = 0;
+			this.animation.Play("Windows_Hide");
+			yield return new WaitForSeconds(this.animation.clip.length);
+			UnityEngine.Object.Destroy(this.gameObject);
+		}
+	}
+
+	public virtual void Main()
+	{
+		return;
+	}
+}

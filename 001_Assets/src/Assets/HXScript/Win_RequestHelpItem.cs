@@ -1,0 +1,11 @@
+using System;
+using haxe.lang;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class RequestHelpItem : UnityEngine.MonoBehaviour
+{
+	public int playerId;
+	
+	public virtual void  Main (){}
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ChargeDartAccounts_Hide : MonoBehaviour {
+	
+	private GuiButton GB_JS;
+	private int lastClickLayer;
+	
+	public virtual void Awake ()
+	{
+		lastClickLayer = -1;
+	}
+	
+	public virtual void on_release ()
+	{
+		haxe.lang.DynamicObject hideEvent = new haxe.lang.DynamicObject();
+		Reflect.setField(hideEvent, "EventType", "click");
+		Reflect.setField(hideEvent, "EventNode", "GangEscortEnd");
+		Reflect.setField(hideEvent, "EventFrom", "UIGangEscort");
+		Reflect.setField(hideEvent, "EventThingsName", "Hide");
+		Reflect.setField(hideEvent, "EventParam", null);
+		NotificationCenter.DefaultCenter().PostNotification (this, "main_on_event", hideEvent);
+	}
+
+	public virtual void Update ()
+	{
+		if (ClickLayer.NowClickLayer != lastClickLayer)
+		{
+			lastClickLayer = ClickLayer.NowClickLayer;
+			GB_JS = (GuiButton)this.gameObject.GetComponent(typeof(GuiButton));
+			GB_JS.MyClickLayer = lastClickLayer;
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+using haxe.lang;
+
+[Serializable]
+public class Ranking_Head_Button_Down_RT : MonoBehaviour
+{
+	public string ThingsName;
+
+	public virtual void on_release()
+	{
+		DynamicObject _eventParam_0 = new DynamicObject();
+		Reflect.setField(_eventParam_0, "EventType", "click");
+		Reflect.setField(_eventParam_0, "EventNode", "Ranking");
+		Reflect.setField(_eventParam_0, "EventFrom", "UIRankingAceept");
+		Reflect.setField(_eventParam_0, "EventThingsName", this.ThingsName);
+		Reflect.setField(_eventParam_0, "EventParam", null);
+		NotificationCenter.DefaultCenter().PostNotification(this as MonoBehaviour, "main_on_event", _eventParam_0);
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+[System.Serializable]
+public class PanelReplay : MonoBehaviour {
+	
+	public virtual void Start (){}
+	
+	public virtual void Update (){
+	}
+	
+	public virtual void on_release (){
+		NotificationCenter.DefaultCenter().PostNotification(this, "on_AniFight_WinFailWindows_Replay", null);
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+
+
+
+[Serializable]
+public class Sweep_Cool_Down : MonoBehaviour
+{
+
+
+	public Sweep_Cool_Down() {
+	}
+
+	public virtual void on_release() { 
+           dynamic obj = new haxe.lang.DynamicObject();
+           Reflect.setField(obj, "EventType", "click");
+           Reflect.setField(obj, "EventNode", "Sweep");
+           Reflect.setField(obj, "EventFrom", "UISweep");
+           Reflect.setField(obj, "EventThingsName", "SweepCool");
+           Reflect.setField(obj, "EventParam", null);
+           NotificationCenter.DefaultCenter().PostNotification(this, "main_on_event", obj);
+	}
+
+	public virtual void Main() {
+	}
+}

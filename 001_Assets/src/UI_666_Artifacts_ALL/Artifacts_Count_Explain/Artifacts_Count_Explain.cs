@@ -1,0 +1,25 @@
+using System.Collections;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[System.Serializable()]
+public class Artifacts_Count_Explain : MonoBehaviour
+{
+    public virtual void Awake() {
+        NotificationCenter.DefaultCenter().AddObserver(this,"Artifacts_Count_Explain_Show_Hide");
+    }
+    public virtual IEnumerator Artifacts_Count_Explain_Show_Hide(Notification e) {
+        var EventThingsName = Reflect.field(e.data,"EventThingsName");
+        if (RuntimeServices.EqualityOperator(EventThingsName,"CountExplainShow")) {
+            ClickLayer.NowClickLayer = 2;
+            ((Component)this).animation.Play("Windows_Show");
+        } else {
+            if (RuntimeServices.EqualityOperator(EventThingsName,"CountExplainHide")) {
+                ((Component)this).animation.Play("Windows_Hide");
+                yield return new WaitForSeconds(((Component)this).animation["Windows_Hide"].clip.length);
+                ClickLayer.NowClickLayer = 1;
+            }
+        }
+    }
+    public virtual void Main() {}
+}

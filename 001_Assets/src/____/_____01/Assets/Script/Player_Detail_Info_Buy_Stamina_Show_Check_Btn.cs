@@ -1,0 +1,36 @@
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+public class Player_Detail_Info_Buy_Stamina_Show_Check_Btn : MonoBehaviour
+{
+	public GameObject CheckTypeObj=null;
+	
+	bool CheckTipShow=false;
+	
+	public void Awake(){
+		NotificationCenter.DefaultCenter().AddObserver(this, "buy_stamina_page_remember_if_never_show");
+		NotificationCenter.DefaultCenter().AddObserver(this, "buy_stamina_page_check_state_init");
+	}
+	
+	public void on_release(){
+		if(CheckTipShow){
+			CheckTipShow=false;
+			CheckTypeObj.renderer.enabled=false;
+		}
+		else{
+			CheckTipShow=true;
+			CheckTypeObj.renderer.enabled=true;
+		}
+	}
+	
+	public void buy_stamina_page_remember_if_never_show(){
+		if(CheckTipShow){
+			Player_Detail_Info_Buy_Stamina_On_Msg_Come.BuyStaminaPageNeverShow=true;
+		}
+	}
+	
+	public void buy_stamina_page_check_state_init(){
+		CheckTipShow=false;
+		CheckTypeObj.renderer.enabled=false;
+	}
+}
