@@ -82,7 +82,7 @@ public class Role_Select_Name_Random : MonoBehaviour
 		
 		DynamicObject obj1 = Sql_SH_Read_Write.Sql_SH_read(data);
 		
-		HaxeArray<haxe.lang.DynamicObject> res = (HaxeArray<haxe.lang.DynamicObject>) Reflect.field(obj1, "EventParam");
+		Array<haxe.lang.DynamicObject> res = (Array<haxe.lang.DynamicObject>) Reflect.field(obj1, "EventParam");
 		
 		DynamicObject _obj1 = res[0];
 		

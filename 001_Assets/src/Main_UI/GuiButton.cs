@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+
+//按钮：点击层级与 ClickLayer.NowClickLayer 相同时，把按下/松开发给本物体上的脚本
+[Serializable]
+public class GuiButton : MonoBehaviour
+{
+public int MyClickLayer;
+
+public virtual void OnMouseDown(){
+  if(MyClickLayer == ClickLayer.NowClickLayer)
+  SendMessage("on_press", SendMessageOptions.DontRequireReceiver);
+}
+
+public virtual void OnMouseUpAsButton(){
+  if(MyClickLayer == ClickLayer.NowClickLayer)
+  SendMessage("on_release", SendMessageOptions.DontRequireReceiver);
+}
+}

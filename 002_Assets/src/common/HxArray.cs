@@ -1,0 +1,18 @@
+using System;
+using haxe.lang;
+
+// Array helpers for the screens' scripts (UnityScript can't index a Haxe array by itself).
+public class HxArray : haxe.lang.HxObject
+{
+    public HxArray(haxe.lang.EmptyObject empty) {}
+
+    public static int getLength(global::Array _arr)
+    {
+        return _arr.length;
+    }
+
+    public static object getChildByIndex(global::Array _arr, int _index)
+    {
+        return _arr[_index];
+    }
+}

@@ -1,0 +1,73 @@
+// The start (Player/): loads the first scene (the Down_Joy_Logo one), runs frames and takes typed
+// commands, each a thing a player does or sees:
+//   click <object path>   hands the click to that object as the engine would
+//   type [text]           types into the phone's open keyboard (nothing typed: empty)
+//   wait <seconds>        lets the game run
+//   screen                prints the open scene and the texts that are on screen
+//   quit
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+
+public static class Player
+{
+    public static void Start()
+    {
+        Application.persistentDataPath = Environment.GetEnvironmentVariable("GAME_DATA_DIR") ?? Application.persistentDataPath;
+        Directory.CreateDirectory(Application.persistentDataPath);
+        var phone = new GameObject("Phone");
+        UnityEngine.Object.DontDestroyOnLoad(phone);
+        phone.AddComponent<PhoneNative>();
+        Application.LoadLevel(0);
+        Engine.Frame();
+    }
+
+    // Does one command and returns what it printed.
+    public static string Do(string line)
+    {
+        var parts = line.Trim().Split(' ', 2);
+        string arg = parts.Length > 1 ? parts[1].Trim() : "";
+        int seen = Engine.Log.Count;
+        var output = new List<string>();
+        switch (parts[0])
+        {
+            case "click":
+                var go = GameObject.Find(arg);
+                if (go == null) output.Add("no object " + arg + " on screen");
+                else { Engine.Click(go); Engine.Run(0.1f); }
+                break;
+            case "type":
+                if (TouchScreenKeyboard.Current == null) output.Add("no keyboard is open");
+                else { TouchScreenKeyboard.Current.Type(arg); Engine.Run(0.1f); }
+                break;
+            case "wait":
+                Engine.Run(float.Parse(arg, System.Globalization.CultureInfo.InvariantCulture));
+                break;
+            case "screen":
+                output.Add("scene: " + Application.loadedLevelName);
+                output.AddRange(Engine.Screen());
+                break;
+            case "":
+                break;
+            default:
+                output.Add("commands: click <path>, type [text], wait <seconds>, screen, quit");
+                break;
+        }
+        output.AddRange(Engine.Log.Skip(seen));
+        return string.Join("\n", output);
+    }
+
+    public static void Main()
+    {
+        Start();
+        Console.WriteLine(Do("screen"));
+        string line;
+        while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
+        {
+            string shown = Do(line);
+            if (shown.Length > 0) Console.WriteLine(shown);
+        }
+    }
+}

@@ -1,0 +1,252 @@
+// Stand-in for the Unity engine (UnityEngine): objects, game objects, components and transforms.
+// A plain replacement that lets the game's scripts run; the frame loop and views are in Engine.cs.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+
+    public class Object
+    {
+        internal bool destroyed;
+        string _name = "";
+        public virtual string name { get => _name; set => _name = value; }
+
+        public static bool operator ==(Object a, Object b)
+        {
+            bool an = a is null || a.destroyed, bn = b is null || b.destroyed;
+            return an || bn ? an && bn : ReferenceEquals(a, b);
+        }
+        public static bool operator !=(Object a, Object b) => !(a == b);
+        public static implicit operator bool(Object o) => o != null;
+        public override bool Equals(object o) => o is Object u ? this == u : o == null && destroyed;
+        public override int GetHashCode() => base.GetHashCode();
+        public override string ToString() => name;
+
+        public static Object Instantiate(Object original) => Engine.Clone(original);
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+        {
+            var o = Engine.Clone(original);
+            Engine.GameObjectOf(o).transform.position = position;
+            return o;
+        }
+        public static void Destroy(Object o) => Engine.DestroyLater(o, 0);
+        public static void Destroy(Object o, float t) => Engine.DestroyLater(o, t);
+        public static void DestroyImmediate(Object o) => Engine.DestroyNow(o);
+        public static void DontDestroyOnLoad(Object o) { var g = Engine.GameObjectOf(o); if (g != null) g.keep = true; }
+        public static Object FindObjectOfType(Type t) => Engine.AllObjects().SelectMany(g => g.components).FirstOrDefault(c => t.IsInstanceOfType(c) && c.gameObject.activeInHierarchy);
+        public static Object[] FindObjectsOfType(Type t) => Engine.AllObjects().SelectMany(g => g.components).Where(c => t.IsInstanceOfType(c) && c.gameObject.activeInHierarchy).ToArray();
+    }
+
+    public class GameObject : Object
+    {
+        internal readonly List<Component> components = new List<Component>();
+        internal bool activeSelf_ = true, awoken, keep, placeholder;
+        internal System.Text.Json.JsonElement? view;
+        public int layer;
+        public string tag = "Untagged";
+        public Transform transform { get; }
+        public GameObject gameObject => this;
+
+        public GameObject() : this("New Game Object") { }
+        public GameObject(string name) : this(name, true) { }
+        internal GameObject(string name, bool root)
+        {
+            this.name = name;
+            transform = new Transform { go = this };
+            components.Add(transform);
+            if (root) Engine.roots.Add(this);
+        }
+
+        public bool activeSelf => activeSelf_;
+        public bool activeInHierarchy => activeSelf_ && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+        public bool active { get => activeInHierarchy; set => SetActive(value); }
+        public void SetActive(bool v)
+        {
+            bool was = activeInHierarchy;
+            activeSelf_ = v;
+            if (!was && activeInHierarchy) Engine.Wake(this);
+        }
+        public void SetActiveRecursively(bool v) { SetActive(v); foreach (Transform c in transform) c.gameObject.SetActiveRecursively(v); }
+
+        public Component GetComponent(Type t)
+        {
+            var c = components.FirstOrDefault(x => t.IsInstanceOfType(x) && !x.destroyed);
+            if (c == null && placeholder && !t.IsAbstract && t != typeof(MonoBehaviour)) c = AddComponent(t);
+            return c;
+        }
+        public Component GetComponent(string type) { var t = Engine.TypeByName(type); return t == null ? null : GetComponent(t); }
+        public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
+        public Component[] GetComponents(Type t) => components.Where(x => t.IsInstanceOfType(x) && !x.destroyed).ToArray();
+        public Component GetComponentInChildren(Type t) => GetComponentsInChildren(t).FirstOrDefault();
+        public Component[] GetComponentsInChildren(Type t) => GetComponentsInChildren(t, false);
+        public Component[] GetComponentsInChildren(Type t, bool inactive) =>
+            Engine.Tree(this).Where(g => inactive || g.activeInHierarchy).SelectMany(g => g.GetComponents(t)).ToArray();
+        public T[] GetComponentsInChildren<T>() where T : Component => GetComponentsInChildren(typeof(T)).Cast<T>().ToArray();
+        public T[] GetComponentsInChildren<T>(bool inactive) where T : Component => GetComponentsInChildren(typeof(T), inactive).Cast<T>().ToArray();
+
+        public Component AddComponent(Type t)
+        {
+            var c = (Component)Activator.CreateInstance(t);
+            c.go = this;
+            components.Add(c);
+            if (awoken && activeInHierarchy) Engine.AwakeComponent(c);
+            return c;
+        }
+        public Component AddComponent(string type) => AddComponent(Engine.TypeByName(type) ?? throw new ArgumentException("no component type " + type));
+        public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
+
+        public void SendMessage(string method) => SendMessage(method, null, SendMessageOptions.RequireReceiver);
+        public void SendMessage(string method, object value) => SendMessage(method, value, SendMessageOptions.RequireReceiver);
+        public void SendMessage(string method, object value, SendMessageOptions options) => Engine.Send(this, method, value, options);
+        public void SendMessage(string method, SendMessageOptions options) => SendMessage(method, null, options);
+        public void BroadcastMessage(string method) => BroadcastMessage(method, null, SendMessageOptions.RequireReceiver);
+        public void BroadcastMessage(string method, object value) => BroadcastMessage(method, value, SendMessageOptions.RequireReceiver);
+        public void BroadcastMessage(string method, object value, SendMessageOptions options)
+        {
+            foreach (var g in Engine.Tree(this).Where(g => g.activeInHierarchy).ToList()) Engine.Send(g, method, value, SendMessageOptions.DontRequireReceiver);
+        }
+        public void SendMessageUpwards(string method, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            for (var t = transform; t != null; t = t.parent) Engine.Send(t.gameObject, method, value, SendMessageOptions.DontRequireReceiver);
+        }
+
+        public bool CompareTag(string t) => tag == t;
+        public Renderer renderer => GetOrMake<Renderer>();
+        public Animation animation => GetOrMake<Animation>();
+        public Collider collider => GetComponent<Collider>();
+        public Camera camera => GetComponent<Camera>();
+        public AudioSource audio => GetOrMake<AudioSource>();
+        // Art that a view doesn't list (a renderer, an animation) is a blank placeholder.
+        internal T GetOrMake<T>() where T : Component => GetComponent<T>() ?? AddComponent<T>();
+
+        public static GameObject Find(string name) => Engine.Find(name);
+        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
+        public static GameObject FindGameObjectWithTag(string tag) => Engine.AllObjects().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
+        public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.AllObjects().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
+    }
+
+    public class Component : Object
+    {
+        internal GameObject go;
+        public GameObject gameObject => go;
+        public virtual Transform transform => go?.transform;
+        public override string name { get => go?.name; set { if (go != null) go.name = value; } }
+        public string tag { get => go.tag; set => go.tag = value; }
+        public Renderer renderer => go.renderer;
+        public Animation animation => go.animation;
+        public Collider collider => go.collider;
+        public Camera camera => go.camera;
+        public AudioSource audio => go.audio;
+        public bool active { get => go.active; set => go.active = value; }
+        public Component GetComponent(Type t) => go.GetComponent(t);
+        public Component GetComponent(string t) => go.GetComponent(t);
+        public T GetComponent<T>() where T : Component => go.GetComponent<T>();
+        public Component[] GetComponents(Type t) => go.GetComponents(t);
+        public Component GetComponentInChildren(Type t) => go.GetComponentInChildren(t);
+        public Component[] GetComponentsInChildren(Type t) => go.GetComponentsInChildren(t);
+        public Component[] GetComponentsInChildren(Type t, bool inactive) => go.GetComponentsInChildren(t, inactive);
+        public T[] GetComponentsInChildren<T>() where T : Component => go.GetComponentsInChildren<T>();
+        public T[] GetComponentsInChildren<T>(bool inactive) where T : Component => go.GetComponentsInChildren<T>(inactive);
+        public void SendMessage(string m) => go.SendMessage(m);
+        public void SendMessage(string m, object v) => go.SendMessage(m, v);
+        public void SendMessage(string m, object v, SendMessageOptions o) => go.SendMessage(m, v, o);
+        public void SendMessage(string m, SendMessageOptions o) => go.SendMessage(m, null, o);
+        public void BroadcastMessage(string m) => go.BroadcastMessage(m);
+        public void BroadcastMessage(string m, object v) => go.BroadcastMessage(m, v);
+        public void BroadcastMessage(string m, object v, SendMessageOptions o) => go.BroadcastMessage(m, v, o);
+        public bool CompareTag(string t) => go.CompareTag(t);
+    }
+
+    public class Behaviour : Component
+    {
+        bool _enabled = true;
+        public bool enabled { get => _enabled; set { bool was = _enabled; _enabled = value; if (!was && value) Engine.Enabled(this); } }
+        public bool isActiveAndEnabled => enabled && go.activeInHierarchy;
+    }
+
+    public class MonoBehaviour : Behaviour
+    {
+        internal bool awoken, started;
+        public bool useGUILayout = true;
+
+        public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
+        public Coroutine StartCoroutine_Auto(IEnumerator routine) => StartCoroutine(routine);
+        public Coroutine StartCoroutine(string method) => StartCoroutine(method, null);
+        public Coroutine StartCoroutine(string method, object value) => Engine.Call(this, method, value) as Coroutine;
+        public void StopCoroutine(string method) => Engine.StopCoroutines(this, method);
+        public void StopCoroutine(IEnumerator routine) => Engine.StopCoroutine(routine);
+        public void StopCoroutine(Coroutine routine) => Engine.StopCoroutine(routine?.routine);
+        public void StopAllCoroutines() => Engine.StopCoroutines(this, null);
+        public void Invoke(string method, float time) => Engine.Invoke(this, method, time, -1);
+        public void InvokeRepeating(string method, float time, float rate) => Engine.Invoke(this, method, time, rate);
+        public void CancelInvoke() => Engine.CancelInvoke(this, null);
+        public void CancelInvoke(string method) => Engine.CancelInvoke(this, method);
+        public bool IsInvoking(string method) => Engine.IsInvoking(this, method);
+        public static void print(object message) => Debug.Log(message);
+    }
+
+    public class Transform : Component, IEnumerable
+    {
+        internal Transform parent_;
+        internal readonly List<Transform> children = new List<Transform>();
+        public Vector3 localPosition, localScale = Vector3.one, localEulerAngles;
+        public Quaternion localRotation = Quaternion.identity;
+
+        public override Transform transform => this;
+        public Transform parent
+        {
+            get => parent_;
+            set
+            {
+                if (parent_ == value) return;
+                var world = position;
+                if (parent_ != null) parent_.children.Remove(this); else Engine.roots.Remove(go);
+                parent_ = value;
+                if (value != null) value.children.Add(this); else Engine.roots.Add(go);
+                position = world;
+            }
+        }
+        public void SetParent(Transform p) => parent = p;
+        public void SetParent(Transform p, bool worldStays) { if (worldStays) parent = p; else { var l = localPosition; parent = p; localPosition = l; } }
+        public Transform root => parent_ == null ? this : parent_.root;
+        public int childCount => children.Count;
+        public Transform GetChild(int i) => children[i];
+        public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
+        public void DetachChildren() { foreach (var c in children.ToList()) c.parent = null; }
+
+        public Vector3 position
+        {
+            get => parent_ == null ? localPosition : parent_.position + localPosition;
+            set => localPosition = parent_ == null ? value : value - parent_.position;
+        }
+        public Quaternion rotation { get => localRotation; set => localRotation = value; }
+        public Vector3 eulerAngles { get => localEulerAngles; set => localEulerAngles = value; }
+        public Vector3 lossyScale => localScale;
+        public void Translate(Vector3 d) => localPosition += d;
+        public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
+        public void Rotate(Vector3 e) => localEulerAngles += e;
+        public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
+        public void LookAt(Transform t) { }
+        public void LookAt(Vector3 p) { }
+
+        // A path of child names separated by '/'.
+        public Transform Find(string path)
+        {
+            Transform t = this;
+            foreach (var part in path.Split('/'))
+            {
+                var next = t.children.FirstOrDefault(c => c.go.name == part && !c.destroyed);
+                if (next == null && t.go.placeholder) next = Engine.Placeholder(part, t).transform;
+                if (next == null) return null;
+                t = next;
+            }
+            return t;
+        }
+        public Transform FindChild(string path) => Find(path);
+        public bool IsChildOf(Transform p) { for (var t = this; t != null; t = t.parent_) if (t == p) return true; return false; }
+    }
+}
