@@ -13,14 +13,15 @@ public class TpCallDeviceAPI
 
     public static string User = Environment.GetEnvironmentVariable("PHONE_USER") ?? "player1";
     public readonly List<string> Calls = new List<string>();
+    void Call(string c) { Calls.Add(c); Debug.Log("phone: " + c); }
     bool logined;
 
     static void UnitySendMessage(string method, object value) => GameObject.Find("MyMsgObj")?.SendMessage(method, value, SendMessageOptions.DontRequireReceiver);
 
-    public void InitSDK() => Calls.Add("InitSDK");
+    public void InitSDK() => Call("InitSDK");
     public bool IsLogined(int type) => logined;
-    public void LoginGame(string tokenCheckUrl) { logined = true; Calls.Add("LoginGame"); UnitySendMessage("ios_android_set_openid", GetPlayerID()); }
-    public void LogOut(int type) { logined = false; Calls.Add("LogOut"); UnitySendMessage("ios_android_logout_done", null); }
+    public void LoginGame(string tokenCheckUrl) { logined = true; Call("LoginGame"); UnitySendMessage("ios_android_set_openid", GetPlayerID()); }
+    public void LogOut(int type) { logined = false; Call("LogOut"); UnitySendMessage("ios_android_logout_done", null); }
     public string GetPlayerID() => logined ? "sdk_" + User : string.Empty;
     public string GetNickName() => logined ? User : string.Empty;
     public string GetGamePfName() => "android";
@@ -32,22 +33,22 @@ public class TpCallDeviceAPI
     public float GetAvailableMem() => 1024;
     public bool CheckNetConnnection() => true;
     public bool JudgeUserCenterLowMem() => false;
-    public void SDKCheckUpdate() => Calls.Add("SDKCheckUpdate");
-    public void SelfCheckUpdate(string url) => Calls.Add("SelfCheckUpdate " + url);
-    public void TpShowUserCenter() => Calls.Add("TpShowUserCenter");
+    public void SDKCheckUpdate() => Call("SDKCheckUpdate");
+    public void SelfCheckUpdate(string url) => Call("SelfCheckUpdate " + url);
+    public void TpShowUserCenter() => Call("TpShowUserCenter");
     public void SetScreenOrientation(int o) { }
     public void OpenAccountListener() { }
-    public void OpenURL(string url) => Calls.Add("OpenURL " + url);
+    public void OpenURL(string url) => Call("OpenURL " + url);
     public void CollectMemory() { }
-    public void EnterMainScence() => Calls.Add("EnterMainScence");
-    public void ExitMainScence() => Calls.Add("ExitMainScence");
-    public void PostRoleInfo(string[] info) => Calls.Add("PostRoleInfo " + string.Join(",", info));
+    public void EnterMainScence() => Call("EnterMainScence");
+    public void ExitMainScence() => Call("ExitMainScence");
+    public void PostRoleInfo(string[] info) => Call("PostRoleInfo " + string.Join(",", info));
 
     // Pay never succeeds here: the order is noted and answered unpaid.
     public void PayMoney(string orderId, string productId, string name, int nums, float amount, float price, float salePrice,
                          string desc, string callback, string userId, string serverId)
     {
-        Calls.Add("PayMoney " + orderId);
+        Call("PayMoney " + orderId);
     }
 }
 

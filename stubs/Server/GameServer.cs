@@ -46,6 +46,7 @@ public static class GameServer
     static string Reply(string code, string request)
     {
         Requests.Add((code, request));
+        UnityEngine.Debug.Log("server: " + code);
         if (loaded != AnswersFile) { answers = JsonNode.Parse(File.ReadAllText(AnswersFile)).AsObject(); loaded = AnswersFile; turns.Clear(); }
         if (code == null || !answers.TryGetPropertyValue(code, out var a)) return null;
         if (a is JsonArray list)

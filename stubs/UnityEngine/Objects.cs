@@ -52,7 +52,7 @@ namespace UnityEngine
         public GameObject gameObject => this;
 
         public GameObject() : this("New Game Object") { }
-        public GameObject(string name) : this(name, true) { }
+        public GameObject(string name) : this(name, true) { awoken = true; }
         internal GameObject(string name, bool root)
         {
             this.name = name;

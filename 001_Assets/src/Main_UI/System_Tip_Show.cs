@@ -45,6 +45,11 @@ public virtual void reconnect_server_show_tip_by_text(Notification e){
   TipText.change_text(RuntimeServices.op_Addition("<s:0.042><c:ffff00>", Reflect.field(e.data, "Title")));
 }
 
+//换场景后不再显示加载中
+public virtual void OnLevelWasLoaded(int _level){
+  LoadingText.text = string.Empty;
+}
+
 public virtual void system_show_loading(Notification e){
   LoadingText.text = RuntimeServices.EqualityOperator(Reflect.field(e.data, "State"), "Show") ? "加载中..." : string.Empty;
 }

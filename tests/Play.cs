@@ -1,0 +1,31 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+
+// Runs the Player (the program's own start) in its own process with typed commands; returns what it printed.
+static class Play
+{
+    static readonly string PlayerDll = Path.Combine(AppContext.BaseDirectory.Replace(
+        Path.DirectorySeparatorChar + "tests" + Path.DirectorySeparatorChar, Path.DirectorySeparatorChar + "Player" + Path.DirectorySeparatorChar), "Player.dll");
+
+    public static string Run(params string[] commands)
+    {
+        var data = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+        var p = new ProcessStartInfo("dotnet", "\"" + PlayerDll + "\"")
+        {
+            RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
+        };
+        p.Environment["GAME_DATA_DIR"] = data;
+        using var proc = Process.Start(p);
+        var err = proc.StandardError.ReadToEndAsync();
+        foreach (var c in commands) proc.StandardInput.WriteLine(c);
+        proc.StandardInput.Close();
+        string output = proc.StandardOutput.ReadToEnd();
+        proc.WaitForExit(60000);
+        return output + err.Result;
+    }
+
+    // From the first scene to the server list, signed in with the phone (fast login).
+    public static readonly string[] ToServerList = { "wait 3", "click GUI/Fast_Login_Btn" };
+    public static string[] Then(this string[] a, params string[] b) { var r = new string[a.Length + b.Length]; a.CopyTo(r, 0); b.CopyTo(r, a.Length); return r; }
+}

@@ -1,0 +1,47 @@
+using Xunit;
+
+public class StartTests
+{
+    [Fact]
+    public void ReturningUserPicksServerAndEntersMainScene()
+    {
+        string o = Play.Run(Play.ToServerList.Then("screen", "click Server_List_Page(Clone)/List/Server_0", "wait 4", "screen"));
+        Assert.Contains("GUI/Now_Account: ID:player1", o);
+        Assert.Contains("Server_List_Page(Clone)/List/Server_0: 一区 龙城", o);
+        Assert.Contains("server: 1002", o);                                 // HxMain.Login_in against the server
+        Assert.Contains("phone: PostRoleInfo 1001,赵云,1,500,12,false", o);  // the role filled from its answer
+        Assert.EndsWith("scene: Main", o.Trim());
+    }
+
+    [Fact]
+    public void NewUserCreatesRoleAfterAnEmptyNameIsRefused()
+    {
+        string o = Play.Run(Play.ToServerList.Then("click Server_List_Page(Clone)/List/Server_1", "wait 1", "screen",
+            "click Create_Role/Name_Input", "type", "click Create_Role/Enter_Game_Btn", "screen",
+            "click Create_Role/Random_Name_Btn", "click Create_Role/Enter_Game_Btn", "wait 4", "screen"));
+        Assert.Contains("scene: CreateRole", o);
+        Assert.Matches(@"Create_Role/Name: \S+", o);
+        Assert.Contains("MyMsgObj/Tip: 角色名字不能为空!", o);
+        Assert.Contains("server: 1001", o);
+        Assert.EndsWith("scene: Main", o.Trim());
+    }
+
+    [Fact]
+    public void AccountLoginChecksPasswordThenSignsIn()
+    {
+        string o = Play.Run("wait 3", "click GUI/Now_Account", "click Login/sign/sign_btn", "screen",
+            "click Login/sign/sign_in_box1", "type tester", "click Login/sign/sign_in_box2", "type secret", "click Login/sign/sign_btn", "screen");
+        Assert.Contains("MyMsgObj/Tip: 密码不能为空", o);
+        Assert.Contains("server: user/login", o);
+        Assert.Contains("Server_List_Page(Clone)/List/Server_1: 二区 虎城", o);
+    }
+
+    [Fact]
+    public void ChangeAccountSignsOut()
+    {
+        string o = Play.Run(Play.ToServerList.Then("click Server_List_Page(Clone)/Close_Btn", "click GUI/Change_Account_Btn", "screen"));
+        Assert.Contains("phone: LogOut", o);
+        Assert.Contains("GUI/Now_Account: 点击登录", o);
+        Assert.DoesNotContain("Server_List_Page(Clone)", o.Substring(o.LastIndexOf("scene:")));
+    }
+}
