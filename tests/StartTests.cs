@@ -45,3 +45,23 @@ public class StartTests
         Assert.DoesNotContain("Server_List_Page(Clone)", o.Substring(o.LastIndexOf("scene:")));
     }
 }
+
+public class AccountPageTests
+{
+    const string P = "Account_Password/User_Account_Management_Page_ChangePassward_";
+
+    [Fact]
+    public void ManagementButtonOpensPasswordPageWhoseChecksShowTheirMessages()
+    {
+        string o = Play.Run(Play.ToServerList.Then("click Server_List_Page(Clone)/Close_Btn", "click GUI/Account_Btn", "click Account/Password_Btn",
+            "click Account_Password/Sure_Btn", "screen",
+            "click " + P + "OlePassward_bg", "type old123", "click " + P + "NewPassward_bg", "type new1", "click Account_Password/Sure_Btn", "screen",
+            "click " + P + "NewPassward_bg", "type new1234", "click " + P + "SurePassward_bg", "type new1234", "click Account_Password/Sure_Btn", "screen"));
+        Assert.Contains("Account/User_Account_Management_Page_First_Text: 你好，【player1】", o);
+        Assert.Contains("MyMsgObj/Tip: 旧密码不能为空！", o);
+        Assert.Contains("MyMsgObj/Tip: 新密码位数不对", o);
+        Assert.Contains("server: user/modify", o);
+        Assert.Contains("MyMsgObj/Tip: 修改密码成功！", o);
+        Assert.DoesNotContain("Account_Password/Sure_Btn", o.Substring(o.LastIndexOf("scene:")));
+    }
+}
