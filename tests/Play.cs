@@ -5,8 +5,9 @@ using System.IO;
 // Runs the Player (the program's own start) in its own process with typed commands; returns what it printed.
 static class Play
 {
-    static readonly string PlayerDll = Path.Combine(AppContext.BaseDirectory.Replace(
-        Path.DirectorySeparatorChar + "tests" + Path.DirectorySeparatorChar, Path.DirectorySeparatorChar + "Player" + Path.DirectorySeparatorChar), "Player.dll");
+    // tests/bin/<configuration>/<framework>/ -> Player/bin/<configuration>/<framework>/Player.dll
+    static readonly DirectoryInfo Out = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+    static readonly string PlayerDll = Path.Combine(Out.Parent.Parent.Parent.Parent.FullName, "Player", "bin", Out.Parent.Name, Out.Name, "Player.dll");
 
     public static string Run(params string[] commands)
     {
