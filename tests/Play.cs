@@ -9,7 +9,10 @@ static class Play
     static readonly DirectoryInfo Out = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
     static readonly string PlayerDll = Path.Combine(Out.Parent.Parent.Parent.Parent.FullName, "Player", "bin", Out.Parent.Name, Out.Name, "Player.dll");
 
-    public static string Run(params string[] commands)
+    public static string Run(params string[] commands) => RunWith(null, commands);
+
+    // answers: the game-server stand-in's answers file for this run (null: the Player's own).
+    public static string RunWith(string answers, params string[] commands)
     {
         var data = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
         var p = new ProcessStartInfo("dotnet", "\"" + PlayerDll + "\"")
@@ -17,6 +20,7 @@ static class Play
             RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
         };
         p.Environment["GAME_DATA_DIR"] = data;
+        if (answers != null) p.Environment["GAME_SERVER_ANSWERS"] = answers;
         using var proc = Process.Start(p);
         var err = proc.StandardError.ReadToEndAsync();
         foreach (var c in commands) proc.StandardInput.WriteLine(c);

@@ -37,6 +37,18 @@ public class StartTests
     }
 
     [Fact]
+    public void RefusedLoginShowsTheServersMessageAndStaysSignedOut()
+    {
+        string answers = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllText(answers, "{\"user/login\": {\"code\": 3, \"content\": \"密码错误\"}}");
+        string o = Play.RunWith(answers, "wait 3", "click GUI/Now_Account", "click Login/sign/sign_in_box1", "type tester",
+            "click Login/sign/sign_in_box2", "type wrong", "click Login/sign/sign_btn", "screen");
+        Assert.Contains("MyMsgObj/Tip: 密码错误", o);
+        Assert.Contains("Login/sign/sign_btn: 登录", o.Substring(o.LastIndexOf("scene:")));
+        Assert.DoesNotContain("Server_List_Page", o);
+    }
+
+    [Fact]
     public void ChangeAccountSignsOut()
     {
         string o = Play.Run(Play.ToServerList.Then("click Server_List_Page(Clone)/Close_Btn", "click GUI/Change_Account_Btn", "screen"));
