@@ -21,8 +21,12 @@ public virtual void Awake(){
 }
 
 public virtual void system_tip_show_text(Notification e){
+  show_text((string)e.data);
+}
+
+private void show_text(string _text){
   StopAllCoroutines();
-  StartCoroutine(show_tip((string)e.data));
+  StartCoroutine(show_tip(_text));
 }
 
 private IEnumerator show_tip(string _text){
@@ -34,7 +38,7 @@ private IEnumerator show_tip(string _text){
 //服务器返回的错误码：显示服务器给的文字
 public virtual void php_Error_code_handle(Notification e){
   object _msg = Reflect.field(e.data, "php_msg");
-  system_tip_show_text(new Notification(this, "system_tip_show_text", RuntimeServices.op_Addition("<s:0.042><c:ffff00>", _msg == null ? RuntimeServices.op_Addition("错误 ", Reflect.field(e.data, "code")) : _msg)));
+  show_text(RuntimeServices.op_Addition("<s:0.042><c:ffff00>", _msg == null ? RuntimeServices.op_Addition("错误 ", Reflect.field(e.data, "code")) : _msg));
 }
 
 public virtual void reconnect_server_show_tip(Notification e){
