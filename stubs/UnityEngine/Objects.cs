@@ -37,8 +37,6 @@ namespace UnityEngine
         public static void Destroy(Object o, float t) => Engine.DestroyLater(o, t);
         public static void DestroyImmediate(Object o) => Engine.DestroyNow(o);
         public static void DontDestroyOnLoad(Object o) { var g = Engine.GameObjectOf(o); if (g != null) g.keep = true; }
-        public static Object FindObjectOfType(Type t) => Engine.AllObjects().SelectMany(g => g.components).FirstOrDefault(c => t.IsInstanceOfType(c) && c.gameObject.activeInHierarchy);
-        public static Object[] FindObjectsOfType(Type t) => Engine.AllObjects().SelectMany(g => g.components).Where(c => t.IsInstanceOfType(c) && c.gameObject.activeInHierarchy).ToArray();
     }
 
     public class GameObject : Object
@@ -70,7 +68,6 @@ namespace UnityEngine
             activeSelf_ = v;
             if (!was && activeInHierarchy) Engine.Wake(this);
         }
-        public void SetActiveRecursively(bool v) { SetActive(v); foreach (Transform c in transform) c.gameObject.SetActiveRecursively(v); }
 
         public Component GetComponent(Type t)
         {
@@ -81,12 +78,8 @@ namespace UnityEngine
         public Component GetComponent(string type) { var t = Engine.TypeByName(type); return t == null ? null : GetComponent(t); }
         public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
         public Component[] GetComponents(Type t) => components.Where(x => t.IsInstanceOfType(x) && !x.destroyed).ToArray();
-        public Component GetComponentInChildren(Type t) => GetComponentsInChildren(t).FirstOrDefault();
-        public Component[] GetComponentsInChildren(Type t) => GetComponentsInChildren(t, false);
-        public Component[] GetComponentsInChildren(Type t, bool inactive) =>
-            Engine.Tree(this).Where(g => inactive || g.activeInHierarchy).SelectMany(g => g.GetComponents(t)).ToArray();
-        public T[] GetComponentsInChildren<T>() where T : Component => GetComponentsInChildren(typeof(T)).Cast<T>().ToArray();
-        public T[] GetComponentsInChildren<T>(bool inactive) where T : Component => GetComponentsInChildren(typeof(T), inactive).Cast<T>().ToArray();
+        public Component[] GetComponentsInChildren(Type t) =>
+            Engine.Tree(this).Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents(t)).ToArray();
 
         public Component AddComponent(Type t)
         {
@@ -103,30 +96,14 @@ namespace UnityEngine
         public void SendMessage(string method, object value) => SendMessage(method, value, SendMessageOptions.RequireReceiver);
         public void SendMessage(string method, object value, SendMessageOptions options) => Engine.Send(this, method, value, options);
         public void SendMessage(string method, SendMessageOptions options) => SendMessage(method, null, options);
-        public void BroadcastMessage(string method) => BroadcastMessage(method, null, SendMessageOptions.RequireReceiver);
-        public void BroadcastMessage(string method, object value) => BroadcastMessage(method, value, SendMessageOptions.RequireReceiver);
-        public void BroadcastMessage(string method, object value, SendMessageOptions options)
-        {
-            foreach (var g in Engine.Tree(this).Where(g => g.activeInHierarchy).ToList()) Engine.Send(g, method, value, SendMessageOptions.DontRequireReceiver);
-        }
-        public void SendMessageUpwards(string method, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            for (var t = transform; t != null; t = t.parent) Engine.Send(t.gameObject, method, value, SendMessageOptions.DontRequireReceiver);
-        }
 
-        public bool CompareTag(string t) => tag == t;
         public Renderer renderer => GetOrMake<Renderer>();
         public Animation animation => GetOrMake<Animation>();
-        public Collider collider => GetComponent<Collider>();
-        public Camera camera => GetComponent<Camera>();
-        public AudioSource audio => GetOrMake<AudioSource>();
         // Art that a view doesn't list (a renderer, an animation) is a blank placeholder.
         internal T GetOrMake<T>() where T : Component => GetComponent<T>() ?? AddComponent<T>();
 
         public static GameObject Find(string name) => Engine.Find(name);
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
-        public static GameObject FindGameObjectWithTag(string tag) => Engine.AllObjects().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
-        public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.AllObjects().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
+        public static GameObject FindWithTag(string tag) => Engine.AllObjects().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
     }
 
     public class Component : Object
@@ -138,63 +115,37 @@ namespace UnityEngine
         public string tag { get => go.tag; set => go.tag = value; }
         public Renderer renderer => go.renderer;
         public Animation animation => go.animation;
-        public Collider collider => go.collider;
-        public Camera camera => go.camera;
-        public AudioSource audio => go.audio;
         public bool active { get => go.active; set => go.active = value; }
         public Component GetComponent(Type t) => go.GetComponent(t);
         public Component GetComponent(string t) => go.GetComponent(t);
         public T GetComponent<T>() where T : Component => go.GetComponent<T>();
-        public Component[] GetComponents(Type t) => go.GetComponents(t);
-        public Component GetComponentInChildren(Type t) => go.GetComponentInChildren(t);
         public Component[] GetComponentsInChildren(Type t) => go.GetComponentsInChildren(t);
-        public Component[] GetComponentsInChildren(Type t, bool inactive) => go.GetComponentsInChildren(t, inactive);
-        public T[] GetComponentsInChildren<T>() where T : Component => go.GetComponentsInChildren<T>();
-        public T[] GetComponentsInChildren<T>(bool inactive) where T : Component => go.GetComponentsInChildren<T>(inactive);
         public void SendMessage(string m) => go.SendMessage(m);
         public void SendMessage(string m, object v) => go.SendMessage(m, v);
         public void SendMessage(string m, object v, SendMessageOptions o) => go.SendMessage(m, v, o);
         public void SendMessage(string m, SendMessageOptions o) => go.SendMessage(m, null, o);
-        public void BroadcastMessage(string m) => go.BroadcastMessage(m);
-        public void BroadcastMessage(string m, object v) => go.BroadcastMessage(m, v);
-        public void BroadcastMessage(string m, object v, SendMessageOptions o) => go.BroadcastMessage(m, v, o);
-        public bool CompareTag(string t) => go.CompareTag(t);
     }
 
     public class Behaviour : Component
     {
         bool _enabled = true;
         public bool enabled { get => _enabled; set { bool was = _enabled; _enabled = value; if (!was && value) Engine.Enabled(this); } }
-        public bool isActiveAndEnabled => enabled && go.activeInHierarchy;
     }
 
     public class MonoBehaviour : Behaviour
     {
         internal bool awoken, started;
-        public bool useGUILayout = true;
 
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
         public Coroutine StartCoroutine_Auto(IEnumerator routine) => StartCoroutine(routine);
-        public Coroutine StartCoroutine(string method) => StartCoroutine(method, null);
-        public Coroutine StartCoroutine(string method, object value) => Engine.Call(this, method, value) as Coroutine;
-        public void StopCoroutine(string method) => Engine.StopCoroutines(this, method);
-        public void StopCoroutine(IEnumerator routine) => Engine.StopCoroutine(routine);
-        public void StopCoroutine(Coroutine routine) => Engine.StopCoroutine(routine?.routine);
-        public void StopAllCoroutines() => Engine.StopCoroutines(this, null);
-        public void Invoke(string method, float time) => Engine.Invoke(this, method, time, -1);
-        public void InvokeRepeating(string method, float time, float rate) => Engine.Invoke(this, method, time, rate);
-        public void CancelInvoke() => Engine.CancelInvoke(this, null);
-        public void CancelInvoke(string method) => Engine.CancelInvoke(this, method);
-        public bool IsInvoking(string method) => Engine.IsInvoking(this, method);
-        public static void print(object message) => Debug.Log(message);
+        public void StopAllCoroutines() => Engine.StopCoroutines(this);
     }
 
     public class Transform : Component, IEnumerable
     {
         internal Transform parent_;
         internal readonly List<Transform> children = new List<Transform>();
-        public Vector3 localPosition, localScale = Vector3.one, localEulerAngles;
-        public Quaternion localRotation = Quaternion.identity;
+        public Vector3 localPosition;
 
         public override Transform transform => this;
         public Transform parent
@@ -210,28 +161,14 @@ namespace UnityEngine
                 position = world;
             }
         }
-        public void SetParent(Transform p) => parent = p;
-        public void SetParent(Transform p, bool worldStays) { if (worldStays) parent = p; else { var l = localPosition; parent = p; localPosition = l; } }
         public Transform root => parent_ == null ? this : parent_.root;
-        public int childCount => children.Count;
-        public Transform GetChild(int i) => children[i];
         public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
-        public void DetachChildren() { foreach (var c in children.ToList()) c.parent = null; }
 
         public Vector3 position
         {
             get => parent_ == null ? localPosition : parent_.position + localPosition;
             set => localPosition = parent_ == null ? value : value - parent_.position;
         }
-        public Quaternion rotation { get => localRotation; set => localRotation = value; }
-        public Vector3 eulerAngles { get => localEulerAngles; set => localEulerAngles = value; }
-        public Vector3 lossyScale => localScale;
-        public void Translate(Vector3 d) => localPosition += d;
-        public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
-        public void Rotate(Vector3 e) => localEulerAngles += e;
-        public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
-        public void LookAt(Transform t) { }
-        public void LookAt(Vector3 p) { }
 
         // A path of child names separated by '/'.
         public Transform Find(string path)
@@ -247,6 +184,5 @@ namespace UnityEngine
             return t;
         }
         public Transform FindChild(string path) => Find(path);
-        public bool IsChildOf(Transform p) { for (var t = this; t != null; t = t.parent_) if (t == p) return true; return false; }
     }
 }
