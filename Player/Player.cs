@@ -3,7 +3,7 @@
 //   click <object path>   hands the click to that object as the engine would
 //   type [text]           types into the phone's open keyboard (nothing typed: empty)
 //   wait <seconds>        lets the game run
-//   screen                prints the open scene and the texts that are on screen
+//   screen                prints the open scene, its open windows, the texts that are on screen and the buttons without a text
 //   quit
 using System;
 using System.Collections.Generic;
@@ -47,7 +47,10 @@ public static class Player
                 break;
             case "screen":
                 output.Add("scene: " + Application.loadedLevelName);
+                output.AddRange(Engine.AllObjects().Where(g => g.transform.parent == null && g.name.EndsWith("(Clone)") && g.activeInHierarchy).Select(g => "window: " + g.name));
                 output.AddRange(Engine.Screen());
+                output.AddRange(Engine.AllObjects().Where(g => g.activeInHierarchy && Engine.OnScreen(g) && g.GetComponents(Engine.TypeByName("GuiButton")).Length > 0
+                    && g.GetComponents(typeof(TextMesh)).Length == 0).Select(g => Engine.PathOf(g) + ": [button]"));
                 break;
             case "":
                 break;

@@ -10,7 +10,7 @@ public class StartTests
         Assert.Contains("Server_List_Page(Clone)/List/Server_0: 一区 龙城", o);
         Assert.Contains("server: 1002", o);                                 // HxMain.Login_in against the server
         Assert.Contains("phone: PostRoleInfo 1001,赵云,1,500,12,false", o);  // the role filled from its answer
-        Assert.EndsWith("scene: Main", o.Trim());
+        Assert.Contains("scene: Main", o);
     }
 
     [Fact]
@@ -23,7 +23,7 @@ public class StartTests
         Assert.Matches(@"Create_Role/Name: \S+", o);
         Assert.Contains("MyMsgObj/Tip: 角色名字不能为空!", o);
         Assert.Contains("server: 1001", o);
-        Assert.EndsWith("scene: Main", o.Trim());
+        Assert.Contains("scene: Main", o);
     }
 
     [Fact]

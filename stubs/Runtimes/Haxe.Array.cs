@@ -2,6 +2,9 @@
 // dynamic code sees ((Array)x, dynargs[i]), and Array<T>, Haxe's growable array over a native T[] (__a).
 // Both are Haxe objects, so Runtime.getField/callField reach "length", "push", "__get", ... by name.
 // haxe.root.Array is the name Haxe's root package gives the untyped array (cast to in some generated code).
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using haxe.lang;
 
 namespace haxe.root
@@ -135,6 +138,13 @@ public sealed class Array<T> : Array
         var parts = new string[length];
         for (int i = 0; i < length; i++) parts[i] = Runtime.toString(__a[i]) ?? "null";
         return string.Join(sep, parts);
+    }
+
+    // Stable, as Haxe's sort is on most targets.
+    public void sort(Func<T, T, int> f)
+    {
+        var sorted = __a.Take(length).OrderBy(x => x, Comparer<T>.Create((a, b) => f(a, b))).ToArray();
+        System.Array.Copy(sorted, __a, length);
     }
 
     public Array<T> copy()

@@ -121,8 +121,10 @@ namespace haxe.lang
 
         public virtual bool __hx_deleteField(string field, int hash) => false;
 
+        // A class without its own field switch is read, written and called by member name.
         public virtual object __hx_getField(string field, int hash, bool throwErrors, bool isCheck, bool handleProperties)
         {
+            if (Runtime.slowHasField(this, field)) return Runtime.slowGetField(this, field, throwErrors);
             if (isCheck) return Runtime.undefined;
             if (throwErrors) throw new HaxeException("Field not found: " + GetType().Name + "." + field);
             return null;
@@ -132,7 +134,7 @@ namespace haxe.lang
             Runtime.toDouble(__hx_getField(field, hash, throwErrors, false, handleProperties));
 
         public virtual object __hx_setField(string field, int hash, object value, bool handleProperties) =>
-            throw new HaxeException("Cannot access field for writing: " + GetType().Name + "." + field);
+            Runtime.slowSetField(this, field, value);
 
         public virtual double __hx_setField_f(string field, int hash, double value, bool handleProperties)
         {
@@ -142,6 +144,7 @@ namespace haxe.lang
 
         public virtual object __hx_invokeField(string field, int hash, global::Array dynargs)
         {
+            if (GetType().GetMethods().Any(m => m.Name == field)) return Runtime.slowCallField(this, field, dynargs);
             if (__hx_getField(field, hash, true, false, false) is Function f) return f.__hx_invokeDynamic(dynargs);
             throw new HaxeException("Cannot call a field that is not a function: " + GetType().Name + "." + field);
         }

@@ -97,7 +97,9 @@ namespace UnityEngine
         public void SendMessage(string method, object value, SendMessageOptions options) => Engine.Send(this, method, value, options);
         public void SendMessage(string method, SendMessageOptions options) => SendMessage(method, null, options);
 
+        public Component GetComponentInChildren(Type t) => GetComponentsInChildren(t).FirstOrDefault();
         public Renderer renderer => GetOrMake<Renderer>();
+        public Camera camera => GetOrMake<Camera>();
         public Animation animation => GetOrMake<Animation>();
         // Art that a view doesn't list (a renderer, an animation) is a blank placeholder.
         internal T GetOrMake<T>() where T : Component => GetComponent<T>() ?? AddComponent<T>();
@@ -120,6 +122,7 @@ namespace UnityEngine
         public Component GetComponent(string t) => go.GetComponent(t);
         public T GetComponent<T>() where T : Component => go.GetComponent<T>();
         public Component[] GetComponentsInChildren(Type t) => go.GetComponentsInChildren(t);
+        public Component GetComponentInChildren(Type t) => go.GetComponentInChildren(t);
         public void SendMessage(string m) => go.SendMessage(m);
         public void SendMessage(string m, object v) => go.SendMessage(m, v);
         public void SendMessage(string m, object v, SendMessageOptions o) => go.SendMessage(m, v, o);
@@ -139,6 +142,8 @@ namespace UnityEngine
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
         public Coroutine StartCoroutine_Auto(IEnumerator routine) => StartCoroutine(routine);
         public void StopAllCoroutines() => Engine.StopCoroutines(this);
+        public void InvokeRepeating(string method, float time, float repeatRate) => Engine.StartCoroutine(this, Engine.Repeat(this, method, time, repeatRate), method);
+        public void CancelInvoke(string method) => Engine.StopCoroutines(this, method);
     }
 
     public class Transform : Component, IEnumerable
@@ -146,6 +151,9 @@ namespace UnityEngine
         internal Transform parent_;
         internal readonly List<Transform> children = new List<Transform>();
         public Vector3 localPosition;
+        public Vector3 localScale = Vector3.one;
+        public int childCount => children.Count;
+        public Transform GetChild(int i) => children[i];
 
         public override Transform transform => this;
         public Transform parent

@@ -22,6 +22,32 @@ namespace UnityEngine
         public override string ToString() => $"({x}, {y}, {z})";
     }
 
+    public struct Vector2
+    {
+        public float x, y;
+        public Vector2(float x, float y) { this.x = x; this.y = y; }
+        public static Vector2 zero => new Vector2(0, 0);
+        public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
+        public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
+    }
+
+    public static class Mathf
+    {
+        public static float Abs(float f) => System.Math.Abs(f);
+        public static float Lerp(float a, float b, float t) => a + (b - a) * System.Math.Clamp(t, 0f, 1f);
+    }
+
+    public struct Bounds { public Vector3 size; }
+
+    public struct Ray { public Vector3 origin, direction; }
+    public struct RaycastHit { public Vector3 point; public Transform transform; }
+
+    // Touches reach objects through Engine.Click; no ray of the stand-in hits a collider.
+    public static class Physics
+    {
+        public static bool Raycast(Ray ray, out RaycastHit hit, float distance, int layerMask) { hit = default; return false; }
+    }
+
     public struct Quaternion
     {
         public float x, y, z, w;
@@ -60,6 +86,8 @@ namespace UnityEngine
         public static int touchCount => 0;
         public static Touch GetTouch(int i) => new Touch { phase = TouchPhase.Ended };
         public static bool GetMouseButtonUp(int b) => false;
+        public static bool GetMouseButton(int b) => false;
+        public static bool GetMouseButtonDown(int b) => false;
     }
 
     public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android, LinuxPlayer }
@@ -103,7 +131,9 @@ namespace UnityEngine
         {
             var g = Engine.Prefab(path);
             if (g != null) return t == typeof(Transform) ? g.transform : t == typeof(GameObject) || t == typeof(Object) ? g : g.GetComponent(t);
-            if (typeof(Component).IsAssignableFrom(t) || t == typeof(GameObject)) return null;
+            // A window whose view is not written yet is a blank placeholder.
+            if (t == typeof(Transform) || t == typeof(GameObject)) { var b = new GameObject(path, false) { placeholder = true }; return t == typeof(Transform) ? b.transform : b; }
+            if (typeof(Component).IsAssignableFrom(t)) return null;
             var o = (Object)Activator.CreateInstance(t);
             o.name = path;
             return o;
@@ -124,7 +154,15 @@ namespace UnityEngine
 
     public class Material : Object { }
 
-    public class Renderer : Component { public bool enabled = true; }
+    public class Renderer : Component
+    {
+        public bool enabled = true;
+        public Material material;
+        // Art is blank: a renderer's size is that of its text, one unit a character.
+        public Bounds bounds => new Bounds { size = new Vector3(GetComponent<TextMesh>()?.text.Length ?? 0, 1, 0) };
+    }
+    public class MeshRenderer : Renderer { }
+    public class BoxCollider : Component { public Vector3 size; }
 
     public class TextMesh : Component { public string text = ""; }
 
@@ -139,10 +177,14 @@ namespace UnityEngine
         public float EndsAt;
 
         public void AddClip(AnimationClip c, string n) => lengths[n] = c?.length ?? 0;
+        public AnimationClip GetClip(string n) => new AnimationClip { name = n, length = lengths.GetValueOrDefault(n) };
+        public AnimationState this[string n] => new AnimationState { clip = GetClip(n) };
         public bool Play() => Play(lengths.Keys.FirstOrDefault() ?? "");
         public bool Play(string n) { Playing = n; EndsAt = Time.time + lengths.GetValueOrDefault(n); return true; }
         public void Stop() => Playing = null;
     }
+
+    public class AnimationState { public AnimationClip clip; }
 
     public class AudioClip : Object { }
     public class AudioSource : Behaviour
@@ -157,6 +199,7 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public Vector3 ScreenToWorldPoint(Vector3 p) => p;
+        public Ray ScreenPointToRay(Vector3 p) => new Ray { origin = p, direction = new Vector3(0, 0, 1) };
     }
 
     public enum TouchScreenKeyboardType { Default, NumberPad, NamePhonePad }

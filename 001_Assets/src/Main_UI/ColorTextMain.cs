@@ -11,12 +11,24 @@ public string text = string.Empty;
 public string color = "ffffff";
 public float size;
 
+private bool if_create_link_back;
+
+//文字高度：行数 × 字号
+public float FontTotalHeight => (text.Split('\n').Length) * size;
+
+//为 true 时，文字生成后通知同一物体上的脚本生成点击背景（on_color_text_create_complete）
+public virtual void set_if_create_link_back(bool _create){
+  if_create_link_back = _create;
+}
+
 public virtual void change_text(string _text){
   text = string.Empty;
-  foreach(Match m in Regex.Matches(_text ?? string.Empty, @"<([sc]):([^>]*)>|([^<]+)")){
+  foreach(Match m in Regex.Matches(_text ?? string.Empty, @"<([sc]):([^>]*)>|<(n)>|([^<]+)")){
     if(m.Groups[1].Value == "s") size = float.Parse(m.Groups[2].Value, System.Globalization.CultureInfo.InvariantCulture);
     else if(m.Groups[1].Value == "c") color = m.Groups[2].Value;
-    else text += m.Groups[3].Value;
+    else if(m.Groups[3].Success) text += "\n";
+    else text += m.Groups[4].Value;
   }
+  if(if_create_link_back) SendMessage("on_color_text_create_complete", SendMessageOptions.DontRequireReceiver);
 }
 }

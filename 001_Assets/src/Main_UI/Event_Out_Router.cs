@@ -3,7 +3,8 @@ using Boo.Lang.Runtime;
 using UnityEngine;
 using haxe.lang;
 
-//逻辑层的 event_out：按 EventFrom 转发为 "on_" + EventFrom，窗口脚本按这个名字监听
+//逻辑层的 event_out：按 EventFrom 转发为 "on_" + EventFrom，窗口脚本按这个名字监听；
+//主场景初始化的消息（EventNode 为 Main_Scence_Init）交给 main_scence_on_init_msg_come 分发
 [Serializable]
 public class Event_Out_Router : MonoBehaviour
 {
@@ -12,6 +13,8 @@ public virtual void Awake(){
 }
 
 public virtual void on_event_out(Notification e){
+  if(RuntimeServices.EqualityOperator(Reflect.field(e.data, "EventNode"), "Main_Scence_Init")) NotificationCenter.DefaultCenter().PostNotification(this, "main_scence_on_init_msg_come", e.data);
+  else
   NotificationCenter.DefaultCenter().PostNotification(this, RuntimeServices.op_Addition("on_", Reflect.field(e.data, "EventFrom")), e.data);
 }
 }

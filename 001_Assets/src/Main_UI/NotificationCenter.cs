@@ -19,9 +19,9 @@ public static NotificationCenter DefaultCenter(){
   return defaultCenter;
 }
 
-public virtual void AddObserver(Component observer, string name){
+public virtual void AddObserver(object observer, string name, object sender = null){ //sender 为 null：任何发送者
   if(!notifications.TryGetValue(name, out List<Component> list)) notifications[name] = list = new List<Component>();
-  if(!list.Contains(observer)) list.Add(observer);
+  if(!list.Contains((Component)observer)) list.Add((Component)observer);
 }
 
 public virtual void PostNotification(object aSender, string aName){

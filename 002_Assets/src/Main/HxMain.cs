@@ -26,8 +26,42 @@ public class HxMain : haxe.lang.HxObject
 
     public object MainMc;
 
+    public bool isInit;
+
+    // The login answer's content, once it is in.
+    public object role;
+
+    // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxPeopleProperty.instance()});
+        for (int i = 0; i < modules.length; i++)
+        {
+            global::Reflect.setField(modules[i], "root", this.MainMc);
+        }
+
+        HxDes.root = this.MainMc;
+        HxDataManager.instance().init();
+        HxMainMenu.instance().init();
+        HxMainPromptBean.instance().init();
+        HxStrengthen.instance().init();
+        HxEnemyManager.instance().init();
+        this.isInit = true;
+        this.enterMain();
+    }
+
+    // Once the role is in and the logic is ready: the main scene's menu.
+    public virtual void enterMain()
+    {
+        if (( this.isInit && ( this.role != null ) ))
+        {
+            HxTollgateManager.instance().setTollgates((global::Array) global::Reflect.field(this.role, "tollgates"));
+            Hx_Hero_HeroManager.instance().setHeros((global::Array) global::Reflect.field(this.role, "heros"));
+            HxBagControl.instance().sendCodeGetBag();
+            HxTaskList.instance().getTaskList();
+            HxMainMenu.instance().DataReady(null);
+            HxMainMenu.instance().pushMenu(4, "");
+        }
     }
 
     // Signs the user in to the game server; its answer fills the role (php_in).
@@ -41,31 +75,140 @@ public class HxMain : haxe.lang.HxObject
 
     public virtual void every_frame()
     {
+        HxTimer.instance().every_frame();
     }
 
+    // A screen's event goes to the logic classes of its EventNode.
     public virtual void event_in(object _v)
     {
+        object node = global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true);
+        if (( global::haxe.lang.Runtime.eq(node, "Menu") || global::haxe.lang.Runtime.eq(node, "GameMenu") ))
+        {
+            HxMainMenu.instance().event_in(_v);
+        }
+
+        if (( global::haxe.lang.Runtime.eq(node, "Menu") || global::haxe.lang.Runtime.eq(node, "Daily") || global::haxe.lang.Runtime.eq(node, "Mission") ))
+        {
+            HxMission.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "Sweep"))
+        {
+            HxSweep.instance().event_in(_v);
+        }
+        else if (( global::haxe.lang.Runtime.eq(node, "Strengthen") || global::haxe.lang.Runtime.eq(node, "StrengthenFrame") ))
+        {
+            HxStrengthen.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "Main_Scence_Init"))
+        {
+            HxMainPromptBean.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "GameLevels"))
+        {
+            HxWorldMap.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "Create"))
+        {
+            HxCreate.instance().event_in(_v);
+        }
     }
 
+    // Local data goes back to the class that asked for it (the Mark of the request).
     public virtual void data_in(object _v)
     {
+        object mark = global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Mark", 858745901, false);
+        if (global::haxe.lang.Runtime.eq(mark, "HxDataManager"))
+        {
+            HxDataManager.instance().DataReady(_v);
+        }
+        else if (( global::haxe.lang.Runtime.eq(mark, "WorldMap") || global::haxe.lang.Runtime.eq(mark, "worldMap") ))
+        {
+            HxWorldMapControl.instance().DataReady(_v);
+        }
+        else if (( global::haxe.lang.Runtime.eq(mark, "DrugBuff") || global::haxe.lang.Runtime.eq(mark, "PropBuff") ))
+        {
+            HxMainMenu.instance().DataReady(_v);
+        }
+        else
+        {
+            HxEnemyManager.instance().DataReady(_v);
+        }
     }
 
-    // A server answer: {"Code": ..., "ServerData": {"code": 0, "content": ...}}.
+    // A server answer: {"Code": ..., "ServerData": {"code": 0, "content": ...}}, handed to the handler of its code.
     public virtual void php_in(object _v)
     {
         object data = ( (_v is string) ? (global::haxe.Json.parse(((string) (_v) ))) : (_v) );
         object code = global::Reflect.field(data, "Code");
         object serverData = global::Reflect.field(data, "ServerData");
-        if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(serverData, "code")) != 0 ))
-        {
-            return ;
-        }
-
-        object content = global::Reflect.field(serverData, "content");
         if (global::haxe.lang.Runtime.eq(code, HxMain.LoginCode))
         {
-            HxRoleUser.instance().setRole(content);
+            if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(serverData, "code")) == 0 ))
+            {
+                HxRoleUser.instance().setRole(global::Reflect.field(serverData, "content"));
+                this.role = global::Reflect.field(serverData, "content");
+                this.enterMain();
+            }
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.TASK_LIST))
+        {
+            HxTaskList.instance().DgetTaskList(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.TASK_FINISH))
+        {
+            HxTaskList.instance().DfinishTask(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.TASK_DAILY_COMPLETE))
+        {
+            HxTaskList.instance().DcompleteDaily(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GET_BAG))
+        {
+            HxBagControl.instance().D_GetBag(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GET_SWEEP_TIME))
+        {
+            HxSweepControl.instance().D_SweepTime(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_SWEEP))
+        {
+            HxSweepControl.instance().D_Sweep(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_SWEEP_CLEAR_TIME))
+        {
+            HxSweepControl.instance().D_ClearCD(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.USER_TOLLGATE_DATA))
+        {
+            HxWorldMapControl.instance().DgetMapUserData(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_PROPS_GET_BUFF))
+        {
+            HxMainMenu.instance().DPropsBuff(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_DRUG_GET_BUFF))
+        {
+            HxMainMenu.instance().DDrugBuffInit(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_DRUG_DURATION_TIMEOUT))
+        {
+            HxMainMenu.instance().DDrugTimeOut(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_DEIFY_EQUIP))
+        {
+            HxStrengthen.instance().D_Deify(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_REFINE_EQUIP))
+        {
+            HxStrengthen.instance().D_Refine(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_TIME_EQUIP))
+        {
+            HxStrengthen.instance().D_ClearTime(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GET_STRENG_TIME))
+        {
+            HxStrengthen.instance().D_CoolTime(serverData);
         }
     }
 }

@@ -33,10 +33,51 @@ public class HxRoleUser : haxe.lang.HxObject
 
     public int level;
 
+    public string userId;
+
+    public string nickname;
+
+    public int sex;
+
+    public int geste;
+
+    public int fightPower;
+
     public virtual void setRole(object _v)
     {
         this.gold = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "gold"));
         this.level = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "level"));
+        this.userId = global::Std.@string(global::Reflect.field(_v, "userId"));
+        this.nickname = global::haxe.lang.Runtime.toString(global::Reflect.field(_v, "nickname"));
+        this.sex = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "sex"));
+        this.geste = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "geste"));
+        this.fightPower = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "fightPower"));
+    }
+
+    // The purse of a server answer: what the role has left after paying.
+    public virtual void refreshPurse(object purse)
+    {
+        this.gold = global::haxe.lang.Runtime.toInt(global::Reflect.field(purse, "gold"));
+    }
+
+    public static string getNickName()
+    {
+        return HxRoleUser.instance().nickname;
+    }
+
+    public virtual int getsex()
+    {
+        return this.sex;
+    }
+
+    public virtual int getGeste()
+    {
+        return this.geste;
+    }
+
+    public virtual int getSumFightPower(haxe.lang.Null<bool> refresh)
+    {
+        return this.fightPower;
     }
 
     public virtual int getgold()

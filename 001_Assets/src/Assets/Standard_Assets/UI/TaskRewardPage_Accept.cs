@@ -13,10 +13,10 @@ public class TaskRewardPage_Accept : UnityEngine.MonoBehaviour
 
 	public virtual  void  Awake()
 	{
-		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxTaskReward_init");
+		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxTaskReward");
 	}
 
-	private  void  on_HxTaskReward_init( Notification e  )
+	private  void  on_HxTaskReward( Notification e  )
 	{
 		System.Object thingsName = Reflect.field(e.data, "EventThingsName");
 		if (Equals(thingsName, "Show"))

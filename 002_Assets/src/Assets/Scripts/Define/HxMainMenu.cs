@@ -1016,7 +1016,7 @@ public class HxMainMenu : haxe.lang.HxObject {
             break;
             case 6:
             {
-                Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[]{ 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[]{ "HxRechargeManage", "GameMenu", "click", param, "OpenParam"}), new Array<int>(new int[]{  }), new Array<double>(new double[]{  }))}));
+                Runtime.callField(this.root, "event_out", 55820969, new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[]{ 346197636, 434762524, 501799892, 811699763, 1171064394 }), new Array<object>(new object[]{ "HxOpenRechargeType", "GameMenu", "click", param, "OpenParam"}), new Array<int>(new int[]{  }), new Array<double>(new double[]{  }))}));
             }
             break;
             default:

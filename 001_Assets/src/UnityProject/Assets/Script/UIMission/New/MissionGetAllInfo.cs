@@ -4,7 +4,6 @@ using Boo.Lang.Runtime;
 using haxe.lang;
 using UnityScript.Lang;
 using Object=UnityEngine.Object;
-using Array=UnityScript.Lang.Array;
 [Serializable]
 public class MissionGetAllInfo : MonoBehaviour
 {

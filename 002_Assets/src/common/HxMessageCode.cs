@@ -1,0 +1,38 @@
+using System;
+using haxe.lang;
+
+// The game server's message codes (HxMain.php_in hands each answer to its handler by code).
+public class HxMessageCode : haxe.lang.HxObject
+{
+    public HxMessageCode(haxe.lang.EmptyObject empty) {}
+
+    public static string USER_TOLLGATE_DATA = "2001";
+
+    public static string D_PROPS_GET_BUFF = "3001";
+
+    public static string U_DRUG_GET_BUFF = "3002";
+
+    public static string U_DRUG_DURATION_TIMEOUT = "3003";
+
+    public static string U_DEIFY_EQUIP = "4001";
+
+    public static string U_REFINE_EQUIP = "4002";
+
+    public static string U_TIME_EQUIP = "4003";
+
+    public static string D_GET_STRENG_TIME = "4004";
+
+    public static string D_GET_SWEEP_TIME = "4101";
+
+    public static string U_SWEEP = "4102";
+
+    public static string U_SWEEP_CLEAR_TIME = "4103";
+
+    public static string D_GET_BAG = "4201";
+
+    public static string TASK_LIST = "6101";
+
+    public static string TASK_FINISH = "6102";
+
+    public static string TASK_DAILY_COMPLETE = "6103";
+}
