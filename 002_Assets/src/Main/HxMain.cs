@@ -61,6 +61,7 @@ public class HxMain : haxe.lang.HxObject
             HxTaskList.instance().getTaskList();
             HxMainMenu.instance().DataReady(null);
             HxMainMenu.instance().pushMenu(4, "");
+            HxMainMenu.instance().flashButton();
         }
     }
 

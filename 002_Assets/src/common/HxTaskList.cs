@@ -80,6 +80,7 @@ public class HxTaskList : haxe.lang.HxObject
 
         list = ((Array) (global::Reflect.field(content, "daily")) );
         this.daily = new Array<object>(new object[]{});
+        bool rewardWaits = false;
         for (int i = 0; i < list.length; i++)
         {
             object row = HxDataManager.instance().getTaskSO(global::Std.@string(global::Reflect.field(list[i], "id")));
@@ -90,7 +91,11 @@ public class HxTaskList : haxe.lang.HxObject
             global::Reflect.setField(task, "point", global::haxe.Json.parse(global::Std.@string(global::Reflect.field(row, "point"))));
             global::Reflect.setField(task, "state", global::Reflect.field(list[i], "state"));
             this.daily.push(task);
+            rewardWaits = ( rewardWaits || global::haxe.lang.Runtime.eq(global::Reflect.field(list[i], "state"), "COMPLETE") );
         }
+
+        // news: a daily reward waits to be taken
+        HxMainMenu.instance().MenuButtonFlash(HxWinIds.WIN_Daily, rewardWaits);
 
         object onTask = this.getOnTask();
         if (( ( onTask != null ) && ! (global::haxe.lang.Runtime.eq(global::Reflect.field(onTask, "Id"), HxMainPromptBean.instance().taskId)) ))
