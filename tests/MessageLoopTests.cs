@@ -1,11 +1,13 @@
-using System.IO;
 using haxe.lang;
 using UnityEngine;
 using Xunit;
 
-// The only test that runs the game inside the test process (the engine stand-in is one per process).
+[Collection("InGame")]
 public class MessageLoopTests
 {
+    readonly InGame game;
+    public MessageLoopTests(InGame game) => this.game = game;
+
     public class Listener : MonoBehaviour
     {
         public object Got;
@@ -15,9 +17,6 @@ public class MessageLoopTests
     [Fact]
     public void EventOutReachesTheObserverNamedAfterEventFrom()
     {
-        Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "game-loop-test");
-        Player.Start();
-        foreach (var c in Play.ToServerList.Then("click Server_List_Page(Clone)/List/Server_0", "wait 4")) Player.Do(c);
         Assert.True(Game_Scence_Info.is_in_main_scence());
         Assert.Equal(500, HxRoleUser.instance().getgold());
 
