@@ -27,8 +27,6 @@ public class HxDrugSoulAndHeart : haxe.lang.HxObject
 
     public static HxDrugSoulAndHeart m_instance;
 
-    public object root;
-
     public virtual void initDrugHeartAndSoul(int type)
     {
         if ((type == 1))

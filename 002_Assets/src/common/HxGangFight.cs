@@ -27,7 +27,5 @@ public class HxGangFight : haxe.lang.HxObject
 
     public static HxGangFight m_instance;
 
-    public object root;
-
     public int openPanel;
 }

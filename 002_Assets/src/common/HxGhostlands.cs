@@ -27,8 +27,6 @@ public class HxGhostlands : haxe.lang.HxObject
 
     public static HxGhostlands m_instance;
 
-    public object root;
-
     public virtual void ghostlandInit()
     {
         object args = new haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (HxWinIds.WIN_Ghostlands) )}));

@@ -27,8 +27,6 @@ public class HxGripServant : haxe.lang.HxObject
 
     public static HxGripServant m_instance;
 
-    public object root;
-
     public virtual void initGrip(bool isRefresh, haxe.lang.Null<bool> __temp_isOpen)
     {
         bool isOpen = ( (!__temp_isOpen.hasValue) ? (false) : ((__temp_isOpen).@value) );

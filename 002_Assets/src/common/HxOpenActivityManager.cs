@@ -27,8 +27,6 @@ public class HxOpenActivityManager : haxe.lang.HxObject
 
     public static HxOpenActivityManager m_instance;
 
-    public object root;
-
     // The activities' data and screens come in a later issue.
     public virtual void initActivity()
     {

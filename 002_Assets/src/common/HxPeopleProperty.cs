@@ -29,8 +29,6 @@ public class HxPeopleProperty : haxe.lang.HxObject
 
     public static HxPeopleProperty m_instance;
 
-    public object root;
-
     // The role's titles (称号), as the world map shows them beside the name.
     public global::Array heroTitleList;
 

@@ -27,8 +27,6 @@ public class HxTattooGo : haxe.lang.HxObject
 
     public static HxTattooGo m_instance;
 
-    public object root;
-
     public virtual void MenuOpen()
     {
         object args = new haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (HxWinIds.WIN_Tattoo) )}));

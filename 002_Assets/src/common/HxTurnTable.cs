@@ -27,8 +27,6 @@ public class HxTurnTable : haxe.lang.HxObject
 
     public static HxTurnTable m_instance;
 
-    public object root;
-
     public virtual void turntableInit(bool isOpen)
     {
         if (isOpen)
