@@ -23,7 +23,7 @@ public virtual void set_if_create_link_back(bool _create){
 
 public virtual void change_text(string _text){
   text = string.Empty;
-  foreach(Match m in Regex.Matches(_text ?? string.Empty, @"<([sc]):([^>]*)>|<(n)>|([^<]+)")){
+  foreach(Match m in Regex.Matches(_text ?? string.Empty, @"<([scl]):([^>]*)>|<(n)>|([^<]+)")){
     if(m.Groups[1].Value == "s") size = float.Parse(m.Groups[2].Value, System.Globalization.CultureInfo.InvariantCulture);
     else if(m.Groups[1].Value == "c") color = m.Groups[2].Value;
     else if(m.Groups[3].Success) text += "\n";
