@@ -114,7 +114,7 @@ public class HxMain : haxe.lang.HxObject
         }
     }
 
-    // Local data goes back to the class that asked for it (the Mark of the request).
+    // Local data goes back to the class that asked for it (the Mark of the request); an enemy group's row to HxEnemyManager.getEnemyGroup.
     public virtual void data_in(object _v)
     {
         object mark = global::haxe.lang.Runtime.getField(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Mark", 858745901, false);
@@ -129,6 +129,10 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(mark, "DrugBuff") || global::haxe.lang.Runtime.eq(mark, "PropBuff") ))
         {
             HxMainMenu.instance().DataReady(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(global::Reflect.field(global::Reflect.field(_v, "EventThingsName"), "Id"), HxDataManager.LOAD_EnemyGroup_ID))
+        {
+            HxEnemyManager.instance().getEnemyGroup(global::haxe.Json.parse(global::haxe.lang.Runtime.toString(global::Reflect.field(((global::Array) (global::Reflect.field(_v, "EventParam")))[0], "group"))));
         }
         else
         {
