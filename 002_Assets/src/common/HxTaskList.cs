@@ -160,7 +160,7 @@ public class HxTaskList : haxe.lang.HxObject
         }
 
         this.DgetTaskList(_v);
-        HxMessageManager.Notice(( "<s:0.042><c:ffff00>" + HxTEXT.OneString(2104) ) + global::Std.@string(global::Reflect.field(row, "reward")), null);
+        HxMessageManager.Notice(HxTEXT.OneString(2104) + global::Std.@string(global::Reflect.field(row, "reward")), null);
         object reward = global::Reflect.field(global::Reflect.field(_v, "content"), "reward");
         if (isDaily)
         {
@@ -227,7 +227,7 @@ public class HxTaskList : haxe.lang.HxObject
     // The daily task is complete ({gold: the gold left, tasks, daily}): the daily window shows it.
     public virtual void DcompleteDaily(object _v)
     {
-        HxRoleUser.instance().gold = global::haxe.lang.Runtime.toInt(global::Reflect.field(global::Reflect.field(_v, "content"), "gold"));
+        HxRoleUser.instance().refreshPurse(global::Reflect.field(_v, "content"));
         this.DgetTaskList(_v);
         this.mission.dailyMissionOut(new haxe.lang.Null<int>(7, true), this.daily);
     }
