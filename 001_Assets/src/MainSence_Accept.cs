@@ -3,7 +3,6 @@ using System.Collections;
 using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
-using Array = UnityScript.Lang.Array;
 
 [Serializable()]
 public class MainSence_Accept : MonoBehaviour

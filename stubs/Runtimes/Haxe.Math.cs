@@ -7,5 +7,6 @@ public static class Math
     public static readonly System.Random rand = new System.Random();
 
     // System.Math, passed through.
+    public static double Max(double a, double b) => System.Math.Max(a, b);
     public static double Round(double value, int digits) => System.Math.Round(value, digits);
 }

@@ -35,6 +35,8 @@ public static class Reflect
 
 public static class Std
 {
+    public static int @int(double x) => (int)x;
+
     public static string @string(object s) => s == null ? "null" : Runtime.toString(s);
 
     /// <summary>Leading spaces, a sign, then decimal digits (or 0x and hex digits); no digits gives null.</summary>

@@ -56,10 +56,19 @@ namespace UnityScript.Lang
     public static class UnityRuntimeServices
     {
         public static IEnumerator EmptyEnumerator => new object[0].GetEnumerator();
+        public static IEnumerator GetEnumerator(object o) => ((IEnumerable)o).GetEnumerator();
+        // UnityScript writes a changed loop variable back into its collection; a Transform's children need no write-back.
+        public static void Update(IEnumerator e, object newValue) { }
     }
 
     public static class Extensions
     {
         public static int get_length(string s) => s.Length;
     }
+}
+
+// UnityScript's global functions.
+public static class UnityBuiltins
+{
+    public static float parseFloat(string s) => float.TryParse(s, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var f) ? f : float.NaN;
 }

@@ -36,6 +36,7 @@ namespace UnityEngine
         public static void Destroy(Object o) => Engine.DestroyLater(o, 0);
         public static void Destroy(Object o, float t) => Engine.DestroyLater(o, t);
         public static void DestroyImmediate(Object o) => Engine.DestroyNow(o);
+        public static void DestroyObject(Object o) => Destroy(o);
         public static void DontDestroyOnLoad(Object o) { var g = Engine.GameObjectOf(o); if (g != null) g.keep = true; }
     }
 
@@ -143,6 +144,7 @@ namespace UnityEngine
         public Coroutine StartCoroutine_Auto(IEnumerator routine) => StartCoroutine(routine);
         public void StopAllCoroutines() => Engine.StopCoroutines(this);
         public void InvokeRepeating(string method, float time, float repeatRate) => Engine.StartCoroutine(this, Engine.Repeat(this, method, time, repeatRate), method);
+        public void Invoke(string method, float time) => Engine.StartCoroutine(this, Engine.Later(this, method, time), method);
         public void CancelInvoke(string method) => Engine.StopCoroutines(this, method);
     }
 
@@ -152,6 +154,11 @@ namespace UnityEngine
         internal readonly List<Transform> children = new List<Transform>();
         public Vector3 localPosition;
         public Vector3 localScale = Vector3.one;
+        public Vector3 localEulerAngles;
+        public Vector3 eulerAngles { get => parent_ == null ? localEulerAngles : parent_.eulerAngles + localEulerAngles; set => localEulerAngles = parent_ == null ? value : value - parent_.eulerAngles; }
+        public void Translate(Vector3 v) => position = position + v;
+        public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
+        public void DetachChildren() { foreach (var c in children.ToList()) c.parent = null; }
         public int childCount => children.Count;
         public Transform GetChild(int i) => children[i];
 

@@ -15,6 +15,7 @@ namespace UnityEngine
         public static Vector3 one => new Vector3(1, 1, 1);
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
         public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
+        public static float Distance(Vector3 a, Vector3 b) => (float)System.Math.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y) + (a.z - b.z) * (a.z - b.z));
         public static bool operator ==(Vector3 a, Vector3 b) => a.x == b.x && a.y == b.y && a.z == b.z;
         public static bool operator !=(Vector3 a, Vector3 b) => !(a == b);
         public override bool Equals(object o) => o is Vector3 v && v == this;
@@ -34,10 +35,16 @@ namespace UnityEngine
     public static class Mathf
     {
         public static float Abs(float f) => System.Math.Abs(f);
+        public static float Ceil(float f) => (float)System.Math.Ceiling(f);
         public static float Lerp(float a, float b, float t) => a + (b - a) * System.Math.Clamp(t, 0f, 1f);
     }
 
-    public struct Bounds { public Vector3 size; }
+    public struct Bounds
+    {
+        public Vector3 size;
+        public Vector3 min => Vector3.zero;
+        public Vector3 max => size;
+    }
 
     public struct Ray { public Vector3 origin, direction; }
     public struct RaycastHit { public Vector3 point; public Transform transform; }
@@ -152,19 +159,35 @@ namespace UnityEngine
         public static string deviceModel => "Stand-in device";
     }
 
-    public class Material : Object { }
+    public class Shader : Object { }
+    public class Texture : Object { }
+    public class Texture2D : Texture { }
+    public struct Color
+    {
+        public float r, g, b, a;
+        public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
+    }
+
+    public class Material : Object
+    {
+        public Color color;
+        public Texture mainTexture;
+        public Vector2 mainTextureOffset;
+        public Material() { }
+        public Material(Shader shader) { }
+    }
 
     public class Renderer : Component
     {
         public bool enabled = true;
-        public Material material;
+        public Material material, sharedMaterial;
         // Art is blank: a renderer's size is that of its text, one unit a character.
         public Bounds bounds => new Bounds { size = new Vector3(GetComponent<TextMesh>()?.text.Length ?? 0, 1, 0) };
     }
     public class MeshRenderer : Renderer { }
-    public class BoxCollider : Component { public Vector3 size; }
+    public class BoxCollider : Component { public Vector3 size, center; }
 
-    public class TextMesh : Component { public string text = ""; }
+    public class TextMesh : Component { public string text = ""; public float characterSize = 1; }
 
     public class AnimationClip : Object { public float length; }
 
@@ -173,6 +196,8 @@ namespace UnityEngine
     {
         readonly Dictionary<string, float> lengths = new Dictionary<string, float>();
         public bool playAutomatically = true;
+        public AnimationClip clip => GetClip(lengths.Keys.FirstOrDefault() ?? "");
+        public bool isPlaying => Playing != null && Time.time < EndsAt;
         public string Playing;
         public float EndsAt;
 
@@ -199,6 +224,7 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public Vector3 ScreenToWorldPoint(Vector3 p) => p;
+        public Vector3 WorldToScreenPoint(Vector3 p) => p;
         public Ray ScreenPointToRay(Vector3 p) => new Ray { origin = p, direction = new Vector3(0, 0, 1) };
     }
 

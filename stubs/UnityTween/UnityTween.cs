@@ -6,6 +6,7 @@ public class TweenPositionObject
 {
     public Vector3 tweenValue;
     public float totalTime;
+    public string id;
 }
 
 public class UnityTween : MonoBehaviour

@@ -8,6 +8,7 @@ public class ColorTextMain : MonoBehaviour
 {
 public double MaxWidth;
 public string text = string.Empty;
+public string Text = string.Empty;
 public string color = "ffffff";
 public float size;
 

@@ -6,14 +6,20 @@ using UnityEngine;
 public class GuiButton : MonoBehaviour
 {
 public int MyClickLayer;
+public bool IsCanDrag;
+public bool IsCanClick = true;
+
+public virtual bool is_can_drag(){
+  return IsCanDrag;
+}
 
 public virtual void OnMouseDown(){
-  if(MyClickLayer == ClickLayer.NowClickLayer)
+  if(MyClickLayer == ClickLayer.NowClickLayer && IsCanClick)
   SendMessage("on_press", SendMessageOptions.DontRequireReceiver);
 }
 
 public virtual void OnMouseUpAsButton(){
-  if(MyClickLayer == ClickLayer.NowClickLayer)
+  if(MyClickLayer == ClickLayer.NowClickLayer && IsCanClick)
   SendMessage("on_release", SendMessageOptions.DontRequireReceiver);
 }
 }

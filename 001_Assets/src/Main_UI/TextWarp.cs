@@ -7,6 +7,7 @@ public class TextWarp : MonoBehaviour
 {
 public string or_text = string.Empty;
 public int LineLength = 20;
+public float warp_len;
 
 public virtual void fomat_text(){
   string _result = string.Empty;

@@ -7,10 +7,17 @@ public class The_2D_Tile_Sprite_MeshUV : MonoBehaviour
 {
 public float SpriteX;
 public float SpriteY;
+public float SpriteWidth;
+public float SpriteHeight;
 public Vector2 uv;
 
 public virtual void set_mesh_uv(){
   uv = new Vector2(SpriteX, SpriteY);
+}
+
+//按 SpriteWidth × SpriteHeight 重建网格（图是空白的，只剩 uv）
+public virtual void create_mesh(){
+  set_mesh_uv();
 }
 
 public static void set_mesh_uv_by_xy(GameObject _obj, float _x, float _y){

@@ -147,7 +147,7 @@ public class Page_Drag_H : UnityEngine.MonoBehaviour
 			new TweenPositionObject { 
 				tweenValue = ((UnityEngine.Vector3)(vector)),
 				totalTime = 0.15f,
-				id = ((UnityEngine.Object)(((UnityEngine.Component)(this.transform))).name)
+				id = ((UnityEngine.Object)(((UnityEngine.Component)(this.transform)))).name
 			}
 		);
 		
