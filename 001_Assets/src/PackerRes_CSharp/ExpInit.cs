@@ -17,10 +17,10 @@ public class ExpInit : MonoBehaviour {
 	}
 
 	public virtual void Awake() {
- 		NotificationCenter.DefaultCenter().AddObserver(this, "On_HxExpInit");
+ 		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxExpInit");
 	}
 
-	public virtual void On_HxExpInit(Notification e) {
+	public virtual void on_HxExpInit(Notification e) {
 		{
 			var thingsName = Reflect.field(e.data, "EventThingsName");
 			if(RuntimeServices.EqualityOperator(thingsName, "Init")) {

@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -62,6 +62,8 @@ public class HxMain : haxe.lang.HxObject
             HxMainMenu.instance().DataReady(null);
             HxMainMenu.instance().pushMenu(4, "");
             HxMainMenu.instance().flashButton();
+            HxRoleUser.instance().refreshTopInfo();
+            HxHangUp.instance().setHangUp(global::Reflect.field(this.role, "hangUp"));
         }
     }
 

@@ -49,6 +49,15 @@ public class HxHangUp : haxe.lang.HxObject
     {
     }
 
+    // The hang-up of the login answer ({nowExp, maxExp, efficiency}): the experience bar shows it.
+    public virtual void setHangUp(object _v)
+    {
+        this.nowExp = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "nowExp"));
+        this.maxExp = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "maxExp"));
+        this.efficiency = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "efficiency"));
+        this.refreshExpTimer(new haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{1037620740, 1927244921}), new global::Array<double>(new double[]{this.nowExp, this.maxExp})));
+    }
+
     // The experience bar: {CurrentExp, MaxExp}.
     public virtual void refreshExpTimer(object param)
     {

@@ -43,6 +43,26 @@ public class HxRoleUser : haxe.lang.HxObject
 
     public int fightPower;
 
+    public int money;
+
+    public int vipLevel;
+
+    public int camp;
+
+    public int stamina;
+
+    public int maxStamina;
+
+    public int hp;
+
+    public int maxHp;
+
+    public int health;
+
+    public int maxHealth;
+
+    public object root;
+
     public virtual void setRole(object _v)
     {
         this.gold = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "gold"));
@@ -52,12 +72,53 @@ public class HxRoleUser : haxe.lang.HxObject
         this.sex = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "sex"));
         this.geste = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "geste"));
         this.fightPower = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "fightPower"));
+        this.money = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "money"));
+        this.vipLevel = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "vipLevel"));
+        this.camp = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "camp"));
+        this.stamina = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "stamina"));
+        this.maxStamina = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "maxStamina"));
+        this.hp = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "hp"));
+        this.maxHp = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "maxHp"));
+        this.health = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "health"));
+        this.maxHealth = global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "maxHealth"));
+    }
+
+    // The main scene's top info (Top_Info_Main_Role, through Main_Scence_On_Init_Msg_Come's Player_Info_Init).
+    public virtual void refreshTopInfo()
+    {
+        object info = new haxe.lang.DynamicObject();
+        global::Reflect.setField(info, "Hp", this.hp);
+        global::Reflect.setField(info, "MaxHp", this.maxHp);
+        global::Reflect.setField(info, "Health", this.health);
+        global::Reflect.setField(info, "MaxHealth", this.maxHealth);
+        global::Reflect.setField(info, "Stamina", this.stamina);
+        global::Reflect.setField(info, "MaxStamina", this.maxStamina);
+        global::Reflect.setField(info, "Power", this.fightPower);
+        global::Reflect.setField(info, "Level", this.level);
+        global::Reflect.setField(info, "Gold", this.gold);
+        global::Reflect.setField(info, "Money", this.money);
+        global::Reflect.setField(info, "Exploit", this.geste);
+        global::Reflect.setField(info, "HeroSex", ( (this.sex == 2) ? ("Female") : ("Male") ));
+        global::Reflect.setField(info, "Type", this.camp);
+        global::Reflect.setField(info, "VIP_Level", this.vipLevel);
+        global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((global::Array) (new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{((object) ("HxRoleUser") ), ((object) ("Main_Scence_Init") ), ((object) ("click") ), info, ((object) ("Player_Info_Init") )}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))})) ));
     }
 
     // The purse of a server answer: what the role has left after paying.
     public virtual void refreshPurse(object purse)
     {
         this.gold = global::haxe.lang.Runtime.toInt(global::Reflect.field(purse, "gold"));
+        if (global::Reflect.hasField(purse, "money"))
+        {
+            this.money = global::haxe.lang.Runtime.toInt(global::Reflect.field(purse, "money"));
+        }
+
+        if (global::Reflect.hasField(purse, "geste"))
+        {
+            this.geste = global::haxe.lang.Runtime.toInt(global::Reflect.field(purse, "geste"));
+        }
+
+        this.refreshTopInfo();
     }
 
     public static string getNickName()

@@ -159,6 +159,11 @@ public class HxTaskList : haxe.lang.HxObject
             HxMainPromptBean.instance().deleteCenterPormot(this.finishId);
         }
 
+        if (global::Reflect.hasField(global::Reflect.field(_v, "content"), "purse"))
+        {
+            HxRoleUser.instance().refreshPurse(global::Reflect.field(global::Reflect.field(_v, "content"), "purse"));
+        }
+
         this.DgetTaskList(_v);
         HxMessageManager.Notice(HxTEXT.OneString(2104) + global::Std.@string(global::Reflect.field(row, "reward")), null);
         object reward = global::Reflect.field(global::Reflect.field(_v, "content"), "reward");
