@@ -10,10 +10,10 @@ public class MenuTests
     [Fact]
     public void MenuIconsLockedNoticeOpenWindowAndNewsFlash()
     {
-        string o = Play.Run(InMain.Then("screen", "click Game_Menu/Menu_H/Game_menu_h_Zodia", "screen",
-            "click Game_Menu/Menu_V/Game_menu_v_Ranking", "wait 1", "screen"));
-        Assert.Contains("Game_Menu/Menu_Down/DownBtns/Game_menu_down_Daily: [button]", o);
-        Assert.Contains("Game_Menu/Menu_Down/DownBtns/Game_menu_down_Daily/GameMenuFlash22: !", o); // a daily reward waits
+        string o = Play.Run(InMain.Then("screen", "click Game/Menu_H/Game_menu_h_Zodia", "screen",
+            "click Game/Menu_V/Game_menu_v_Ranking", "wait 1", "screen"));
+        Assert.Contains("Game/Menu_Down/DownBtns/Game_menu_down_Daily: [button]", o);
+        Assert.Contains("Game/Menu_Down/DownBtns/Game_menu_down_Daily/GameMenuFlash22: !", o); // a daily reward waits
         Assert.Contains("MyMsgObj/Tip: 完成主线任务【名扬四海】后开启十二生肖", o);                  // locked: its notice
         Assert.Contains("window: Ranking(Clone)", o);                                                 // open: its window
     }
@@ -21,7 +21,7 @@ public class MenuTests
     [Fact]
     public void DailyMissionsListSelectRewardQuickCompleteClose()
     {
-        string o = Play.Run(InMain.Then("click Game_Menu/Menu_Down/DownBtns/Game_menu_down_Daily", "wait 1", "screen",
+        string o = Play.Run(InMain.Then("click Game/Menu_Down/DownBtns/Game_menu_down_Daily", "wait 1", "screen",
             "click " + List + "Daily_cut_item1/Daily_left_info_Get_Praise_Btn", "wait 0.5", "screen",
             "click " + List + "Daily_cut_item0/Daily_left_info_One_Key_Btn", "screen",
             "click " + Daily + "/DailyTask_onekey_tip/DailyTask_onekey_tip_sure", "wait 0.5", "screen",

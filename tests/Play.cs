@@ -7,7 +7,7 @@ static class Play
 {
     // tests/bin/<configuration>/<framework>/ -> Player/bin/<configuration>/<framework>/Player.dll
     static readonly DirectoryInfo Out = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-    static readonly string PlayerDll = Path.Combine(Out.Parent.Parent.Parent.Parent.FullName, "Player", "bin", Out.Parent.Name, Out.Name, "Player.dll");
+    public static readonly string PlayerDll = Path.Combine(Out.Parent.Parent.Parent.Parent.FullName, "Player", "bin", Out.Parent.Name, Out.Name, "Player.dll");
 
     public static string Run(params string[] commands) => RunWith(null, commands);
 

@@ -167,6 +167,11 @@ public class HxTaskList : haxe.lang.HxObject
         this.DgetTaskList(_v);
         HxMessageManager.Notice(HxTEXT.OneString(2104) + global::Std.@string(global::Reflect.field(row, "reward")), null);
         object reward = global::Reflect.field(global::Reflect.field(_v, "content"), "reward");
+        if (global::haxe.lang.Runtime.eq(global::Reflect.field(row, "type"), "TRUNK"))
+        {
+            HxMainMenu.instance().checkNewMenu();
+        }
+
         if (isDaily)
         {
             this.mission.dailyMissionOut(new haxe.lang.Null<int>(HxMission.GAIN_REWARD, true), this.daily);
