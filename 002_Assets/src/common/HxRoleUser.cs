@@ -60,6 +60,17 @@ public class HxRoleUser : haxe.lang.HxObject
         this.gold = global::haxe.lang.Runtime.toInt(global::Reflect.field(purse, "gold"));
     }
 
+    // A server answer's role level ({level}): a higher one is the role's new level, and the main menu plays the level-up effect.
+    public virtual void refreshLevel(object content)
+    {
+        object lv = global::Reflect.field(content, "level");
+        if (( ( lv != null ) && ( global::haxe.lang.Runtime.toInt(lv) > this.level ) ))
+        {
+            this.level = global::haxe.lang.Runtime.toInt(lv);
+            HxMainMenu.instance().LevelUp(lv);
+        }
+    }
+
     public static string getNickName()
     {
         return HxRoleUser.instance().nickname;

@@ -160,6 +160,7 @@ public class HxTaskList : haxe.lang.HxObject
         }
 
         this.DgetTaskList(_v);
+        HxRoleUser.instance().refreshLevel(global::Reflect.field(_v, "content"));
         HxMessageManager.Notice(HxTEXT.OneString(2104) + global::Std.@string(global::Reflect.field(row, "reward")), null);
         object reward = global::Reflect.field(global::Reflect.field(_v, "content"), "reward");
         if (isDaily)
