@@ -62,6 +62,7 @@ public class HxMain : haxe.lang.HxObject
             HxMainMenu.instance().DataReady(null);
             HxMainMenu.instance().pushMenu(4, "");
             HxMainMenu.instance().flashButton();
+            this.taskScenceWaiting = true;
         }
     }
 
@@ -74,8 +75,19 @@ public class HxMain : haxe.lang.HxObject
         global::haxe.lang.Runtime.callField(this.MainMc, "main_php_out", 290016193, new global::Array<object>(new object[]{global::haxe.Json.stringify(msg)}));
     }
 
+    // The main scene's task scene shows the gate the player stands at (its easiest difficulty) once the scene runs.
+    public bool taskScenceWaiting;
+
     public virtual void every_frame()
     {
+        if (this.taskScenceWaiting)
+        {
+            this.taskScenceWaiting = false;
+            HxTollgateManager.instance().setCurrentDifficulty("EASY", default(haxe.lang.Null<bool>));
+            HxDuplicate.instance().setSceneInfo();
+            HxDuplicate.instance().data_init(default(haxe.lang.Null<int>));
+        }
+
         HxTimer.instance().every_frame();
     }
 
@@ -112,6 +124,10 @@ public class HxMain : haxe.lang.HxObject
         {
             HxCreate.instance().event_in(_v);
         }
+        else if (global::haxe.lang.Runtime.eq(node, "MainTaskScence"))
+        {
+            HxDuplicate.instance().event_in(_v);
+        }
     }
 
     // Local data goes back to the class that asked for it (the Mark of the request); an enemy group's row to HxEnemyManager.getEnemyGroup.
@@ -129,6 +145,10 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(mark, "DrugBuff") || global::haxe.lang.Runtime.eq(mark, "PropBuff") ))
         {
             HxMainMenu.instance().DataReady(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(mark, "Duplicate"))
+        {
+            HxDuplicate.instance().DataReady(_v);
         }
         else if (global::haxe.lang.Runtime.eq(global::Reflect.field(global::Reflect.field(_v, "EventThingsName"), "Id"), HxDataManager.LOAD_EnemyGroup_ID))
         {

@@ -45,4 +45,87 @@ public class HxDuplicate : haxe.lang.HxObject
     {
         global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((global::Array) (new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{((object) ("HxDuplicate") ), ((object) ("MainTaskScence") ), ((object) ("click") ), this.sceneInfo, ((object) ("init") )}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))})) ));
     }
+
+    // The chapter's gates that the player has reached (sh_stage rows): the people of the scene, sent one by one.
+    public global::Array peoples;
+
+    public int peopleIndex;
+
+    // The person clicked: {point, playerName, difficulty}, for HxEnemyManager once the prepare window is there.
+    public object pointInfo;
+
+    public virtual void event_in(object _v)
+    {
+        object thingsName = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
+        if (global::haxe.lang.Runtime.eq(thingsName, "init_finish"))
+        {
+            HxTollgate gate = HxTollgateManager.instance().getTollgateByGateId(global::haxe.lang.Runtime.toString(global::Reflect.field(this.sceneInfo, "StageId")));
+            object scence = new haxe.lang.DynamicObject();
+            global::Reflect.setField(scence, "ScenceType", 1);
+            global::Reflect.setField(scence, "ScencePicture", "scene_P" + global::Std.@string(gate.getAreaId()));
+            global::Reflect.setField(scence, "ScenceName", gate.getName());
+            this.eventOut(scence, "add_scence");
+            HxDataManager.instance().loadStageByareaId(new haxe.lang.DynamicObject(new global::Array<int>(new int[]{858745901}), new global::Array<object>(new object[]{"Duplicate"}), new global::Array<int>(new int[]{16379}), new global::Array<double>(new double[]{HxDataManager.LOAD_StageCharter_ID})), gate.getAreaId());
+        }
+        else if (global::haxe.lang.Runtime.eq(thingsName, "add_finish"))
+        {
+            this.addPeople();
+        }
+        else if (global::haxe.lang.Runtime.eq(thingsName, "people"))
+        {
+            this.pointInfo = new haxe.lang.DynamicObject();
+            global::Reflect.setField(this.pointInfo, "point", global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true));
+            global::Reflect.setField(this.pointInfo, "playerName", "");
+            global::Reflect.setField(this.pointInfo, "difficulty", global::Reflect.field(this.sceneInfo, "Difficulty"));
+            HxCreate.Create(new haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (HxWinIds.WIN_BattleArray) )})), default(haxe.lang.Null<bool>));
+        }
+    }
+
+    // The prepare window is there: the enemies of the point (HxEnemyManager -> HxAgainstInfo, its Init and Show).
+    public virtual void UICreated(object Mark)
+    {
+        HxEnemyManager.instance().getPoint(1, this.pointInfo);
+    }
+
+    // The chapter's gates (sh_stage by areaId); those reached stand in the scene.
+    public virtual void DataReady(object _v)
+    {
+        global::Array rows = ((global::Array) (global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) );
+        this.peoples = new global::Array<object>(new object[]{});
+        for (int i = 0; i < rows.length; i++)
+        {
+            if (( HxTollgateManager.instance().getTollgateByGateId(global::haxe.lang.Runtime.toString(global::Reflect.field(rows[i], "id"))) != null ))
+            {
+                global::haxe.lang.Runtime.callField(this.peoples, "push", 1247875546, new global::Array<object>(new object[]{rows[i]}));
+            }
+        }
+
+        this.peopleIndex = 0;
+        this.addPeople();
+    }
+
+    // The next person; the scene answers add_finish when it stands. A gate not passed yet is new (its circle effect).
+    public virtual void addPeople()
+    {
+        if (( this.peopleIndex < this.peoples.length ))
+        {
+            object row = this.peoples[this.peopleIndex++];
+            HxTollgate gate = HxTollgateManager.instance().getTollgateByGateId(global::haxe.lang.Runtime.toString(global::Reflect.field(row, "id")));
+            object people = new haxe.lang.DynamicObject();
+            global::Reflect.setField(people, "Name", global::Reflect.field(row, "name"));
+            global::Reflect.setField(people, "AniName", global::Reflect.field(row, "aniName"));
+            global::Reflect.setField(people, "LocationX", global::Reflect.field(row, "posX"));
+            global::Reflect.setField(people, "LocationY", global::Reflect.field(row, "posY"));
+            global::Reflect.setField(people, "LocationZ", global::Reflect.field(row, "posZ"));
+            global::Reflect.setField(people, "Rotation", global::Reflect.field(row, "rotation"));
+            global::Reflect.setField(people, "PointId", gate.stageId);
+            global::Reflect.setField(people, "IsNewly", gate.getPassStatus() < HxTollgateType.LEVEL_PASS);
+            this.eventOut(people, "add_people_to_scence");
+        }
+    }
+
+    public virtual void eventOut(object param, string thingsName)
+    {
+        global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((global::Array) (new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{((object) ("HxDuplicate") ), ((object) ("MainTaskScence") ), ((object) ("click") ), param, ((object) (thingsName) )}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))})) ));
+    }
 }
