@@ -43,7 +43,7 @@ public class HxDuplicate : haxe.lang.HxObject
     // The scene starts anew ("init"; the scene answers init_finish). (No caller passes __temp_type.)
     public virtual void data_init(haxe.lang.Null<int> __temp_type)
     {
-        global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((global::Array) (new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{((object) ("HxDuplicate") ), ((object) ("MainTaskScence") ), ((object) ("click") ), this.sceneInfo, ((object) ("init") )}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))})) ));
+        this.eventOut(this.sceneInfo, "init");
     }
 
     // The chapter's gates that the player has reached (sh_stage rows): the people of the scene, sent one by one.
