@@ -49,7 +49,10 @@ public class SweepTests
         Assert.Equal("4103", GameServer.Requests.Last().code);              // the cool-down cleared for gold
         Assert.Contains("MyMsgObj/Tip: 冷却时间已清除", Engine.Screen());
 
+        var camera = GameObject.Find("MainCamera");
+        camera.SetActive(false);
         game.Send("Sweep", "UISweep", "Hide");
+        Assert.True(camera.activeSelf);                                      // on_switch_cam SHmain: the main scene's camera back
         HxRoleUser.instance().refreshPurse(InGame.Obj("gold", gold));
     }
 }

@@ -180,7 +180,7 @@ namespace UnityEngine
     public class Renderer : Component
     {
         public bool enabled = true;
-        public Material material, sharedMaterial;
+        public Material material = new Material(), sharedMaterial; // missing art: a blank material
         // Art is blank: a renderer's size is that of its text, one unit a character.
         public Bounds bounds => new Bounds { size = new Vector3(GetComponent<TextMesh>()?.text.Length ?? 0, 1, 0) };
     }

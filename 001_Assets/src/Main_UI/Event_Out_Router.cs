@@ -14,6 +14,7 @@ public virtual void Awake(){
 
 public virtual void on_event_out(Notification e){
   if(RuntimeServices.EqualityOperator(Reflect.field(e.data, "EventNode"), "Main_Scence_Init")) NotificationCenter.DefaultCenter().PostNotification(this, "main_scence_on_init_msg_come", e.data);
+  else if(RuntimeServices.EqualityOperator(Reflect.field(e.data, "EventNode"), "MainSenceCamera")) NotificationCenter.DefaultCenter().PostNotification(this, "on_switch_cam", e.data); //MainTask 按 on_switch_cam 监听
   else
   NotificationCenter.DefaultCenter().PostNotification(this, RuntimeServices.op_Addition("on_", Reflect.field(e.data, "EventFrom")), e.data);
 }
