@@ -155,6 +155,7 @@ namespace UnityEngine
         public Vector3 localPosition;
         public Vector3 localScale = Vector3.one;
         public Vector3 localEulerAngles;
+        public Quaternion rotation = Quaternion.identity; // kept as set (scripts only copy it between objects)
         public Vector3 eulerAngles { get => parent_ == null ? localEulerAngles : parent_.eulerAngles + localEulerAngles; set => localEulerAngles = parent_ == null ? value : value - parent_.eulerAngles; }
         public void Translate(Vector3 v) => position = position + v;
         public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));

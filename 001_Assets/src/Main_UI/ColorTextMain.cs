@@ -13,6 +13,7 @@ public string color = "ffffff";
 public float size;
 
 private bool if_create_link_back;
+public bool TextChangeDynamic; //文字会在运行中更换
 
 //文字高度：行数 × 字号
 public float FontTotalHeight => (text.Split('\n').Length) * size;

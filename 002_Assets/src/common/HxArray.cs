@@ -15,4 +15,14 @@ public class HxArray : haxe.lang.HxObject
     {
         return _arr[_index];
     }
+
+    public static int getLength(UnityScript.Lang.Array _arr)
+    {
+        return _arr.length;
+    }
+
+    public static object getChildByIndex(UnityScript.Lang.Array _arr, int _index)
+    {
+        return _arr[_index];
+    }
 }

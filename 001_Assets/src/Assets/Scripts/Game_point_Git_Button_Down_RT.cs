@@ -45,7 +45,7 @@ public class Game_point_Git_Button_Down_RT : MonoBehaviour
 	{
 		TweenPositionObject tween = new TweenPositionObject();
 		
-		((BaseTweenObject)tween).totalTime = 0.5f;
+		tween.totalTime = 0.5f;
 		
 		tween.tweenValue = this.Game_Ponit_Git_Accept_my.Game_Point_Gift_v[num];
 		UnityTween UnityTween = ((UnityTween) ((object) ((Component) this.Game_Ponit_Git_Accept_my.Game_Point_Gift_Pro[num]).GetComponent("UnityTween")));
