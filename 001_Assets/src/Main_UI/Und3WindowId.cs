@@ -17,10 +17,11 @@ public static void SetId(int _old_id, int _id){
   WIN_id = _id;
 }
 
-//打开窗口：记下当前的点击层级和 id
+//打开窗口：记下当前的点击层级和 id，窗口以自己的 id 作点击层级（从哪个层级打开都能点）
 public static void SetLayer(int _layer, int _id){
   WIN_old_layer = _layer;
   SetId(WIN_id, _id);
+  ClickLayer.NowClickLayer = _id;
 }
 
 public static int Get_WIN_id(){
