@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxSenceDialogue.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -130,6 +130,10 @@ public class HxMain : haxe.lang.HxObject
         {
             HxDuplicate.instance().event_in(_v);
         }
+        else if (global::haxe.lang.Runtime.eq(node, "SenceDialogue"))
+        {
+            HxSenceDialogue.instance().event_in(_v);
+        }
     }
 
     // Local data goes back to the class that asked for it (the Mark of the request); an enemy group's row to HxEnemyManager.getEnemyGroup.
@@ -155,6 +159,10 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(global::Reflect.field(global::Reflect.field(_v, "EventThingsName"), "Id"), HxDataManager.LOAD_EnemyGroup_ID))
         {
             HxEnemyManager.instance().getEnemyGroup(global::haxe.Json.parse(global::haxe.lang.Runtime.toString(global::Reflect.field(((global::Array) (global::Reflect.field(_v, "EventParam")))[0], "group"))));
+        }
+        else if (global::haxe.lang.Runtime.eq(mark, "SenceDialogue"))
+        {
+            HxSenceDialogue.instance().DataReady(_v);
         }
         else
         {

@@ -77,8 +77,22 @@ public class HxDuplicate : haxe.lang.HxObject
             global::Reflect.setField(this.pointInfo, "point", global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true));
             global::Reflect.setField(this.pointInfo, "playerName", "");
             global::Reflect.setField(this.pointInfo, "difficulty", global::Reflect.field(this.sceneInfo, "Difficulty"));
-            HxCreate.Create(new haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (HxWinIds.WIN_BattleArray) )})), default(haxe.lang.Null<bool>));
+            HxTollgate gate = HxTollgateManager.instance().getTollgateByGateId(global::haxe.lang.Runtime.toString(global::Reflect.field(this.pointInfo, "point")));
+            if (( ( gate != null ) && ( gate.getPassStatus() < HxTollgateType.LEVEL_PASS ) ))
+            {
+                HxSenceDialogue.instance().open(gate.stageId, this);
+            }
+            else
+            {
+                this.DialogueDone();
+            }
         }
+    }
+
+    // A gate not passed yet has its scene dialogue first (HxSenceDialogue), then the prepare window opens.
+    public virtual void DialogueDone()
+    {
+        HxCreate.Create(new haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (HxWinIds.WIN_BattleArray) )})), default(haxe.lang.Null<bool>));
     }
 
     // The prepare window is there: the enemies of the point (HxEnemyManager -> HxAgainstInfo, its Init and Show).

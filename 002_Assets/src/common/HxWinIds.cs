@@ -52,6 +52,8 @@ public class HxWinIds : haxe.lang.HxObject
 
     public static int WIN_Zodia = 34;
 
+    public static int WIN_SenceDialogue = 35;
+
     public static int WIN_Setting = 36;
 
     public static int WIN_Grip = 38;
