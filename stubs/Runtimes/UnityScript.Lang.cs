@@ -64,11 +64,13 @@ namespace UnityScript.Lang
     public static class Extensions
     {
         public static int get_length(string s) => s.Length;
+        public static int get_length(System.Array a) => a.Length;
     }
 }
 
 // UnityScript's global functions.
 public static class UnityBuiltins
 {
+    public static int parseInt(string s) => int.TryParse(s, out var i) ? i : 0;
     public static float parseFloat(string s) => float.TryParse(s, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var f) ? f : float.NaN;
 }

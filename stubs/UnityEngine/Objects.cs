@@ -97,6 +97,12 @@ namespace UnityEngine
         public void SendMessage(string method, object value) => SendMessage(method, value, SendMessageOptions.RequireReceiver);
         public void SendMessage(string method, object value, SendMessageOptions options) => Engine.Send(this, method, value, options);
         public void SendMessage(string method, SendMessageOptions options) => SendMessage(method, null, options);
+        // To this object and every child under it.
+        public void BroadcastMessage(string method, object value = null)
+        {
+            Engine.Send(this, method, value, SendMessageOptions.DontRequireReceiver);
+            foreach (Transform c in transform.children.ToList()) c.gameObject.BroadcastMessage(method, value);
+        }
 
         public Component GetComponentInChildren(Type t) => GetComponentsInChildren(t).FirstOrDefault();
         public Renderer renderer => GetOrMake<Renderer>();
@@ -107,6 +113,7 @@ namespace UnityEngine
 
         public static GameObject Find(string name) => Engine.Find(name);
         public static GameObject FindWithTag(string tag) => Engine.AllObjects().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
+        public static GameObject FindGameObjectWithTag(string tag) => FindWithTag(tag);
     }
 
     public class Component : Object
@@ -128,6 +135,7 @@ namespace UnityEngine
         public void SendMessage(string m, object v) => go.SendMessage(m, v);
         public void SendMessage(string m, object v, SendMessageOptions o) => go.SendMessage(m, v, o);
         public void SendMessage(string m, SendMessageOptions o) => go.SendMessage(m, null, o);
+        public void BroadcastMessage(string m, object v = null) => go.BroadcastMessage(m, v);
     }
 
     public class Behaviour : Component

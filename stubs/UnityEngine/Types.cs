@@ -36,6 +36,7 @@ namespace UnityEngine
     {
         public static float Abs(float f) => System.Math.Abs(f);
         public static float Ceil(float f) => (float)System.Math.Ceiling(f);
+        public static float Floor(float f) => (float)System.Math.Floor(f);
         public static float Lerp(float a, float b, float t) => a + (b - a) * System.Math.Clamp(t, 0f, 1f);
     }
 
@@ -223,6 +224,7 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
+        public static Camera main => GameObject.FindWithTag("MainCamera")?.GetComponent<Camera>();
         public Vector3 ScreenToWorldPoint(Vector3 p) => p;
         public Vector3 WorldToScreenPoint(Vector3 p) => p;
         public Ray ScreenPointToRay(Vector3 p) => new Ray { origin = p, direction = new Vector3(0, 0, 1) };

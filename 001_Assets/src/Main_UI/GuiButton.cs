@@ -8,6 +8,7 @@ public class GuiButton : MonoBehaviour
 public int MyClickLayer;
 public bool IsCanDrag;
 public bool IsCanClick = true;
+public int GUI2D; //射线检测用的层
 
 public virtual bool is_can_drag(){
   return IsCanDrag;

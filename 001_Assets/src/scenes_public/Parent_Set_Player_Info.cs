@@ -52,6 +52,12 @@ public class Parent_Set_Player_Info : MonoBehaviour
 		}
 		sprite.set_mesh_uv();
 	}
+	public virtual void Awake()
+	{
+	}
+	public virtual void set_vip_value(int _v)
+	{
+	}
 	public virtual void  red_circle_init()
 	{
 		HpRedCircleBmp.renderer.enabled = false;

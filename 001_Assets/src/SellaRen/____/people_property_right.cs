@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Array = UnityScript.Lang.Array;
 
 [Serializable]
 public class people_property_right : MonoBehaviour

@@ -5,7 +5,6 @@ using Boo.Lang.Runtime;
 using haxe;
 using haxe.lang;
 using UnityEngine;
-using Array = System.Array;
 using Enum = System.Enum;
 using Math = System.Math;
 using String = System.String;

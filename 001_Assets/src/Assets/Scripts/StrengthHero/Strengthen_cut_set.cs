@@ -62,7 +62,7 @@ public class Strengthen_cut_set : MonoBehaviour
 			pos.y = StartPoint.transform.position.y + index / page_has_num * page_length + index % page_has_num / page_max_num_per_line * H_length;
 			pos.z = StartPoint.transform.position.z;
 			Transform prop = UnityEngine.Object.Instantiate(Strengthen_Prop, pos, Quaternion.identity) as Transform;
-			Common_frame_Button_Move_New dragButton = (Common_frame_Button_Move_New)prop.GetComponentInChildren(typeof(Common_frame_Button_Move_New));
+			Button_Move_New dragButton = (Button_Move_New)prop.GetComponentInChildren(typeof(Button_Move_New));
 			dragButton.set_drag_back((transform.parent).gameObject);
 			prop.parent = gameObject.transform;
 			(prop.gameObject).name = Boo.Lang.Runtime.RuntimeServices.op_Addition("Strengthen_cut_prop", index);
@@ -114,7 +114,7 @@ public class Strengthen_cut_set : MonoBehaviour
 		The_2D_Tile_Sprite_MeshUV spriteUV = (The_2D_Tile_Sprite_MeshUV)button.GetComponent("The_2D_Tile_Sprite_MeshUV");
 		Transform arrow = button.transform.FindChild("Arrow");
 		Common_arrow_Combine arrowCombine = (Common_arrow_Combine)(arrow.GetComponent("Common_arrow_Combine"));
-		Common_frame_Button_Move_New dragButton = (Common_frame_Button_Move_New)button.GetComponent("Common_frame_Button_Move_New");
+		Button_Move_New dragButton = (Button_Move_New)button.GetComponent("Button_Move_New");
 		dragButton.BtnCanDrag = false;
 		Strengthen_bag_Button_Down_RT bagButton = (Strengthen_bag_Button_Down_RT)button.GetComponent("Strengthen_bag_Button_Down_RT");
 		Vector3 textPos;

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using UnityEngine;
 using UnityScript.Lang;
-using Array = UnityScript.Lang.Array;
 
 [Serializable]
 public class Tiltle_List_Info : MonoBehaviour

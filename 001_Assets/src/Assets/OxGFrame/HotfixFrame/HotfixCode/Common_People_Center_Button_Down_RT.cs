@@ -75,7 +75,7 @@ public class Common_People_Center_Button_Down_RT : MonoBehaviour
 
     public virtual void set_drag_null_uv()
     {
-        Common_frame_Button_Move_New btn = (Common_frame_Button_Move_New)GetComponent("Common_frame_Button_Move_New");
+        Button_Move_New btn = (Button_Move_New)GetComponent("Button_Move_New");
         btn.BtnAllive = false;
         The_2D_Tile_Sprite_MeshUV TeTileSp = (The_2D_Tile_Sprite_MeshUV)GetComponent("The_2D_Tile_Sprite_MeshUV");
         TeTileSp.SpriteX = 1945;

@@ -38,7 +38,7 @@ public  class Common_People_Center_UI : UnityEngine.MonoBehaviour
 		int index = 0;
 		for (; index < 6; )
 		{
-			Common_frame_Button_Move_New buttonMove = (Common_frame_Button_Move_New)AllCenterEq_Btn[index].GetComponent("Common_frame_Button_Move_New");
+			Button_Move_New buttonMove = (Button_Move_New)AllCenterEq_Btn[index].GetComponent("Button_Move_New");
 			GuiButton guiButton = (GuiButton)AllCenterEq_Btn[index].GetComponent("GuiButton");
 			guiButton.GUI2D = _layer;
 			AllCenterEq_Btn[index].gameObject.layer = _layer;
@@ -114,7 +114,7 @@ public  class Common_People_Center_UI : UnityEngine.MonoBehaviour
 		int num = 0;
 		for (; num < 6; )
 		{
-			HxBagFrameAccept_Equip(num, (haxe.lang.DynamicObject)RuntimeServices.Coerce(HxArray.getChildByIndex((System.Array)RuntimeServices.Coerce(_Equip_list, typeof(System.Array)), num), typeof(haxe.lang.DynamicObject)), (haxe.lang.DynamicObject)RuntimeServices.Coerce(Reflect.field(_v, "EmptyUV"), typeof(haxe.lang.DynamicObject)), menu_f);
+			HxBagFrameAccept_Equip(num, (haxe.lang.DynamicObject)RuntimeServices.Coerce(HxArray.getChildByIndex((Array)RuntimeServices.Coerce(_Equip_list, typeof(Array)), num), typeof(haxe.lang.DynamicObject)), (haxe.lang.DynamicObject)RuntimeServices.Coerce(Reflect.field(_v, "EmptyUV"), typeof(haxe.lang.DynamicObject)), menu_f);
 			++num;
 		}
 		HxBagFrameAccept_Equip_TXT(_v);
@@ -126,7 +126,7 @@ public  class Common_People_Center_UI : UnityEngine.MonoBehaviour
 		UnityEngine.Transform levelText = AllCenterEq_Btn[num].FindChild("Level_Text");
 		UnityEngine.TextMesh levelTextMesh = (UnityEngine.TextMesh)levelText.GetComponent(typeof(UnityEngine.TextMesh));
 		Common_People_Center_Button_Down_RT buttonDown = (Common_People_Center_Button_Down_RT)AllCenterEq_Btn[num].GetComponent("Common_People_Center_Button_Down_RT");
-		Common_frame_Button_Move_New buttonMove = (Common_frame_Button_Move_New)AllCenterEq_Btn[num].GetComponent("Common_frame_Button_Move_New");
+		Button_Move_New buttonMove = (Button_Move_New)AllCenterEq_Btn[num].GetComponent("Button_Move_New");
 		Common_arrow_Combine arrowCombine = (Common_arrow_Combine)AllCenterEq_Btn[num].FindChild("Arrow").GetComponent("Common_arrow_Combine");
 		if (RuntimeServices.ToBool(Reflect.field(_v, "HeadPoint")))
 		{
