@@ -35,4 +35,6 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string TASK_FINISH = "6102";
 
     public static string TASK_DAILY_COMPLETE = "6103";
+
+    public static string U_GET_LEVEL_GIFT = "6201";
 }

@@ -101,4 +101,6 @@ public class HxWinIds : haxe.lang.HxObject
     public static int WIN_VipTable = 77;
 
     public static int WIN_DiamondsTable = 78;
+
+    public static int WIN_PointGift = 66;
 }
