@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxTurnTable.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -129,6 +129,10 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(node, "MainTaskScence"))
         {
             HxDuplicate.instance().event_in(_v);
+        }
+        else if (( global::haxe.lang.Runtime.eq(node, "VipTable") || global::haxe.lang.Runtime.eq(node, "DiamondsTable") ))
+        {
+            HxTurnTable.instance().event_in(_v);
         }
     }
 
@@ -236,6 +240,14 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GET_STRENG_TIME))
         {
             HxStrengthen.instance().D_CoolTime(serverData);
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_VIP_TABLE) || global::haxe.lang.Runtime.eq(code, HxMessageCode.D_DIAMONDS_TABLE) ))
+        {
+            HxTurnTable.instance().D_Table(serverData, global::haxe.lang.Runtime.eq(code, HxMessageCode.D_VIP_TABLE));
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.U_VIP_TABLE_TURN) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_DIAMONDS_TABLE_TURN) ))
+        {
+            HxTurnTable.instance().D_Turn(serverData, global::haxe.lang.Runtime.eq(code, HxMessageCode.U_VIP_TABLE_TURN));
         }
     }
 }

@@ -35,4 +35,12 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string TASK_FINISH = "6102";
 
     public static string TASK_DAILY_COMPLETE = "6103";
+
+    public static string D_VIP_TABLE = "7701";
+
+    public static string U_VIP_TABLE_TURN = "7702";
+
+    public static string D_DIAMONDS_TABLE = "7801";
+
+    public static string U_DIAMONDS_TABLE_TURN = "7802";
 }

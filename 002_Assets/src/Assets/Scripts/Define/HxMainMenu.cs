@@ -894,6 +894,9 @@ public class HxMainMenu : haxe.lang.HxObject {
                     HxLoading.Register(HxLoading.Common, default(haxe.lang.Null<bool>));
                     HxTurnTable.instance().initDiamondsTable(true);
                 }
+                 else if ((Runtime.eq(eventFrom, "UIRecharge"))) {
+                    HxCharge.CallCharge();
+                }
                 ;
             }
              else if ((Runtime.eq(Mark, "Hide"))) {
