@@ -11,13 +11,15 @@ public class VipTableTests
     public VipTableTests(InGame game) => this.game = game;
 
     [Fact]
-    public void VipTableTurnsTwiceThenItsVipBarOpensTheRecharge()
+    public void VipTableTurnsTillNoFreeTurnIsLeftThenItsVipBarOpensTheRecharge()
     {
         const string W = "VipTable(Clone)";
         string o = Play.Run(Play.ToServerList.Then("click Server_List_Page(Clone)/List/Server_0", "wait 4",
             "click Game/Menu_V/Info_VIPTable", "wait 1", "screen", "click " + W + "/Turn_Btn", "wait 4", "screen", "wait 3",
-            "click " + W + "/Turn_Btn", "wait 7", "click " + W + "/Turn_Btn", "screen", "click " + W + "/VIP_Bar/Recharge_Btn", "screen",
-            "click " + W + "/VIP_Bar/Close_Btn", "click " + W + "/Close_Btn", "screen"));
+            "click " + W + "/Turn_Btn", "wait 7", "click " + W + "/Turn_Btn", "screen",
+            "click " + W + "/VIP_Bar/Close_Btn", "click " + W + "/Close_Btn", "wait 0.5", "screen",
+            "click Game/Menu_V/Info_VIPTable", "wait 1", "click " + W + "/Turn_Btn", "wait 7", "click " + W + "/Turn_Btn",
+            "click " + W + "/VIP_Bar/Recharge_Btn", "screen"));
         string[] s = o.Split("scene: Main");
         Assert.Contains("Game/Menu_V/Info_VIPTable/State_Icon/Text: 2", s[1]);   // the free turns on the menu icon
         Assert.Contains(W + "/FreeTurnTime: 免费次数：2", s[1]);
@@ -27,8 +29,8 @@ public class VipTableTests
         Assert.Contains(W + "/FreeTurnTime: 免费次数：0", s[3]);                  // no free turn left: the VIP bar
         Assert.Contains(W + "/VIP_Bar/Recharge_Btn: 充值", s[3]);
         Assert.DoesNotContain("Info_VIPTable/State_Icon/Text", s[3]);
-        Assert.Contains("window: Recharge(Clone)", s[4]);
-        Assert.DoesNotContain(W, s[5]);
+        Assert.DoesNotContain(W, s[4]);
+        Assert.Contains("window: Recharge(Clone)", s[5]);
         Assert.DoesNotContain("Exception", o);
     }
 

@@ -20,7 +20,7 @@ public static void SetId(int _old_id, int _id){
 //打开窗口：记下当前的点击层级和 id
 public static void SetLayer(int _layer, int _id){
   WIN_old_layer = _layer;
-  SetId(WIN_id, _id);
+  WIN_id = _id; //上一个 id 仍是打开它的窗口（Create_Perfab 记下的），关闭时回到它
 }
 
 public static int Get_WIN_id(){
