@@ -37,4 +37,11 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string TASK_DAILY_COMPLETE = "6103";
 
     public static string U_GET_LEVEL_GIFT = "6201";
+    public static string D_VIP_TABLE = "7701";
+
+    public static string U_VIP_TABLE_TURN = "7702";
+
+    public static string D_DIAMONDS_TABLE = "7801";
+
+    public static string U_DIAMONDS_TABLE_TURN = "7802";
 }
