@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxSystemConfigure.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -141,6 +141,10 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(node, "GameMenu") && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventFrom", 346197636, true), "UIPointGift") ))
         {
             HxPointGift.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "SettingPage"))
+        {
+            HxSystemConfigure.instance().event_in(_v);
         }
     }
 
@@ -256,6 +260,14 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GET_LEVEL_GIFT))
         {
             HxPointGift.instance().D_GetGift(serverData);
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_STAMINA_INFO) || global::haxe.lang.Runtime.eq(code, HxMessageCode.D_HEALTH_INFO) ))
+        {
+            HxSystemConfigure.instance().D_BuyInfo(serverData, ( (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_STAMINA_INFO)) ? ("Stamina") : ("Health") ));
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.U_BUY_STAMINA) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_BUY_HEALTH) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_BUY_HP) ))
+        {
+            HxSystemConfigure.instance().D_Buy(serverData);
         }
     }
 }

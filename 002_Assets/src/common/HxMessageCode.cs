@@ -37,4 +37,14 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string TASK_DAILY_COMPLETE = "6103";
 
     public static string U_GET_LEVEL_GIFT = "6201";
+
+    public static string D_STAMINA_INFO = "1201";
+
+    public static string U_BUY_STAMINA = "1202";
+
+    public static string D_HEALTH_INFO = "1203";
+
+    public static string U_BUY_HEALTH = "1204";
+
+    public static string U_BUY_HP = "1205";
 }

@@ -8,7 +8,10 @@ public class Setting_Page_On_Message_Come1 : MonoBehaviour
 {
 	public void Awake(){
 		NotificationCenter.DefaultCenter().AddObserver(this, "setting_page_on_message_come1");
+		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxSettingPage");
 	}
+	
+	public void on_HxSettingPage(Notification e){ setting_page_on_message_come1((DynamicObject)e.data); } //逻辑层 HxSystemConfigure 的消息
 	
 	public void setting_page_on_message_come1(DynamicObject _v){
 		object _temp = Reflect.field(_v, "EventThingsName");

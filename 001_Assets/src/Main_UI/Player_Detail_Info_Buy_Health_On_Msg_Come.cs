@@ -1,0 +1,31 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+using haxe.lang;
+
+//人物信息页的购买健康页：与购买体力页相同（标题、今日剩余次数，“不再提示”）
+public class Player_Detail_Info_Buy_Health_On_Msg_Come : MonoBehaviour
+{
+	public GameObject ShowPos=null;
+	public GameObject DesText=null;
+	public GameObject TimesLeft=null;
+	
+	[NonSerialized]
+	public static bool BuyHealthPageNeverShow=false;
+	
+	public void Awake(){
+		NotificationCenter.DefaultCenter().AddObserver(this, "player_detail_info_buy_health_on_message_come");
+		transform.position=new Vector3(-1000,-1000,0);
+	}
+	
+	public void player_detail_info_buy_health_on_message_come(Notification e){
+		DynamicObject _data = (DynamicObject)e.data;
+		if(RuntimeServices.UnboxBoolean(Reflect.field(_data, "Result"))){
+			ClickLayer.NowClickLayer=2;
+			((ColorTextMain)DesText.GetComponent("ColorTextMain")).change_text((string)RuntimeServices.Coerce(Reflect.field(_data, "Title"), typeof(string)));
+			((TextMesh)TimesLeft.GetComponent("TextMesh")).text=Reflect.field(_data, "TimesLeft").ToString();
+			NotificationCenter.DefaultCenter().PostNotification(this, "buy_health_page_check_state_init", null);
+			transform.position=ShowPos.transform.position;
+		}
+	}
+}
