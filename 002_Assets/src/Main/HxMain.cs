@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -145,6 +145,10 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(node, "VipTable") || global::haxe.lang.Runtime.eq(node, "DiamondsTable") ))
         {
             HxTurnTable.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "SettingPage"))
+        {
+            HxSystemConfigure.instance().event_in(_v);
         }
     }
 
@@ -268,6 +272,14 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.U_VIP_TABLE_TURN) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_DIAMONDS_TABLE_TURN) ))
         {
             HxTurnTable.instance().D_Turn(serverData, global::haxe.lang.Runtime.eq(code, HxMessageCode.U_VIP_TABLE_TURN));
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_STAMINA_INFO) || global::haxe.lang.Runtime.eq(code, HxMessageCode.D_HEALTH_INFO) ))
+        {
+            HxSystemConfigure.instance().D_BuyInfo(serverData, ( (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_STAMINA_INFO)) ? ("Stamina") : ("Health") ));
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.U_BUY_STAMINA) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_BUY_HEALTH) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_BUY_HP) ))
+        {
+            HxSystemConfigure.instance().D_Buy(serverData);
         }
     }
 }

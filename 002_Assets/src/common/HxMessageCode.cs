@@ -44,4 +44,14 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string D_DIAMONDS_TABLE = "7801";
 
     public static string U_DIAMONDS_TABLE_TURN = "7802";
+
+    public static string D_STAMINA_INFO = "1201";
+
+    public static string U_BUY_STAMINA = "1202";
+
+    public static string D_HEALTH_INFO = "1203";
+
+    public static string U_BUY_HEALTH = "1204";
+
+    public static string U_BUY_HP = "1205";
 }
