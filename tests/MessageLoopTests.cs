@@ -24,7 +24,7 @@ public class MessageLoopTests
         NotificationCenter.DefaultCenter().AddObserver(listener, "on_HxLoopCheck");
         var data = new DynamicObject();
         Reflect.setField(data, "EventFrom", "HxLoopCheck");
-        GameObject.Find("Main").GetComponent<CoreMain>().event_out(data);
+        GameObject.Find("Game_Creat").GetComponent<CoreMain>().event_out(data);
         Assert.Same(data, listener.Got);
     }
 }

@@ -69,8 +69,11 @@ namespace UnityScript.Lang
 }
 
 // UnityScript's global functions.
-public static class UnityBuiltins
+namespace UnityScript.Lang
 {
-    public static int parseInt(string s) => int.TryParse(s, out var i) ? i : 0;
-    public static float parseFloat(string s) => float.TryParse(s, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var f) ? f : float.NaN;
+    public static class UnityBuiltins
+    {
+        public static int parseInt(string s) => int.TryParse(s, out var i) ? i : 0;
+        public static float parseFloat(string s) => float.TryParse(s, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var f) ? f : float.NaN;
+    }
 }

@@ -186,6 +186,7 @@ namespace UnityEngine
         public Bounds bounds => new Bounds { size = new Vector3(GetComponent<TextMesh>()?.text.Length ?? 0, 1, 0) };
     }
     public class MeshRenderer : Renderer { }
+    public class ParticleRenderer : Renderer { }
     public class BoxCollider : Component { public Vector3 size, center; }
 
     public class TextMesh : Component { public string text = ""; public float characterSize = 1; }

@@ -22,6 +22,11 @@ public class UnityTween : MonoBehaviour
         elapsed = 0;
     }
 
+    public void StopTweenById(string id)
+    {
+        if (position != null && position.id == id) position = null;
+    }
+
     public void Update()
     {
         if (position == null) return;

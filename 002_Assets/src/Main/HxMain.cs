@@ -142,6 +142,14 @@ public class HxMain : haxe.lang.HxObject
         {
             HxPointGift.instance().event_in(_v);
         }
+        else if (( global::haxe.lang.Runtime.eq(node, "Bag") || global::haxe.lang.Runtime.eq(node, "BagReel") ))
+        {
+            HxBagControl.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "DesInstruct"))
+        {
+            HxDes.event_in(_v);
+        }
     }
 
     // Local data goes back to the class that asked for it (the Mark of the request); an enemy group's row to HxEnemyManager.getEnemyGroup.
@@ -256,6 +264,14 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GET_LEVEL_GIFT))
         {
             HxPointGift.instance().D_GetGift(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_USE_GOODS))
+        {
+            HxBagControl.instance().D_UseGoods(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_SELL_GOODS))
+        {
+            HxBagControl.instance().D_SellGoods(serverData);
         }
     }
 }

@@ -107,6 +107,13 @@ public class HxBagControl : haxe.lang.HxObject
 
     public virtual void UICreated(object Mark)
     {
+        if (global::haxe.lang.Runtime.eq(global::Reflect.field(Mark, "WinId"), HxWinIds.WIN_BagReel))
+        {
+            this.reelInit();
+            this.eventOut("HxBagReelAccept", "BagReel", null, "Show");
+            return ;
+        }
+
         object show = global::Reflect.field(Mark, "Param");
         if (( show == null ))
         {
@@ -114,6 +121,307 @@ public class HxBagControl : haxe.lang.HxObject
             global::Reflect.setField(show, "TattooState", false);
         }
 
+        this.head = "All";
+        this.selling = false;
+        this.goodsInit();
         global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxBagFrameShowClose", "Bag", "click", show, "Show"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+    }
+
+    // The window's list: its head (All, Equip, Consume, Materia), the goods it shows (an item's Index is its place here)
+    // and what it sent for them ({Identity, HeadPoint, Amount, Level, IsDeify, Combine, Select}); while selling, a click selects.
+    public string head;
+
+    public bool selling;
+
+    public global::Array<object> shown;
+
+    public global::Array<object> samples;
+
+    // The use asked of the server ({Id, Index, Nums}), until its answer.
+    public object used;
+
+    // A consumable (item type 7) is used from the bag.
+    public static bool Usable(Hx_Goods_Goods g)
+    {
+        return ( global::haxe.lang.Runtime.toInt(global::Reflect.field(g.proto, "type")) == 7 );
+    }
+
+    public virtual void goodsInit()
+    {
+        this.shown = new global::Array<object>();
+        this.samples = new global::Array<object>();
+        for (int i = 0; i < this.goods.length; i++)
+        {
+            Hx_Goods_Goods g = ((Hx_Goods_Goods) (this.goods[i]) );
+            bool equip = ( g is Hx_Equip );
+            if (( ( this.head == "Equip" && !(equip) ) || ( this.head == "Consume" && !(HxBagControl.Usable(g)) ) || ( this.head == "Materia" && ( equip || HxBagControl.Usable(g) ) ) ))
+            {
+                continue;
+            }
+
+            object identity = new haxe.lang.DynamicObject();
+            global::Reflect.setField(identity, "Id", g.id);
+            global::Reflect.setField(identity, "Index", this.shown.length);
+            object one = new haxe.lang.DynamicObject();
+            global::Reflect.setField(one, "Identity", identity);
+            global::Reflect.setField(one, "HeadPoint", g.getPoint());
+            global::Reflect.setField(one, "Amount", g.getAmount());
+            global::Reflect.setField(one, "Level", ( (equip) ? (((Hx_Equip) (g) ).strenthLevel) : (0) ));
+            global::Reflect.setField(one, "IsDeify", ( equip && ( ((Hx_Equip) (g) ).strenthLevel > ((Hx_Equip) (g) ).maxForceLevel() ) ));
+            global::Reflect.setField(one, "Combine", ( (equip) ? (((Hx_Equip) (g) ).CombineAble()) : (0) ));
+            global::Reflect.setField(one, "Select", false);
+            this.shown.push(g);
+            this.samples.push(one);
+        }
+
+        object param = new haxe.lang.DynamicObject();
+        global::Reflect.setField(param, "Goods", this.samples);
+        global::Reflect.setField(param, "Head", this.head);
+        global::Reflect.setField(param, "EmptyUV", Hx_Goods_Goods.getEmpty());
+        global::Reflect.setField(param, "Sell", this.selling);
+        this.eventOut("HxBagFrameAccept", "Bag", param, "GoodsInit");
+    }
+
+    // The bag's buttons (EventNode Bag), the use pop-up's (UIUse) and the reels' (EventNode BagReel).
+    public virtual void event_in(object _v)
+    {
+        object mark = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
+        object param = global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true);
+        if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true), "BagReel"))
+        {
+            this.reelIn(mark, param);
+        }
+        else if (global::haxe.lang.Runtime.eq(mark, "Click"))
+        {
+            int index = global::haxe.lang.Runtime.toInt(global::Reflect.field(param, "Index"));
+            if (this.selling)
+            {
+                bool select = !(global::haxe.lang.Runtime.toBool(global::Reflect.field(this.samples[index], "Select")));
+                global::Reflect.setField(this.samples[index], "Select", select);
+                object one = new haxe.lang.DynamicObject();
+                global::Reflect.setField(one, "Index", index);
+                global::Reflect.setField(one, "Select", select);
+                this.eventOut("HxSell", "Bag", one, "Select");
+            }
+            else
+            {
+                HxDes.CreateTips(this.shown[index], new haxe.lang.Null<int>(index, true), "Bag");
+            }
+        }
+        else if (( global::haxe.lang.Runtime.eq(mark, "All") || global::haxe.lang.Runtime.eq(mark, "Equip") || global::haxe.lang.Runtime.eq(mark, "Consume") || global::haxe.lang.Runtime.eq(mark, "Materia") ))
+        {
+            this.head = global::haxe.lang.Runtime.toString(mark);
+            this.goodsInit();
+        }
+        else if (( global::haxe.lang.Runtime.eq(mark, "Sell") || global::haxe.lang.Runtime.eq(mark, "SellCancel") ))
+        {
+            this.selling = global::haxe.lang.Runtime.eq(mark, "Sell");
+            for (int i = 0; i < this.samples.length; i++)
+            {
+                global::Reflect.setField(this.samples[i], "Select", false);
+            }
+
+            this.eventOut("HxSell", "Bag", null, ( (this.selling) ? ("Show") : ("Hide") ));
+        }
+        else if (global::haxe.lang.Runtime.eq(mark, "SellSure"))
+        {
+            global::Array<object> ids = new global::Array<object>();
+            for (int i = 0; i < this.samples.length; i++)
+            {
+                if (global::haxe.lang.Runtime.toBool(global::Reflect.field(this.samples[i], "Select")))
+                {
+                    ids.push(((Hx_Goods_Goods) (this.shown[i]) ).id);
+                }
+            }
+
+            if (( ids.length == 0 ))
+            {
+                HxMessageManager.Notice(HxTEXT.OneString(2302), null);
+                return ;
+            }
+
+            object data = new haxe.lang.DynamicObject();
+            global::Reflect.setField(data, "playerId", HxRoleUser.instance().userId);
+            global::Reflect.setField(data, "ids", ids);
+            this.send(HxMessageCode.U_SELL_GOODS, data);
+        }
+        else if (global::haxe.lang.Runtime.eq(mark, "Use"))
+        {
+            if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(param, "Nums")) <= 0 ))
+            {
+                HxMessageManager.Notice(HxTEXT.OneString(2301), null);
+                return ;
+            }
+
+            this.used = param;
+            object data = new haxe.lang.DynamicObject();
+            global::Reflect.setField(data, "playerId", HxRoleUser.instance().userId);
+            global::Reflect.setField(data, "id", global::Reflect.field(param, "Id"));
+            global::Reflect.setField(data, "num", global::Reflect.field(param, "Nums"));
+            this.send(HxMessageCode.U_USE_GOODS, data);
+        }
+        else if (global::haxe.lang.Runtime.eq(mark, "UseHide"))
+        {
+            this.eventOut("HxBagPopFrameShowClose", "Bag", null, "Hide");
+        }
+        else if (global::haxe.lang.Runtime.eq(mark, "Reel"))
+        {
+            object args = new haxe.lang.DynamicObject();
+            global::Reflect.setField(args, "Own", this);
+            global::Reflect.setField(args, "WinId", HxWinIds.WIN_BagReel);
+            HxCreate.Create(args, default(haxe.lang.Null<bool>));
+        }
+        else if (global::haxe.lang.Runtime.eq(mark, "Hide"))
+        {
+            this.selling = false;
+            this.eventOut("HxBagFrameShowClose", "Bag", null, "Hide");
+        }
+    }
+
+    // The description's Use (a usable good of the bag): the use pop-up shows it, its count from 0 to the amount held.
+    public virtual void UseOpen(object p)
+    {
+        Hx_Goods_Goods g = ((Hx_Goods_Goods) (this.getGoodById(global::Std.@string(global::Reflect.field(p, "Id")))) );
+        object one = new haxe.lang.DynamicObject();
+        global::Reflect.setField(one, "Id", g.id);
+        global::Reflect.setField(one, "Index", global::Reflect.field(p, "Index"));
+        global::Reflect.setField(one, "Max", g.getAmount());
+        global::Reflect.setField(one, "Name", g.getName());
+        this.eventOut("HxBagPopFrameShowClose", "Bag", one, "Show");
+    }
+
+    // The use answer (content: {purse}): the count used leaves the bag.
+    public virtual void D_UseGoods(object _v)
+    {
+        if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "code")) != 0 ))
+        {
+            return ;
+        }
+
+        Hx_Goods_Goods g = ((Hx_Goods_Goods) (this.getGoodById(global::Std.@string(global::Reflect.field(this.used, "Id")))) );
+        g.amount -= global::haxe.lang.Runtime.toInt(global::Reflect.field(this.used, "Nums"));
+        if (( g.amount <= 0 ))
+        {
+            this.goods.remove(g);
+        }
+
+        HxRoleUser.instance().refreshPurse(global::Reflect.field(global::Reflect.field(_v, "content"), "purse"));
+        this.eventOut("HxBagPopFrameShowClose", "Bag", null, "Hide");
+        HxDes.desOut("Hide", null);
+        this.goodsInit();
+    }
+
+    // The sell answer (content: {purse}): the goods selected leave the bag.
+    public virtual void D_SellGoods(object _v)
+    {
+        if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "code")) != 0 ))
+        {
+            return ;
+        }
+
+        for (int i = 0; i < this.samples.length; i++)
+        {
+            if (global::haxe.lang.Runtime.toBool(global::Reflect.field(this.samples[i], "Select")))
+            {
+                this.goods.remove(this.shown[i]);
+            }
+        }
+
+        HxRoleUser.instance().refreshPurse(global::Reflect.field(global::Reflect.field(_v, "content"), "purse"));
+        this.selling = false;
+        this.eventOut("HxSell", "Bag", null, "Hide");
+        this.goodsInit();
+    }
+
+    // The reels: the bag's most strengthened equip hands its level to another equip (half of it, or all of it for
+    // GoldNum diamonds) with one of the three scrolls (sh_item it:801001 to it:801003, one needed).
+    public object scroll;
+
+    public virtual global::Array<object> reelGoods()
+    {
+        global::Array equips = HxBagControl.getEquips();
+        global::Array<object> res = new global::Array<object>(new object[]{null, null, this.scroll});
+        for (int i = 0; i < equips.length; i++)
+        {
+            Hx_Equip e = ((Hx_Equip) (equips[i]) );
+            if (( ( res[0] == null ) || ( e.strenthLevel > ((Hx_Equip) (res[0]) ).strenthLevel ) ))
+            {
+                res[1] = ( (( res[1] == null )) ? (res[0]) : (res[1]) );
+                res[0] = e;
+            }
+            else if (( res[1] == null ))
+            {
+                res[1] = e;
+            }
+        }
+
+        return res;
+    }
+
+    public virtual object reelItem(object goods, int index, bool need)
+    {
+        Hx_Goods_Goods g = ((Hx_Goods_Goods) (goods) );
+        object one = new haxe.lang.DynamicObject();
+        global::Reflect.setField(one, "Map", ( (( g == null )) ? (Hx_Goods_Goods.getEmpty()) : (g.getPoint()) ));
+        global::Reflect.setField(one, "Amount", ( (( ( g == null ) || ( g is Hx_Equip ) )) ? (0) : (g.getAmount()) ));
+        global::Reflect.setField(one, "Index", ( (( g == null )) ? (-1) : (index) ));
+        if (need)
+        {
+            global::Reflect.setField(one, "NeedNum", 1);
+        }
+
+        return one;
+    }
+
+    public virtual void reelInit()
+    {
+        global::Array<object> reel = this.reelGoods();
+        object param = new haxe.lang.DynamicObject();
+        global::Array<object> items = new global::Array<object>();
+        global::Array<object> condition = new global::Array<object>();
+        for (int i = 0; i < 3; i++)
+        {
+            items.push(this.reelItem(reel[i], i, ( i == 2 ) && ( reel[2] != null )));
+            condition.push(this.reelItem(this.getGoodByProtoId("it:80100" + global::Std.@string(( i + 1 ))), i, true));
+        }
+
+        int level = ( (( reel[0] == null )) ? (0) : (((Hx_Equip) (reel[0]) ).strenthLevel) );
+        global::Reflect.setField(items[0], "Level", level);
+        global::Reflect.setField(param, "Reel", items);
+        global::Reflect.setField(param, "Condition", condition);
+        global::Reflect.setField(param, "GoldNum", ( level * 10 ));
+        this.eventOut("HxBagReelAccept", "BagReel", param, "Init");
+    }
+
+    // Watch: a reel's good shows its description; SelectScroll: a scroll goes to the third reel; Hide closes.
+    public virtual void reelIn(object mark, object param)
+    {
+        if (global::haxe.lang.Runtime.eq(mark, "Watch"))
+        {
+            HxDes.CreateTips(this.reelGoods()[global::haxe.lang.Runtime.toInt(param)], new haxe.lang.Null<int>(global::haxe.lang.Runtime.toInt(param), true), "Reel");
+        }
+        else if (global::haxe.lang.Runtime.eq(mark, "SelectScroll"))
+        {
+            this.scroll = this.getGoodByProtoId("it:80100" + global::Std.@string(( global::haxe.lang.Runtime.toInt(param) + 1 )));
+            this.reelInit();
+        }
+        else if (global::haxe.lang.Runtime.eq(mark, "Hide"))
+        {
+            this.scroll = null;
+            this.eventOut("HxBagReelAccept", "BagReel", null, "Hide");
+        }
+    }
+
+    public virtual void send(string code, object data)
+    {
+        HxMessage msg = new HxMessage();
+        msg.code = code;
+        msg.serverData = global::haxe.Json.stringify(data);
+        HxMessageManager.instance().sendMessage(msg.gcontent());
+    }
+
+    public virtual void eventOut(string from, string node, object param, string thingsName)
+    {
+        global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, node, "click", param, thingsName}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
     }
 }

@@ -31,10 +31,28 @@ public class HxDes : haxe.lang.HxObject
         object param = new haxe.lang.DynamicObject();
         global::Reflect.setField(param, "Type", ( (( g is Hx_Equip )) ? ("Equip") : ("Tool") ));
         global::Reflect.setField(param, "Side", side);
+        global::Reflect.setField(param, "Use", ( global::haxe.lang.Runtime.eq(side, "Bag") && HxBagControl.Usable(g) ));
         global::Reflect.setField(param, "Identity", identity);
         global::Reflect.setField(param, "Tips", tips);
         HxDes.desOut("Operate", param);
         HxDes.desOut("Show", null);
+    }
+
+    // The box's buttons (EventNode DesInstruct, EventParam {Id, Index, Side}): Hide closes it; Use closes it and, for a
+    // good of the bag, opens the bag's use pop-up.
+    public static void event_in(object _v)
+    {
+        object mark = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
+        object p = global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true);
+        if (( global::haxe.lang.Runtime.eq(mark, "Hide") || global::haxe.lang.Runtime.eq(mark, "Use") ))
+        {
+            HxDes.desOut("Hide", null);
+        }
+
+        if (( global::haxe.lang.Runtime.eq(mark, "Use") && global::haxe.lang.Runtime.eq(global::Reflect.field(p, "Side"), "Bag") ))
+        {
+            HxBagControl.instance().UseOpen(p);
+        }
     }
 
     public static void desOut(string mark, object param)

@@ -37,4 +37,8 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string TASK_DAILY_COMPLETE = "6103";
 
     public static string U_GET_LEVEL_GIFT = "6201";
+
+    public static string U_USE_GOODS = "4202";
+
+    public static string U_SELL_GOODS = "4203";
 }

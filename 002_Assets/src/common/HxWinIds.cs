@@ -105,4 +105,6 @@ public class HxWinIds : haxe.lang.HxObject
     public static int WIN_DiamondsTable = 78;
 
     public static int WIN_PointGift = 66;
+
+    public static int WIN_BagReel = 49;
 }
