@@ -150,6 +150,14 @@ public class HxMain : haxe.lang.HxObject
         {
             HxSystemConfigure.instance().event_in(_v);
         }
+        else if (( global::haxe.lang.Runtime.eq(node, "Bag") || global::haxe.lang.Runtime.eq(node, "BagReel") ))
+        {
+            HxBagControl.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "DesInstruct"))
+        {
+            HxDes.event_in(_v);
+        }
     }
 
     // Local data goes back to the class that asked for it (the Mark of the request); an enemy group's row to HxEnemyManager.getEnemyGroup.
@@ -280,6 +288,14 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.U_BUY_STAMINA) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_BUY_HEALTH) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_BUY_HP) ))
         {
             HxSystemConfigure.instance().D_Buy(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_USE_GOODS))
+        {
+            HxBagControl.instance().D_UseGoods(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_SELL_GOODS))
+        {
+            HxBagControl.instance().D_SellGoods(serverData);
         }
     }
 }

@@ -54,4 +54,8 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_BUY_HEALTH = "1204";
 
     public static string U_BUY_HP = "1205";
+
+    public static string U_USE_GOODS = "4202";
+
+    public static string U_SELL_GOODS = "4203";
 }
