@@ -1,6 +1,7 @@
 // The start (Player/): loads the first scene (the Down_Joy_Logo one), runs frames and takes typed
 // commands, each a thing a player does or sees:
-//   click <object path>   hands the click to that object as the engine would
+//   click <object path>   hands the click to that object as the engine would (a path's "name#2": its second object of that name)
+//   drag <object path> <dx>  presses the mouse on that object, moves it dx pixels sideways and lets go
 //   type [text]           types into the phone's open keyboard (nothing typed: empty)
 //   wait <seconds>        lets the game run
 //   screen                prints the open scene, its open windows, the texts that are on screen and the buttons without a text
@@ -34,9 +35,15 @@ public static class Player
         switch (parts[0])
         {
             case "click":
-                var go = GameObject.Find(arg);
+                var go = At(arg);
                 if (go == null) output.Add("no object " + arg + " on screen");
                 else { Engine.Click(go); Engine.Run(0.1f); }
+                break;
+            case "drag":
+                int sp = arg.LastIndexOf(' ');
+                var dragged = sp < 0 ? null : At(arg.Substring(0, sp));
+                if (dragged == null) output.Add("no object " + arg + " on screen");
+                else { Engine.Drag(dragged, float.Parse(arg.Substring(sp + 1), System.Globalization.CultureInfo.InvariantCulture)); Engine.Run(0.1f); }
                 break;
             case "type":
                 if (TouchScreenKeyboard.Current == null) output.Add("no keyboard is open");
@@ -55,11 +62,27 @@ public static class Player
             case "":
                 break;
             default:
-                output.Add("commands: click <path>, type [text], wait <seconds>, screen, quit");
+                output.Add("commands: click <path>, drag <path> <dx>, type [text], wait <seconds>, screen, quit");
                 break;
         }
         output.AddRange(Engine.Log.Skip(seen));
         return string.Join("\n", output);
+    }
+
+    // An object by its path; "name#n" in it is the n-th open child of that name (a list's items share their name).
+    static GameObject At(string path)
+    {
+        if (!path.Contains('#')) return GameObject.Find(path);
+        Transform t = null;
+        foreach (var part in path.Split('/'))
+        {
+            var name = part.Split('#')[0];
+            int n = part.Contains('#') ? int.Parse(part.Split('#')[1]) : 1;
+            var all = t == null ? Engine.AllObjects().Where(g => g.transform.parent == null) : t.Cast<Transform>().Select(c => c.gameObject);
+            t = all.Where(g => g.name == name && g.activeInHierarchy).Skip(n - 1).FirstOrDefault()?.transform;
+            if (t == null) return null;
+        }
+        return t.gameObject;
     }
 
     public static void Main()

@@ -50,10 +50,15 @@ namespace UnityEngine
     public struct Ray { public Vector3 origin, direction; }
     public struct RaycastHit { public Vector3 point; public Transform transform; }
 
-    // Touches reach objects through Engine.Click; no ray of the stand-in hits a collider.
+    // Touches reach objects through Engine.Click; a ray hits only the object that a drag (Engine.Drag) holds, if its layer is asked.
     public static class Physics
     {
-        public static bool Raycast(Ray ray, out RaycastHit hit, float distance, int layerMask) { hit = default; return false; }
+        public static bool Raycast(Ray ray, out RaycastHit hit, float distance, int layerMask)
+        {
+            var g = Input.held;
+            hit = g == null || (layerMask & (1 << g.layer)) == 0 ? default : new RaycastHit { transform = g.transform, point = g.transform.position };
+            return hit.transform != null;
+        }
     }
 
     public struct Quaternion
@@ -88,14 +93,17 @@ namespace UnityEngine
         public TouchPhase phase;
     }
 
+    // The mouse is pressed, moved and let go only by a drag (Engine.Drag), on the object it holds.
     public static class Input
     {
         public static Vector3 mousePosition;
+        internal static GameObject held;
+        internal static int downFrame = -1, upFrame = -1;
         public static int touchCount => 0;
         public static Touch GetTouch(int i) => new Touch { phase = TouchPhase.Ended };
-        public static bool GetMouseButtonUp(int b) => false;
-        public static bool GetMouseButton(int b) => false;
-        public static bool GetMouseButtonDown(int b) => false;
+        public static bool GetMouseButtonUp(int b) => b == 0 && Time.frameCount == upFrame;
+        public static bool GetMouseButton(int b) => b == 0 && held != null;
+        public static bool GetMouseButtonDown(int b) => b == 0 && Time.frameCount == downFrame;
     }
 
     public enum RuntimePlatform { OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android, LinuxPlayer }
@@ -190,12 +198,15 @@ namespace UnityEngine
 
     public class TextMesh : Component { public string text = ""; public float characterSize = 1; }
 
-    public class AnimationClip : Object { public float length; }
+    public class AnimationClip : Object { public float length; internal Vector3? end; }
 
-    // Clips are blank placeholders of a length (0 unless a view gives one); Play starts one by name.
+    // Clips are blank placeholders of a length (0 unless a view gives one); Play starts one by name. A view's
+    // clips (of its Animation) may move their object: playing one leaves it where the clip ends ("pos").
     public class Animation : Behaviour
     {
         readonly Dictionary<string, float> lengths = new Dictionary<string, float>();
+        readonly Dictionary<string, Vector3> ends = new Dictionary<string, Vector3>();
+        public AnimationClip[] clips { set { foreach (var c in value) { lengths[c.name] = c.length; if (c.end is Vector3 p) ends[c.name] = p; } } }
         public bool playAutomatically = true;
         public AnimationClip clip => GetClip(lengths.Keys.FirstOrDefault() ?? "");
         public bool isPlaying => Playing != null && Time.time < EndsAt;
@@ -206,7 +217,12 @@ namespace UnityEngine
         public AnimationClip GetClip(string n) => new AnimationClip { name = n, length = lengths.GetValueOrDefault(n) };
         public AnimationState this[string n] => new AnimationState { clip = GetClip(n) };
         public bool Play() => Play(lengths.Keys.FirstOrDefault() ?? "");
-        public bool Play(string n) { Playing = n; EndsAt = Time.time + lengths.GetValueOrDefault(n); return true; }
+        public bool Play(string n)
+        {
+            Playing = n; EndsAt = Time.time + lengths.GetValueOrDefault(n);
+            if (ends.TryGetValue(n, out var p)) transform.localPosition = p;
+            return true;
+        }
         public void Stop() => Playing = null;
     }
 

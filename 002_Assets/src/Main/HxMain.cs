@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxPeopleProperty.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -65,6 +65,7 @@ public class HxMain : haxe.lang.HxObject
             HxRoleUser.instance().refreshTopInfo();
             HxHangUp.instance().setHangUp(global::Reflect.field(this.role, "hangUp"));
             this.taskScenceWaiting = true;
+            HxPeopleProperty.instance().setTitles((global::Array) global::Reflect.field(this.role, "titles"));
         }
     }
 
@@ -141,6 +142,10 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(node, "GameMenu") && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventFrom", 346197636, true), "UIPointGift") ))
         {
             HxPointGift.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "PeopleProperty"))
+        {
+            HxPeopleProperty.instance().event_in(_v);
         }
     }
 
@@ -256,6 +261,14 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GET_LEVEL_GIFT))
         {
             HxPointGift.instance().D_GetGift(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_HERO_STAR_UP))
+        {
+            HxPeopleProperty.instance().D_StarUp(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_WEAR_TITLE))
+        {
+            HxPeopleProperty.instance().D_WearTitle(serverData);
         }
     }
 }

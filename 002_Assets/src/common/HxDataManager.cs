@@ -23,7 +23,7 @@ public class HxDataManager : haxe.lang.HxObject
         HxDataManager.LOAD_EnemyGroup_ID = 6;
         HxDataManager.LOAD_Skill_ID = 7;
         HxDataManager.LOAD_Table = 8;
-        HxDataManager.Tables = new Array<object>(new object[]{"sh_text", "sh_hero", "sh_item", "sh_point", "sh_menu", "sh_opentask", "sh_mainprompt", "sh_task", "sh_guide", "sh_levelgift"});
+        HxDataManager.Tables = new Array<object>(new object[]{"sh_text", "sh_hero", "sh_item", "sh_point", "sh_menu", "sh_opentask", "sh_mainprompt", "sh_task", "sh_guide", "sh_levelgift", "sh_skill", "sh_title"});
     }
 
     public static void __hx_ctor(HxDataManager __temp_me1)

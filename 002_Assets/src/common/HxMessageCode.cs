@@ -37,4 +37,8 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string TASK_DAILY_COMPLETE = "6103";
 
     public static string U_GET_LEVEL_GIFT = "6201";
+
+    public static string U_HERO_STAR_UP = "4501";
+
+    public static string U_WEAR_TITLE = "4502";
 }
