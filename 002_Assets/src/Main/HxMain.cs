@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -65,6 +65,7 @@ public class HxMain : haxe.lang.HxObject
             HxRoleUser.instance().refreshTopInfo();
             HxHangUp.instance().setHangUp(global::Reflect.field(this.role, "hangUp"));
             this.taskScenceWaiting = true;
+            HxPeopleProperty.instance().setTitles((global::Array) global::Reflect.field(this.role, "titles"));
         }
     }
 
@@ -157,6 +158,10 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(node, "DesInstruct"))
         {
             HxDes.event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "PeopleProperty"))
+        {
+            HxPeopleProperty.instance().event_in(_v);
         }
     }
 
@@ -296,6 +301,14 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_SELL_GOODS))
         {
             HxBagControl.instance().D_SellGoods(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_HERO_STAR_UP))
+        {
+            HxPeopleProperty.instance().D_StarUp(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_WEAR_TITLE))
+        {
+            HxPeopleProperty.instance().D_WearTitle(serverData);
         }
     }
 }

@@ -58,4 +58,8 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_USE_GOODS = "4202";
 
     public static string U_SELL_GOODS = "4203";
+
+    public static string U_HERO_STAR_UP = "4501";
+
+    public static string U_WEAR_TITLE = "4502";
 }
