@@ -203,6 +203,8 @@ namespace UnityEngine
         public float EndsAt;
 
         public void AddClip(AnimationClip c, string n) => lengths[n] = c?.length ?? 0;
+        // A view's clips: [{"clip": name, "length": seconds}].
+        public AnimationClip[] clips { set { foreach (var c in value) AddClip(c, c.name); } }
         public AnimationClip GetClip(string n) => new AnimationClip { name = n, length = lengths.GetValueOrDefault(n) };
         public AnimationState this[string n] => new AnimationState { clip = GetClip(n) };
         public bool Play() => Play(lengths.Keys.FirstOrDefault() ?? "");

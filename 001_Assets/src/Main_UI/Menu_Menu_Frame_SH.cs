@@ -41,6 +41,7 @@ private static string event_from(string _name){
     case "VIPTable": return "UIVipTable";
     case "SoulChange": return "UISoul";
     case "Ghostlands": return "UIGhostLands";
+    case "Wing": return "UIMenuNickName";
     default: return "UI" + _name; //Ranking, Activity, Zodia, GemPanel, Maze, Artifact, ...
   }
 }

@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -141,6 +141,14 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(node, "GameMenu") && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventFrom", 346197636, true), "UIPointGift") ))
         {
             HxPointGift.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "Sobriquet"))
+        {
+            HxSobriquet.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "PersonQualityLvUp"))
+        {
+            HxPersonQualityLvUp.instance().event_in(_v);
         }
     }
 
@@ -256,6 +264,18 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GET_LEVEL_GIFT))
         {
             HxPointGift.instance().D_GetGift(serverData);
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GET_KNIGHT) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_ACTIVE_KNIGHT) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_INHERIT_KNIGHT) ))
+        {
+            HxSobriquet.instance().D_List(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GET_QUALITY))
+        {
+            HxPersonQualityLvUp.instance().D_GetInfo(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_QUALITY_LVUP))
+        {
+            HxPersonQualityLvUp.instance().D_LvUp(serverData);
         }
     }
 }

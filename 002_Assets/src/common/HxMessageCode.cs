@@ -37,4 +37,14 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string TASK_DAILY_COMPLETE = "6103";
 
     public static string U_GET_LEVEL_GIFT = "6201";
+
+    public static string D_GET_KNIGHT = "5601";
+
+    public static string U_ACTIVE_KNIGHT = "5602";
+
+    public static string U_INHERIT_KNIGHT = "5603";
+
+    public static string D_GET_QUALITY = "5801";
+
+    public static string U_QUALITY_LVUP = "5802";
 }

@@ -20,7 +20,7 @@ public class Sobriquet_Button : MonoBehaviour
         Reflect.setField(EventParaObj, "EventParam", null);
         if (ButNum == 0)
         {
-            Sobriquet = (Sobriquet)this.transform.parent.parent.parent.GetComponent("Sobriquet");
+            Sobriquet = (global::Sobriquet)this.transform.parent.parent.parent.GetComponent("Sobriquet");
             this._sobriquet_Upgrade_Page = (Transform)UnityEngine.GameObject.Instantiate(this.
                     Sobriquet_Upgrade_Page);
             Reflect.setField(EventParaObj, "EventThingsName", "Upgrade");
@@ -29,14 +29,14 @@ public class Sobriquet_Button : MonoBehaviour
         }
         else if (ButNum == 1)
         {
-            Sobriquet = (Sobriquet)this.transform.parent.parent.GetComponent("Sobriquet");
+            Sobriquet = (global::Sobriquet)this.transform.parent.parent.GetComponent("Sobriquet");
             UnityEngine.GameObject.Instantiate(this.Sobriquet_Inherit_Page);
             Reflect.setField(EventParaObj, "EventThingsName", "Inherit");
             NotificationCenter.DefaultCenter().PostNotification(this, "main_on_event", EventParaObj);
         }
         else if (ButNum == 2)
         {
-            Sobriquet = (Sobriquet)this.transform.parent.parent.GetComponent("Sobriquet");
+            Sobriquet = (global::Sobriquet)this.transform.parent.parent.GetComponent("Sobriquet");
             Reflect.setField(EventParaObj, "EventThingsName", "Active");
             Reflect.setField(EventParaObj, "EventParam", Sobriquet.CurrentId);
 

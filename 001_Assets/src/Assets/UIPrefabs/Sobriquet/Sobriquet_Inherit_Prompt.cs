@@ -8,7 +8,7 @@ public class Sobriquet_Inherit_Prompt : MonoBehaviour
 
     public virtual void on_release()
     {
-        ClickLayer.NowClickLayer = 2;
+        ClickLayer.NowClickLayer = 1;
         if (BtnNum == 0)
         {
             GameObject.Destroy(this.transform.parent.gameObject);

@@ -897,6 +897,9 @@ public class HxMainMenu : haxe.lang.HxObject {
                  else if ((Runtime.eq(eventFrom, "UIRecharge"))) {
                     HxCharge.CallCharge();
                 }
+                 else if ((Runtime.eq(eventFrom, "UIPersonQualityLvUp"))) {
+                    HxPersonQualityLvUp.instance().MenuOpen();
+                }
                 ;
             }
              else if ((Runtime.eq(Mark, "Hide"))) {

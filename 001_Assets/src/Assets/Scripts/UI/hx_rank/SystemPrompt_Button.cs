@@ -15,7 +15,7 @@ public class SystemPromt_Button : MonoBehaviour
 
 	public virtual void on_release()
 	{
-		ClickLayer.NowClickLayer = 3;
+		ClickLayer.NowClickLayer = 1;
 		if(ButtonType == 1)
 		{
 			DynamicObject _eventParam_0 = new DynamicObject();

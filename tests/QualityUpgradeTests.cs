@@ -1,0 +1,55 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The role's quality upgrade (HxPersonQualityLvUp): its page (Qualification_Upgrade) sits in the people property
+// window, whose button posts {Menu, UIPersonQualityLvUp, Show}; here the page stands alone beside a stand-in of the
+// people property page that it moves back on closing.
+[Collection("InGame")]
+public class QualityUpgradeTests
+{
+    readonly InGame game;
+    public QualityUpgradeTests(InGame game) => this.game = game;
+
+    const string P = "Qualification_Upgrade(Clone)";
+
+    static string Screen() => string.Join("\n", Engine.Screen());
+
+    [Fact]
+    public void PageShowsTheQualityExplainsAnItemAndUpgradesWithTheItemBoughtForDiamonds()
+    {
+        var people = new GameObject("People_Property") { tag = "People_Property" };
+        people.transform.position = new Vector3(-100, 0, 0);
+        ClickLayer.NowClickLayer = 1;                                        // the people property window's
+        Object.Instantiate(Resources.Load("Qualification_Upgrade"));
+        Assert.True(game.Send("Menu", "UIPersonQualityLvUp", "Show").ContainsKey("HxPersonQualityLvUpShowClose/Show"));
+        Assert.Equal("5801", GameServer.Requests.Last().code);
+        Assert.Contains(P + "/QualityText: 25", Screen());
+        Assert.Contains(P + "/Quality_Item/Price: (20钻石)", Screen());
+
+        Player.Do("click " + P + "/Protection_Item");                       // its explain: the item's name and use
+        Assert.Contains("SystemPrompt(Clone)/Text:           保护符\n\n提升资质失败时，资质不会下降。", Screen());
+        Player.Do("click " + P + "/Protection_Btn");
+        Player.Do("click " + P + "/Upgrade_Btn");                           // no protection item in the bag: a tip, no upgrade
+        Assert.Contains("MyMsgObj/Tip: 保护符不足", Screen());
+        Assert.Equal("5801", GameServer.Requests.Last().code);
+
+        Player.Do("click " + P + "/Protection_Btn");
+        Player.Do("click " + P + "/Qualification_Btn");
+        Player.Do("click " + P + "/Upgrade_Btn");                           // no quality item: bought for diamonds?
+        Assert.Contains("SystemPromptWin(Clone)/SystemPromptWin_Text_Tip: 资质丹不足，是否花费20钻石提升资质？", Screen());
+        Player.Do("click SystemPromptWin(Clone)/Sure_Btn");
+        Engine.Run(0.2f);
+        Assert.Contains("{\"qualification\":true,\"protection\":false,\"gold\":true}", GameServer.Requests.Last().request);
+        Assert.Contains(P + "/QualityText: 30", Screen());
+        Assert.Contains("UpgradeSucceed_Effect(Clone)/Text: 资质提升成功", Screen());
+        Assert.Contains("Top_Info/Money_Text: 80", Screen());
+
+        Player.Do("click " + P + "/Close_Btn");
+        Engine.Run(0.2f);
+        Assert.Null(GameObject.Find(P));
+        Assert.Equal(0, people.transform.position.x);
+        HxRoleUser.instance().refreshPurse(InGame.Obj("gold", 500, "money", 100));
+        Object.Destroy(people);
+    }
+}
