@@ -62,4 +62,14 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_HERO_STAR_UP = "4501";
 
     public static string U_WEAR_TITLE = "4502";
+
+    public static string D_GET_KNIGHT = "5601";
+
+    public static string U_ACTIVE_KNIGHT = "5602";
+
+    public static string U_INHERIT_KNIGHT = "5603";
+
+    public static string D_GET_QUALITY = "5801";
+
+    public static string U_QUALITY_LVUP = "5802";
 }
