@@ -9,4 +9,5 @@ public static class Math
     // System.Math, passed through.
     public static double Max(double a, double b) => System.Math.Max(a, b);
     public static double Round(double value, int digits) => System.Math.Round(value, digits);
+    public static double Ceiling(double value) => System.Math.Ceiling(value);
 }

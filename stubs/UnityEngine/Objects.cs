@@ -131,6 +131,7 @@ namespace UnityEngine
         public T GetComponent<T>() where T : Component => go.GetComponent<T>();
         public Component[] GetComponentsInChildren(Type t) => go.GetComponentsInChildren(t);
         public Component GetComponentInChildren(Type t) => go.GetComponentInChildren(t);
+        public T GetComponentInChildren<T>() where T : Component => (T)go.GetComponentInChildren(typeof(T));
         public void SendMessage(string m) => go.SendMessage(m);
         public void SendMessage(string m, object v) => go.SendMessage(m, v);
         public void SendMessage(string m, object v, SendMessageOptions o) => go.SendMessage(m, v, o);
@@ -163,7 +164,7 @@ namespace UnityEngine
         public Vector3 localPosition;
         public Vector3 localScale = Vector3.one;
         public Vector3 localEulerAngles;
-        public Quaternion rotation = Quaternion.identity; // kept as set (scripts only copy it between objects)
+        public Quaternion rotation = Quaternion.identity, localRotation = Quaternion.identity; // kept as set (scripts only copy them)
         public Vector3 eulerAngles { get => parent_ == null ? localEulerAngles : parent_.eulerAngles + localEulerAngles; set => localEulerAngles = parent_ == null ? value : value - parent_.eulerAngles; }
         public void Translate(Vector3 v) => position = position + v;
         public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));

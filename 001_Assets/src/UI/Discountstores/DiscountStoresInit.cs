@@ -112,7 +112,7 @@ public class DiscountStoresInit : UnityEngine.MonoBehaviour
     }
     public virtual void Set_page_num ( int pages )
     {
-        Page_Drag Page_DragJs = ( Page_Drag ) UnityEngine.GameObject.Find ( "DiscountStores_frame_cut_bg" ).GetComponent ( "Page_Drag" );
+        Page_Drag_H Page_DragJs = ( Page_Drag_H ) UnityEngine.GameObject.Find ( "DiscountStores_frame_cut_bg" ).GetComponent ( "Page_Drag_H" );
         Page_DragJs .init_page_info ( (int) pages , (int) 1 , 5.11094f ) ;
     }
     public virtual void Main ()

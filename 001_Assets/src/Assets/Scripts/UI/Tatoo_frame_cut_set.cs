@@ -42,7 +42,7 @@ public class Tatoo_frame_cut_set : UnityEngine.MonoBehaviour
 			_v.z = this.StartPoint.transform.position.z;
 			UnityEngine.Transform _t = (UnityEngine.Transform)(UnityEngine.Transform)UnityEngine.Object.Instantiate(this.Tattoo_Pic, _v, UnityEngine.Quaternion.identity) as UnityEngine.Transform;
 			_t.parent = this.gameObject.transform;
-			Common_frame_Button_Move_New _cfbm = ((Common_frame_Button_Move_New)_t.Find("Tattoo_Pic_button1").GetComponent("Common_frame_Button_Move_New"));
+			Button_Move_New _cfbm = ((Button_Move_New)_t.Find("Tattoo_Pic_button1").GetComponent("Button_Move_New"));
 			_cfbm.set_drag_back(this.transform.parent.gameObject);
 			(_t.gameObject as UnityEngine.GameObject).name = ("Tattoo_Pic" + i);
 			
@@ -59,7 +59,7 @@ public class Tatoo_frame_cut_set : UnityEngine.MonoBehaviour
 		UnityEngine.Transform _tb = ((UnityEngine.Transform)_t.FindChild("Tattoo_Pic_button1"));
 		The_2D_Tile_Sprite_MeshUV _Sp = ((The_2D_Tile_Sprite_MeshUV)_all.GetComponent("The_2D_Tile_Sprite_MeshUV"));
 		UnityEngine.TextMesh _mb = (UnityEngine.TextMesh)null;
-		Common_frame_Button_Move_New _cfbmn = ((Common_frame_Button_Move_New)_tb.GetComponent("Common_frame_Button_Move_New"));
+		Button_Move_New _cfbmn = ((Button_Move_New)_tb.GetComponent("Button_Move_New"));
 		Common_frame_Button_Down_RT _cfbds = ((Common_frame_Button_Down_RT)_tb.GetComponent("Common_frame_Button_Down_RT"));
 		_cfbmn.BtnCanDrag = flag;
 		Tattoo_frame_Trans_Button_Down_RT.can_trans = false;
@@ -234,7 +234,7 @@ public class Tatoo_frame_cut_set : UnityEngine.MonoBehaviour
 		
 		if (name_s == "Tattoo_Pic_frame")
 		{
-			Common_frame_Button_Move_New _cfbmn = ((Common_frame_Button_Move_New)_tb.GetComponent("Common_frame_Button_Move_New"));
+			Button_Move_New _cfbmn = ((Button_Move_New)_tb.GetComponent("Button_Move_New"));
 			
 			if (flag)
 			{

@@ -4,7 +4,6 @@ using UnityEngine;
 using Boo.Lang.Runtime;
 using haxe.lang;
 using UnityScript.Lang;
-using Array = UnityScript.Lang.Array;
 
 [Serializable]
 public class Ranking_Accept : MonoBehaviour

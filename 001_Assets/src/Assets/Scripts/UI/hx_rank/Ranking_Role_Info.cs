@@ -31,7 +31,7 @@ public class Ranking_Role_Info : MonoBehaviour
 			_e_0 = RuntimeServices.Coerce(_e_0, typeof(global::haxe.lang.DynamicObject));
 		}
 		global::haxe.lang.DynamicObject _info_0 = (global::haxe.lang.DynamicObject)_e_0;
-		object _role_name_3 = global::haxe.lang.Reflect.field(_info_0, "ModelName");
+		object _role_name_3 = Reflect.field(_info_0, "ModelName");
 		if(!(_role_name_3 is string))
 		{
 			_role_name_3 = RuntimeServices.Coerce(_role_name_3, typeof(string));
