@@ -171,6 +171,10 @@ public class HxMain : haxe.lang.HxObject
         {
             HxPersonQualityLvUp.instance().event_in(_v);
         }
+        else if (global::haxe.lang.Runtime.eq(node, "BagFrame"))
+        {
+            HxBagControl.instance().event_in(_v);
+        }
     }
 
     // Local data goes back to the class that asked for it (the Mark of the request); an enemy group's row to HxEnemyManager.getEnemyGroup.

@@ -125,6 +125,54 @@ public class HxBagControl : haxe.lang.HxObject
         this.selling = false;
         this.goodsInit();
         global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxBagFrameShowClose", "Bag", "click", show, "Show"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+        this.heros = Hx_Hero_HeroManager.instance().getLineUpHerosAll();
+        this.selectedIndex = 1;
+        this.eventOut("HxBagFrameAccept", "Bag", HxPeopleProperty.getHerosSample(new haxe.lang.Null<int>(1, true), this.heros, null), "SelectInit");
+        this.eventOut("HxBagFrameAccept", "Bag", HxBagControl.equipsSample(((Hx_Hero_Hero) (this.heros[0]) )), "EquipInit");
+        this.eventOut("HxPeopleCenterShowClose", "Bag", null, "Show");
+    }
+
+    // The heroes by head beside the bag (the lineup's) and the chosen one (1-based), whose equips the centre shows.
+    public global::Array heros;
+
+    public int selectedIndex;
+
+    // The centre (Common_People_Center_UI): the hero's six equips by slot ({Id, Level, IsDeify, HeadPoint, Combine}; an
+    // empty slot {}), its name, level, colour and attributes.
+    public static object equipsSample(Hx_Hero_Hero hero)
+    {
+        global::Array<object> equip = new global::Array<object>();
+        for (int loc = 0; loc < 6; loc++)
+        {
+            Hx_Equip e = ((Hx_Equip) (hero.hmodel.equipList()[HxConstant.UILocToEquipCode(loc)]) );
+            object one = new haxe.lang.DynamicObject();
+            if (( e != null ))
+            {
+                global::Reflect.setField(one, "Id", e.id);
+                global::Reflect.setField(one, "Level", e.strenthLevel);
+                global::Reflect.setField(one, "IsDeify", ( e.strenthLevel > e.maxForceLevel() ));
+                global::Reflect.setField(one, "HeadPoint", e.getPoint());
+                global::Reflect.setField(one, "Combine", e.CombineAble());
+            }
+
+            equip.push(one);
+        }
+
+        object attr = hero.hmodel.getAttributes(default(haxe.lang.Null<bool>));
+        object res = new haxe.lang.DynamicObject();
+        global::Reflect.setField(res, "Equip", equip);
+        global::Reflect.setField(res, "EmptyUV", Hx_Goods_Goods.getEmpty());
+        global::Reflect.setField(res, "Name", hero.hmodel.getallName());
+        global::Reflect.setField(res, "Level", hero.hmodel.getLevel());
+        global::Reflect.setField(res, "Color", HxConstant.getEColorbyIndex(hero.getQuality()));
+        global::Reflect.setField(res, "Health", global::Reflect.field(attr, "Hp"));
+        global::Array<object> keys = new global::Array<object>(new object[]{"Attack", "Armor", "Speed", "Accuracy", "Miss", "Crit", "Ignore"});
+        for (int k = 0; k < keys.length; k++)
+        {
+            global::Reflect.setField(res, global::haxe.lang.Runtime.toString(keys[k]), global::Reflect.field(attr, global::haxe.lang.Runtime.toString(keys[k])));
+        }
+
+        return res;
     }
 
     // The window's list: its head (All, Equip, Consume, Materia), the goods it shows (an item's Index is its place here)
@@ -180,9 +228,15 @@ public class HxBagControl : haxe.lang.HxObject
         global::Reflect.setField(param, "EmptyUV", Hx_Goods_Goods.getEmpty());
         global::Reflect.setField(param, "Sell", this.selling);
         this.eventOut("HxBagFrameAccept", "Bag", param, "GoodsInit");
+        object status = new haxe.lang.DynamicObject();
+        global::Reflect.setField(status, "BagContainer", this.goods.length);
+        global::Reflect.setField(status, "Cooper", HxRoleUser.instance().gold);
+        global::Reflect.setField(status, "Gold", HxRoleUser.instance().money);
+        this.eventOut("HxBagFrameAccept", "Bag", status, "Status");
     }
 
-    // The bag's buttons (EventNode Bag), the use pop-up's (UIUse) and the reels' (EventNode BagReel).
+    // The bag's buttons (EventNode Bag), the use pop-up's (UIUse), the reels' (EventNode BagReel), a hero's head (EventNode
+    // BagFrame, Left_click) and a slot of the centre (Center_Click).
     public virtual void event_in(object _v)
     {
         object mark = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
@@ -270,6 +324,20 @@ public class HxBagControl : haxe.lang.HxObject
             global::Reflect.setField(args, "Own", this);
             global::Reflect.setField(args, "WinId", HxWinIds.WIN_BagReel);
             HxCreate.Create(args, default(haxe.lang.Null<bool>));
+        }
+        else if (global::haxe.lang.Runtime.eq(mark, "Left_click"))
+        {
+            int index = global::haxe.lang.Runtime.toInt(param);
+            if (( ( index >= 1 ) && ( index <= this.heros.length ) ))
+            {
+                this.selectedIndex = index;
+                this.eventOut("HxBagFrameAccept", "Bag", HxBagControl.equipsSample(((Hx_Hero_Hero) (this.heros[( index - 1 )]) )), "EquipInit");
+            }
+        }
+        else if (global::haxe.lang.Runtime.eq(mark, "Center_Click"))
+        {
+            Hx_Hero_Hero hero = ((Hx_Hero_Hero) (this.heros[( this.selectedIndex - 1 )]) );
+            HxDes.CreateTips(hero.hmodel.getEquipById(global::Std.@string(global::Reflect.field(param, "Id"))), new haxe.lang.Null<int>(global::haxe.lang.Runtime.toInt(global::Reflect.field(param, "Index")), true), "Center");
         }
         else if (global::haxe.lang.Runtime.eq(mark, "Hide"))
         {
