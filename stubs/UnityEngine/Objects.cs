@@ -124,6 +124,7 @@ namespace UnityEngine
         public override string name { get => go?.name; set { if (go != null) go.name = value; } }
         public string tag { get => go.tag; set => go.tag = value; }
         public Renderer renderer => go.renderer;
+        public Collider collider => (Collider)go.GetComponent(typeof(Collider));
         public Animation animation => go.animation;
         public bool active { get => go.active; set => go.active = value; }
         public Component GetComponent(Type t) => go.GetComponent(t);

@@ -28,6 +28,7 @@ namespace UnityEngine
         public float x, y;
         public Vector2(float x, float y) { this.x = x; this.y = y; }
         public static Vector2 zero => new Vector2(0, 0);
+        public static float Distance(Vector2 a, Vector2 b) => Vector3.Distance(a, b);
         public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
         public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
     }
@@ -195,7 +196,11 @@ namespace UnityEngine
     }
     public class MeshRenderer : Renderer { }
     public class ParticleRenderer : Renderer { }
-    public class BoxCollider : Component { public Vector3 size, center; }
+    public class Collider : Component { public bool enabled = true; }
+    // Layers by name: only the built-in "Default" is known; any other name is -1, as for an undefined layer.
+    public struct LayerMask { public static int NameToLayer(string n) => n == "Default" ? 0 : -1; }
+    public class BoxCollider : Collider { public Vector3 size, center; }
+    public class NavMeshAgent : Behaviour { }
 
     public class TextMesh : Component { public string text = ""; public float characterSize = 1; }
 

@@ -11,12 +11,12 @@ public class Tong_Dojo_Challenge_Btn_Clicked : MonoBehaviour
 		NowQuality=1;
 	}
 
-	public override void Awake ()
+	public virtual void Awake ()
 	{
 		NotificationCenter.DefaultCenter().AddObserver(this,"tong_enemy_quality_btn_select");
 	}
 	
-	public override void on_release ()
+	public virtual void on_release ()
 	{
 		haxe.lang.DynamicObject data=new haxe.lang.DynamicObject();
 		haxe.lang.DynamicObject tmp=new haxe.lang.DynamicObject();
@@ -30,14 +30,14 @@ public class Tong_Dojo_Challenge_Btn_Clicked : MonoBehaviour
 		NotificationCenter.DefaultCenter().PostNotification(this,"main_on_event",data);
 	}
 	
-	public override void tong_enemy_quality_btn_select(Notification e)
+	public virtual void tong_enemy_quality_btn_select(Notification e)
 	{
 		int tmpQuality=System.Convert.ToInt32(e.data);
 		
 		NowQuality=tmpQuality;
 	}
 
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 }

@@ -45,6 +45,8 @@ public class Set_Page_Info : MonoBehaviour
         this.Common_param_function = Common_Param_function.Instance();
     }
 
+    public virtual void set_chapter_info(object chapter_info) {}
+
     public virtual void init()
     {
         this.EquipHeroInfo = new ArrayList();

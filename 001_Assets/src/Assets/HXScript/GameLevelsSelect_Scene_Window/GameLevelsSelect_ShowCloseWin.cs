@@ -26,7 +26,7 @@ public class GameLevelsSelect_ShowCloseWin : UnityEngine.MonoBehaviour{
 					((UnityEngine.Animation) (((UnityEngine.Animation) (((UnityEngine.Component) (this)).animation)) )).Play("Windows_Hide");
 					yield return new UnityEngine.WaitForSeconds(((UnityEngine.Animation) (((UnityEngine.Animation) (((UnityEngine.Component) (this)).animation)) )).clip.length);
 					ClickLayer.NowClickLayer = 1;
-					UnityEngine.Object.DestroyObject(((UnityEngine.GameObject) (((UnityEngine.Component) (((UnityEngine.Component) (this.transform)).parent)).gameObject)));
+					UnityEngine.Object.DestroyObject(((UnityEngine.GameObject) (((UnityEngine.Component) (this.transform.parent)).gameObject)));
 				}
 			}
 		}

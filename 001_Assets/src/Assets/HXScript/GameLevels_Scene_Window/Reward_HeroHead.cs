@@ -71,7 +71,7 @@ public class Reward_HeroHead : UnityEngine.MonoBehaviour{
 			ClickLayer.NowClickLayer = 0;
 			((UnityEngine.Transform) (((UnityEngine.Component) (this)).transform) ).position = new UnityEngine.Vector3(-1000F, -1000F, 20F);
 			this.CancelInvoke("flash_play");
-			UnityEngine.Object.DestroyImmediate(((UnityEngine.GameObject) (((UnityEngine.Component) (((UnityEngine.Component) (this.transform)).parent)).gameObject)));
+			UnityEngine.Object.DestroyImmediate(((UnityEngine.GameObject) (((UnityEngine.Component) (this.transform.parent)).gameObject)));
 		}
 	}
 	
@@ -80,7 +80,7 @@ public class Reward_HeroHead : UnityEngine.MonoBehaviour{
 		this.position = new TweenPositionObject();
 		this.position.tweenValue = new UnityEngine.Vector3(2.843758F, 2.194263F, 20F);
 		this.position.totalTime = 1;
-		this.unityTween = ((UnityTween) (((UnityEngine.Component) (((UnityEngine.Component) (this)).gameObject)).GetComponent("UnityTween")) );
+		this.unityTween = ((UnityTween) (((UnityEngine.Component) (this)).gameObject.GetComponent("UnityTween")) );
 		this.unityTween.TweenPosition(this.position);
 	}
 	

@@ -37,7 +37,7 @@ public class GameLevelsReward : GatherHero_Hero_Info_Base
 		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxGameLevelsRewardt_Init");
 	}
 	
-	public override void set_effect_info(string _name, string _point, string _quality)
+	public virtual void set_effect_info(string _name, string _point, string _quality)
 	{
 		EffectName = _name;
 		EffectCostPoint = _point;
@@ -103,7 +103,7 @@ public class GameLevelsReward : GatherHero_Hero_Info_Base
 		}
 	}
 
-	public override void InitGameLevelReward(Notification e)
+	public virtual void InitGameLevelReward(Notification e)
 	{
 		object RewardInfo = Reflect.field(e.data, "EventParam");
 		destoryRewardList();
@@ -228,7 +228,7 @@ public class GameLevelsReward : GatherHero_Hero_Info_Base
 		}
 	}
 
-	public override void destoryRewardList()
+	public virtual void destoryRewardList()
 	{
 		for (int i = 0; i < this.AllReward.Count; i++)
 		{
@@ -238,7 +238,7 @@ public class GameLevelsReward : GatherHero_Hero_Info_Base
 		this.AllReward.Clear();
 	}
 
-	public override Material get_Materials_Grade_text(Transform grade_obj, string _param)
+	public virtual Material get_Materials_Grade_text(Transform grade_obj, string _param)
 	{
 		The_2D_Tile_Sprite_MeshUV gradeMeshUV = null;
 		Material gradeMaterial = Commo.get_text_color(setColorText(_param));
@@ -284,7 +284,7 @@ public class GameLevelsReward : GatherHero_Hero_Info_Base
 		return gradeMaterial;
 	}
 
-	public override string setColorText(string para)
+	public virtual string setColorText(string para)
 	{
 		string colorName = null;
 		object grade = para;

@@ -82,6 +82,14 @@ public class Hero_Info_Show_Hide : MonoBehaviour
         Common_param_function = (Common_Param_function)GameObject.FindGameObjectWithTag("Common").GetComponent("Common_Param_function");
     }
 
+    public virtual void Start() {}
+
+    public virtual void battle_array_hero_info_show() {}
+
+    public virtual void battle_array_on_hero_info_return(Notification e) {}
+
+    public virtual void on_release() {}
+
     public virtual void init()
     {
         HeroNameMesh = (TextMesh)HeroName.GetComponent("TextMesh");

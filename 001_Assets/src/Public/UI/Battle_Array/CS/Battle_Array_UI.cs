@@ -169,6 +169,14 @@ public class Enemy_Hero_Info_Show_Hide : MonoBehaviour
 		Common_param_function = Common_Param_function.Instance();
 	}
 
+	public virtual void Start () {}
+
+	public virtual void before_battle_prepare_enemy_info_return (Notification e) {}
+
+	public virtual void before_battle_prepare_enemy_info_show () {}
+
+	public virtual void on_release () {}
+
 	public virtual void init ()
 	{
 		//显示英雄基本信息
