@@ -72,4 +72,8 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string D_GET_QUALITY = "5801";
 
     public static string U_QUALITY_LVUP = "5802";
+
+    public static string D_GET_MAIL = "2501";
+
+    public static string U_READ_MAIL = "2502";
 }
