@@ -42,6 +42,7 @@ private static string event_from(string _name){
     case "SoulChange": return "UISoul";
     case "Ghostlands": return "UIGhostLands";
     case "Wing": return "UIMenuNickName";
+    case "Sweep": return "UIMenuSweep";
     default: return "UI" + _name; //Ranking, Activity, Zodia, GemPanel, Maze, Artifact, ...
   }
 }

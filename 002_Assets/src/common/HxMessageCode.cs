@@ -72,4 +72,6 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string D_GET_QUALITY = "5801";
 
     public static string U_QUALITY_LVUP = "5802";
+
+    public static string D_GET_RANKING = "1301";
 }

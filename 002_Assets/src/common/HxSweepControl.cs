@@ -40,6 +40,9 @@ public class HxSweepControl : haxe.lang.HxObject
     // The item swept for.
     public string sweepId;
 
+    // The type whose list the window shows (the last list made).
+    public int showType;
+
     // Nothing to set up before the window opens: the cool-down comes with it (initSweepCD).
     public virtual void init()
     {
@@ -75,6 +78,7 @@ public class HxSweepControl : haxe.lang.HxObject
     // The goods of that sweep type (from goods, or the bag's when null), as the list shows them.
     public virtual global::Array getSweepList(int type, global::Array goods)
     {
+        this.showType = type;
         global::Array from = ( (( goods == null )) ? (HxBagControl.instance().goods) : (goods) );
         global::Array<object> list = new global::Array<object>();
         for (int i = 0; i < from.length; i++)
@@ -100,7 +104,8 @@ public class HxSweepControl : haxe.lang.HxObject
         return sample;
     }
 
-    // Sweeps times for the good of param (a list entry's Id: its proto id); while cooling down, the cool-down tip instead.
+    // Sweeps times for the good of param (a list entry's Id: its proto id; the window's sweep buttons send none: the first
+    // good of the list shown); while cooling down, the cool-down tip instead.
     public virtual void beginMoupup(object param, int times)
     {
         if (( this.CDTime > 0 ))
@@ -109,6 +114,14 @@ public class HxSweepControl : haxe.lang.HxObject
             return ;
         }
 
+        global::Array shown = ( (( param == null )) ? (this.getSweepList(this.showType, null)) : (null) );
+        if (( ( shown != null ) && ( shown.length == 0 ) ))
+        {
+            HxMessageManager.Notice(HxTEXT.OneString(163), null);
+            return ;
+        }
+
+        param = ( (( shown == null )) ? (param) : (global::Reflect.field(shown[0], "Id")) );
         HxLoading.Register(HxLoading.Sweep, default(haxe.lang.Null<bool>));
         this.sweepId = global::Std.@string(param);
         HxMessage msg = new HxMessage();

@@ -19,11 +19,11 @@ public class Sweep_Result_Show_Hide : UnityEngine.MonoBehaviour
 	{
 		sweep_btn_js = (GuiButton)sweep_btn.GetComponent("GuiButton");
 		sweep_ten_btn_js = (GuiButton)sweep_ten_btn.GetComponent("GuiButton");
-		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxSweepResultShow");
+		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxSweepResult");
 		return;
 	}
 
-	public virtual  void  on_HxSweepResultShow( Notification e  )
+	public virtual  void  on_HxSweepResult( Notification e  )
 	{
 		System.Object thingsName = Reflect.field(e.data, "EventThingsName");
 		if (Equals(thingsName, "Show"))

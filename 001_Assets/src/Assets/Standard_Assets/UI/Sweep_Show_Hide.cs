@@ -8,11 +8,11 @@ public class Sweep_Show_Hide : UnityEngine.MonoBehaviour
 
 	public virtual  void  Awake()
 	{
-		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxSweepShowClose");
+		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxSweep");
 		return;
 	}
 
-	public virtual  IEnumerator on_HxSweepShowClose( Notification e  )
+	public virtual  IEnumerator on_HxSweep( Notification e  )
 	{
 		System.Object thingsName = Reflect.field(e.data, "EventThingsName");
 		if (Equals(thingsName, "Show"))

@@ -5,11 +5,11 @@ public class Sweep_System_Tip_Show_Close : UnityEngine.MonoBehaviour
 {
 	public virtual  void  Awake()
 	{
-		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxSystemTipShow");
+		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxSystemTip");
 		return;
 	}
 
-	public virtual  void  on_HxSystemTipShow( Notification e  )
+	public virtual  void  on_HxSystemTip( Notification e  )
 	{
 		System.Object thingsName = Reflect.field(e.data, "EventThingsName");
 		if (Equals(thingsName, "Show"))

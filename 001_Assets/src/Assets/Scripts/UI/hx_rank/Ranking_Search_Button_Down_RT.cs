@@ -24,6 +24,8 @@ public class Ranking_Search_Button_Down_RT : MonoBehaviour
 			Reflect.setField(_eventParam_0, "EventParam", Common_Show_KeyBoard_p.InputString);
 			NotificationCenter.DefaultCenter().PostNotification(this as MonoBehaviour, "main_on_event", _eventParam_0);
 		}
+		else
+			NotificationCenter.DefaultCenter().PostNotification(this, "system_tip_show_text", "<s:0.042><c:ffff00>请输入玩家名称");
 	}
 
 	public virtual void Main()

@@ -1107,6 +1107,10 @@ public class Game_Accept : MonoBehaviour
 				Game_Accept_param_my.Gmenu_type = 0;
 				Game_Accept_param_my.Gmenu_id = 11;
 				break;
+			case 10:
+				Game_Accept_param_my.Gmenu_type = 0;
+				Game_Accept_param_my.Gmenu_id = 12;
+				break;
 			case 32:
 				Game_Accept_param_my.Gmenu_type = 1;
 				Game_Accept_param_my.Gmenu_id = 1;
@@ -1374,6 +1378,11 @@ public class Game_Accept : MonoBehaviour
 				menu_Param.index = 10;
 				menu_Param.Trans_my.name = "Game_menu_v_PeopleProperty";
 				component.StringName = "PeopleProperty";
+				break;
+			case 12:
+				menu_Param.index = 12;
+				menu_Param.Trans_my.name = "Game_menu_v_Sweep";
+				component.StringName = "Sweep";
 				break;
 		}
 		Menu_list_V.splice(count, 0, new object[]
