@@ -43,6 +43,7 @@ private static string event_from(string _name){
     case "Ghostlands": return "UIGhostLands";
     case "Wing": return "UIMenuNickName";
     case "Mail": return "UIMenuMail";
+    case "Sweep": return "UIMenuSweep";
     default: return "UI" + _name; //Ranking, Activity, Zodia, GemPanel, Maze, Artifact, ...
   }
 }

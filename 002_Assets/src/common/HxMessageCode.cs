@@ -76,4 +76,5 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string D_GET_MAIL = "2501";
 
     public static string U_READ_MAIL = "2502";
+    public static string D_GET_RANKING = "1301";
 }
