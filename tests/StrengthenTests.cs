@@ -19,7 +19,7 @@ public class StrengthenTests
         Assert.NotNull(GameObject.Find("Strengthen(Clone)"));
         Assert.Equal("g:11", Reflect.field(((Array)Reflect.field(open["HxStrengthenAccept/EquipInit"], "Equip"))[1], "Id")); // the hero's sword
         Assert.Equal("Role", Reflect.field(open["HxStrengthenAccept/PropInit"], "Head"));
-        Assert.True(open.ContainsKey("HxStrengthenFrame/Show"));
+        Assert.True(open.ContainsKey("HxStrengthenFrameShowClose/Show"));
 
         var bag = (Array)Reflect.field(game.Send("Strengthen", "UIStrengthenFrameHead", "Bag")["HxStrengthenAccept/BagInit"], "Equips");
         Assert.Equal(2, bag.length);
@@ -38,7 +38,7 @@ public class StrengthenTests
         Assert.Equal(490, HxRoleUser.instance().getgold());                // its purse
 
         var deify = game.Send("Strengthen", "UIStrengthenFrameRight", "DeifyTip", InGame.Obj("Id", "e1", "Index", 0, "isDeify", true, "Gold", false, "Num", 1));
-        Assert.DoesNotContain("HxDeify/Show", deify.Keys);                 // role level 12: a notice, no deify tip
+        Assert.DoesNotContain("HxDeify_Show_Hide/Show", deify.Keys);       // role level 12: a notice, no deify tip
 
         game.Send("Strengthen", "StrengthenFrame", "Hide", false);
         HxRoleUser.instance().refreshPurse(InGame.Obj("gold", gold));

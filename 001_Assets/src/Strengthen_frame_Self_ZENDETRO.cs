@@ -97,6 +97,7 @@ public class Strengthen_frame_Accept : MonoBehaviour
 			yield return new WaitForSeconds(((Component)this).animation["Windows_Hide"].clip.length);
 			ClickLayer.NowClickLayer = 0;
 			Strengthen_cut_set_my.Deleate_AllProp();
+			UnityEngine.Object.DestroyImmediate(Center_UI_Obj);
 			GameObject obj2 = GameObject.Find("Strengthen(Clone)");
 			UnityEngine.Object.DestroyImmediate((UnityEngine.Object)obj2);
 		}

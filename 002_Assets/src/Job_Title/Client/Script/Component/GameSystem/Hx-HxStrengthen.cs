@@ -1163,7 +1163,7 @@ public class HxStrengthen : haxe.lang.HxObject
 		{
 			case 1:
 			{
-				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{"HxStrengthenFrameRight", "Strengthen", "click", param, "Instruct"}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))})) ));
+				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{"HxStrengthenInstructShowClose", "Strengthen", "click", param, "Instruct"}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))})) ));
 				break;
 			}
 			
@@ -1191,14 +1191,14 @@ public class HxStrengthen : haxe.lang.HxObject
 			
 			case 6:
 			{
-				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{"HxDeify", "Strengthen", "click", param, "Hide"}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))})) ));
+				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{"HxDeify_Show_Hide", "Strengthen", "click", param, "Hide"}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))})) ));
 				break;
 			}
 			
 			
 			case 7:
 			{
-				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{"HxDeify", "Strengthen", "click", param, "Show"}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))})) ));
+				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{"HxDeify_Show_Hide", "Strengthen", "click", param, "Show"}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))})) ));
 				break;
 			}
 			
@@ -1273,7 +1273,7 @@ public class HxStrengthen : haxe.lang.HxObject
 		{
 			case 3:
 			{
-				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{"HxStrengthenFrame", "Strengthen", "click", param, "Show"}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))})) ));
+				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{"HxStrengthenFrameShowClose", "Strengthen", "click", param, "Show"}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))})) ));
 				break;
 			}
 			
@@ -1281,7 +1281,7 @@ public class HxStrengthen : haxe.lang.HxObject
 			case 4:
 			{
 				HxMainMenu.instance().cameraCloseOrOpen("SHmain");
-				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{"HxStrengthenFrame", "Strengthen", "click", param, "Hide"}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))})) ));
+				haxe.lang.Runtime.callField(this.root, "event_out", 55820969, ((Array) (new Array<object>(new object[]{new haxe.lang.DynamicObject(new Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new Array<object>(new object[]{"HxStrengthenFrameShowClose", "Strengthen", "click", param, "Hide"}), new Array<int>(new int[]{}), new Array<double>(new double[]{}))})) ));
 				this.PageIndex = 1;
 				this.AttrArr = new haxe.lang.DynamicObject(new Array<int>(new int[]{}), new Array<object>(new object[]{}), new Array<int>(new int[]{}), new Array<double>(new double[]{}));
 				HxNewGuide.instance().listenerGuide(HxGuideCondition.PARAMS_CUSTOM, HxGuideCondition.PARAMS_BACK);
