@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxTattooGo.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -170,6 +170,10 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(node, "PersonQualityLvUp"))
         {
             HxPersonQualityLvUp.instance().event_in(_v);
+        }
+        else if (( global::haxe.lang.Runtime.eq(node, "Tattoo") || global::haxe.lang.Runtime.eq(node, "TattooPack") || global::haxe.lang.Runtime.eq(node, "TattooShop") ))
+        {
+            HxTattooGo.instance().event_in(_v);
         }
     }
 
@@ -329,6 +333,10 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_QUALITY_LVUP))
         {
             HxPersonQualityLvUp.instance().D_LvUp(serverData);
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_TATTOO) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_TATTOO_TURN) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_TATTOO_BUY) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_TATTOO_CHANGE) ))
+        {
+            HxTattooGo.instance().D_Tattoo(serverData, code);
         }
     }
 }

@@ -72,4 +72,12 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string D_GET_QUALITY = "5801";
 
     public static string U_QUALITY_LVUP = "5802";
+
+    public static string D_TATTOO = "1401";
+
+    public static string U_TATTOO_TURN = "1402";
+
+    public static string U_TATTOO_BUY = "1403";
+
+    public static string U_TATTOO_CHANGE = "1404";
 }
