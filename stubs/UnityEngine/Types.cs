@@ -37,6 +37,7 @@ namespace UnityEngine
     {
         public static float Abs(float f) => System.Math.Abs(f);
         public static float Ceil(float f) => (float)System.Math.Ceiling(f);
+        public static float Max(float a, float b) => System.Math.Max(a, b);
         public static float Floor(float f) => (float)System.Math.Floor(f);
         public static float Lerp(float a, float b, float t) => a + (b - a) * System.Math.Clamp(t, 0f, 1f);
     }
@@ -67,6 +68,7 @@ namespace UnityEngine
         public float x, y, z, w;
         public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
         public static Quaternion identity => new Quaternion(0, 0, 0, 1);
+        public Vector3 eulerAngles { get; set; } // kept as set
     }
 
     public static class Random
@@ -79,7 +81,7 @@ namespace UnityEngine
 
     public static class Time
     {
-        public static float time, deltaTime;
+        public static float time, deltaTime, timeScale = 1;
         public static int frameCount;
     }
 
@@ -191,6 +193,7 @@ namespace UnityEngine
     {
         public bool enabled = true;
         public Material material = new Material(), sharedMaterial; // missing art: a blank material
+        public Material[] materials;
         // Art is blank: a renderer's size is that of its text, one unit a character.
         public Bounds bounds => new Bounds { size = new Vector3(GetComponent<TextMesh>()?.text.Length ?? 0, 1, 0) };
     }
@@ -214,7 +217,9 @@ namespace UnityEngine
         readonly Dictionary<string, Vector3> ends = new Dictionary<string, Vector3>();
         public AnimationClip[] clips { set { foreach (var c in value) { lengths[c.name] = c.length; if (c.end is Vector3 p) ends[c.name] = p; } } }
         public bool playAutomatically = true;
-        public AnimationClip clip => GetClip(lengths.Keys.FirstOrDefault() ?? "");
+        string first => clipName ?? lengths.Keys.FirstOrDefault() ?? "";
+        string clipName;
+        public AnimationClip clip { get => GetClip(first); set => clipName = value?.name; }
         public bool isPlaying => Playing != null && Time.time < EndsAt;
         public string Playing;
         public float EndsAt;
@@ -222,7 +227,8 @@ namespace UnityEngine
         public void AddClip(AnimationClip c, string n) => lengths[n] = c?.length ?? 0;
         public AnimationClip GetClip(string n) => new AnimationClip { name = n, length = lengths.GetValueOrDefault(n) };
         public AnimationState this[string n] => new AnimationState { clip = GetClip(n) };
-        public bool Play() => Play(lengths.Keys.FirstOrDefault() ?? "");
+        public bool Play() => Play(first);
+        public void CrossFade(string n, float fadeLength) => Play(n);
         public bool Play(string n)
         {
             Playing = n; EndsAt = Time.time + lengths.GetValueOrDefault(n);
@@ -232,7 +238,12 @@ namespace UnityEngine
         public void Stop() => Playing = null;
     }
 
-    public class AnimationState { public AnimationClip clip; }
+    public class AnimationState
+    {
+        public AnimationClip clip;
+        public float length => clip.length;
+        public static implicit operator bool(AnimationState s) => s != null;
+    }
 
     public class AudioClip : Object { }
     public class AudioSource : Behaviour

@@ -15,4 +15,17 @@ public static Texture2D get_scence_texture_by_aniname(string _aniname){
 public static Transform get_prefab_by_aniname(string _aniname){
   return (Transform)Resources.Load(_aniname, typeof(Transform));
 }
+
+//战斗特效的预制体
+public static Transform get_prefab_battle_effect_by_aniname(string _aniname){
+  return (Transform)Resources.Load(_aniname, typeof(Transform));
+}
+
+//当前战斗场景（普通 / 帮战）
+public static string NowFightScence = "Scence3DModle_Normal";
+
+//释放没有用到的资源
+public static void release_resources(){
+  Resources.UnloadUnusedAssets();
+}
 }

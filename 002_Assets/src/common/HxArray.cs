@@ -6,6 +6,19 @@ public class HxArray : haxe.lang.HxObject
 {
     public HxArray(haxe.lang.EmptyObject empty) {}
 
+    // An array that a screen reads child by child.
+    public HxArray(object _arr)
+    {
+        this.arr = ((global::Array) (_arr) );
+    }
+
+    public global::Array arr;
+
+    public virtual object Child(int _index)
+    {
+        return this.arr[_index];
+    }
+
     public static int getLength(global::Array _arr)
     {
         return _arr.length;
