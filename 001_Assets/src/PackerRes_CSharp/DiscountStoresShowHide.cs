@@ -7,10 +7,10 @@ using UnityEngine;
 public class DiscountStoresShowHide : MonoBehaviour {
 
 	public virtual void Awake() {
- 		NotificationCenter.DefaultCenter().AddObserver(this, "On_HxDiscountShopShowHide");
+ 		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxDiscountShopShowHide");
 	}
 
-	public virtual IEnumerator On_HxDiscountShopShowHide(Notification e) {
+	public virtual IEnumerator on_HxDiscountShopShowHide(Notification e) {
 		{
 			var thingsName = Reflect.field(e.data, "EventThingsName");
 			if(RuntimeServices.EqualityOperator(thingsName, "show")) {

@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -170,6 +170,18 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(node, "PersonQualityLvUp"))
         {
             HxPersonQualityLvUp.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "Market"))
+        {
+            HxStore.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "DiscountShop"))
+        {
+            HxDiscountShop.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "ServicePacks"))
+        {
+            HxOpenActivity.instance().event_in(_v);
         }
     }
 
@@ -329,6 +341,30 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_QUALITY_LVUP))
         {
             HxPersonQualityLvUp.instance().D_LvUp(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_STORE_GOODS))
+        {
+            HxStore.instance().D_Goods(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_STORE_BUY))
+        {
+            HxStore.instance().D_Buy(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_DISCOUNT_GOODS))
+        {
+            HxDiscountShop.instance().D_Goods(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_DISCOUNT_BUY))
+        {
+            HxDiscountShop.instance().D_Buy(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_OPEN_GIFT))
+        {
+            HxOpenActivity.instance().D_Info(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GAIN_GIFT))
+        {
+            HxOpenActivity.instance().D_Gain(serverData);
         }
     }
 }

@@ -72,4 +72,16 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string D_GET_QUALITY = "5801";
 
     public static string U_QUALITY_LVUP = "5802";
+
+    public static string D_STORE_GOODS = "1901";
+
+    public static string U_STORE_BUY = "1902";
+
+    public static string D_DISCOUNT_GOODS = "5301";
+
+    public static string U_DISCOUNT_BUY = "5302";
+
+    public static string D_OPEN_GIFT = "1701";
+
+    public static string U_GAIN_GIFT = "1702";
 }

@@ -12,9 +12,9 @@ public class DiscountStoresInit : UnityEngine.MonoBehaviour
     {
         DiscountThingsJs = ( DiscountStores_Cut_Set ) DiscountStores_frame_cut_thing_T .GetComponent ( "DiscountStores_Cut_Set" );
         CommonJs = Common_Param_function.Instance ( );
-        NotificationCenter.DefaultCenter().AddObserver( this, "On_HxDiscountShopInit" );
+        NotificationCenter.DefaultCenter().AddObserver( this, "on_HxDiscountShopInit" );
     }
-    public virtual void On_HxDiscountShopInit ( Notification e )
+    public virtual void on_HxDiscountShopInit ( Notification e )
     {
         object thingName = Reflect .field ( ( e.data ), "EventThingsName");
         if ( Boo.Lang.Runtime.RuntimeServices.EqualityOperator ( (object) (thingName) , (object) "init"))

@@ -33,7 +33,7 @@ public class Market_Init : MonoBehaviour
     {
         MarketThingsJs = (Market_cut_set)Market_frame_cut_thing_T.GetComponent("Market_cut_set");
         CommonJs = Common_Param_function.Instance();
-        NotificationCenter.DefaultCenter().AddObserver(this, "HxMarketInit");
+        NotificationCenter.DefaultCenter().AddObserver(this, "on_HxMarketInit");
     }	
     public virtual void  Set_page_num(int pages)
     {
@@ -41,7 +41,7 @@ public class Market_Init : MonoBehaviour
         _dominStr = (Page_Drag_New)Market_frame_cut_bg_T.GetComponent("Page_Drag_New");
         _dominStr.init_page_info(pages, 1, 3.658492F);
     }
-    public virtual void  HxMarketInit(Notification  e)
+    public virtual void  on_HxMarketInit(Notification  e)
     {
         string _dominStr = Reflect.field(e.data, "EventThingsName") as string;
         if (_dominStr == "Init")
