@@ -57,7 +57,7 @@ public static class Player
                 output.AddRange(Engine.AllObjects().Where(g => g.transform.parent == null && g.name.EndsWith("(Clone)") && g.activeInHierarchy).Select(g => "window: " + g.name));
                 output.AddRange(Engine.Screen());
                 output.AddRange(Engine.AllObjects().Where(g => g.activeInHierarchy && Engine.OnScreen(g) && g.GetComponents(Engine.TypeByName("GuiButton")).Length > 0
-                    && g.GetComponents(typeof(TextMesh)).Length == 0).Select(g => Engine.PathOf(g) + ": [button]"));
+                    && g.GetComponents(typeof(TextMesh)).Length == 0 && !g.GetComponents(typeof(Collider)).Any(c => !((Collider)c).enabled)).Select(g => Engine.PathOf(g) + ": [button]"));
                 break;
             case "":
                 break;

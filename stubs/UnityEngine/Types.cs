@@ -196,7 +196,8 @@ namespace UnityEngine
     }
     public class MeshRenderer : Renderer { }
     public class ParticleRenderer : Renderer { }
-    public class Collider : Component { public bool enabled = true; }
+    // A trigger collider sends OnTriggerEnter when another collider comes into it (Engine.Frame).
+    public class Collider : Component { public bool enabled = true, isTrigger; }
     // Layers by name: only the built-in "Default" is known; any other name is -1, as for an undefined layer.
     public struct LayerMask { public static int NameToLayer(string n) => n == "Default" ? 0 : -1; }
     public class BoxCollider : Collider { public Vector3 size, center; }

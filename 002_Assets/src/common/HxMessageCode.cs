@@ -76,4 +76,8 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string D_GET_MAIL = "2501";
 
     public static string U_READ_MAIL = "2502";
+
+    public static string D_GET_TOLLGATE_REWARD = "2401";
+
+    public static string U_GET_TOLLGATE_REWARD = "2402";
 }

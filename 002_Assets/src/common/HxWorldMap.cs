@@ -68,6 +68,7 @@ public class HxWorldMap : haxe.lang.HxObject
                 if (( global::haxe.lang.Runtime.toInt(param) > 1 ))
                 {
                     HxWorldMapControl.instance().getCurrentMap(new haxe.lang.Null<int>(( global::haxe.lang.Runtime.toInt(param) - 1 ), true), default(haxe.lang.Null<bool>));
+                    this.initMap(4, true);
                 }
             }
             else if (global::haxe.lang.Runtime.eq(thingsName, "NextPages"))
@@ -75,6 +76,7 @@ public class HxWorldMap : haxe.lang.HxObject
                 if (( global::haxe.lang.Runtime.toInt(param) < HxWorldMapControl.getCurrentChapter() ))
                 {
                     HxWorldMapControl.instance().getCurrentMap(new haxe.lang.Null<int>(( global::haxe.lang.Runtime.toInt(param) + 1 ), true), default(haxe.lang.Null<bool>));
+                    this.initMap(4, true);
                 }
             }
             else if (global::haxe.lang.Runtime.eq(thingsName, "ShowSelectWin"))
@@ -93,9 +95,13 @@ public class HxWorldMap : haxe.lang.HxObject
                 this.SelectGateOut(3, default(object));
             }
         }
+        else if (global::haxe.lang.Runtime.eq(from, "UIGameLevelsReward"))
+        {
+            HxTollgateReward.instance().event_in(_v);
+        }
     }
 
-    // The world map window: 1 its chapter map (Init), 2 Show, 3 Hide, 5 the ships on the sea route.
+    // The world map window: 1 its chapter map (Init), 2 Show, 3 Hide, 4 the page turned (its camera moves on), 5 the ships on the sea route.
     public virtual void initMap(int mark, object param)
     {
         if (mark == 1)
@@ -109,6 +115,10 @@ public class HxWorldMap : haxe.lang.HxObject
         else if (mark == 3)
         {
             this.eventOut("HxGameLevelsShowClose", param, "Hide");
+        }
+        else if (mark == 4)
+        {
+            this.eventOut("HxGameLevelsTurnPage", param, "TurnPage");
         }
         else if (mark == 5)
         {
