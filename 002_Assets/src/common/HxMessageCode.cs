@@ -95,4 +95,8 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string D_OPEN_GIFT = "1701";
 
     public static string U_GAIN_GIFT = "1702";
+
+    public static string D_GET_TOLLGATE_REWARD = "2401";
+
+    public static string U_GET_TOLLGATE_REWARD = "2402";
 }
