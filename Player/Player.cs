@@ -1,7 +1,7 @@
 // The start (Player/): loads the first scene (the Down_Joy_Logo one), runs frames and takes typed
 // commands, each a thing a player does or sees:
 //   click <object path>   hands the click to that object as the engine would (a path's "name#2": its second object of that name)
-//   drag <object path> <dx>  presses the mouse on that object, moves it dx pixels sideways and lets go
+//   drag <object path> <dx> [dy]  presses the mouse on that object, holds it, moves it dx (and dy) pixels and lets go
 //   type [text]           types into the phone's open keyboard (nothing typed: empty)
 //   wait <seconds>        lets the game run
 //   screen                prints the open scene, its open windows, the texts that are on screen and the buttons without a text
@@ -40,10 +40,12 @@ public static class Player
                 else { Engine.Click(go); Engine.Run(0.1f); }
                 break;
             case "drag":
-                int sp = arg.LastIndexOf(' ');
-                var dragged = sp < 0 ? null : At(arg.Substring(0, sp));
+                var ws = arg.Split(' ').ToList();                  // <path> <dx> [dy]: the last one or two words are numbers
+                var d = new List<float>();
+                while (ws.Count > 1 && d.Count < 2 && float.TryParse(ws[^1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float n)) { d.Insert(0, n); ws.RemoveAt(ws.Count - 1); }
+                var dragged = d.Count == 0 ? null : At(string.Join(" ", ws));
                 if (dragged == null) output.Add("no object " + arg + " on screen");
-                else { Engine.Drag(dragged, float.Parse(arg.Substring(sp + 1), System.Globalization.CultureInfo.InvariantCulture)); Engine.Run(0.1f); }
+                else { Engine.Drag(dragged, d[0], d.Count > 1 ? d[1] : 0); Engine.Run(0.1f); }
                 break;
             case "type":
                 if (TouchScreenKeyboard.Current == null) output.Add("no keyboard is open");
@@ -62,7 +64,7 @@ public static class Player
             case "":
                 break;
             default:
-                output.Add("commands: click <path>, drag <path> <dx>, type [text], wait <seconds>, screen, quit");
+                output.Add("commands: click <path>, drag <path> <dx> [dy], type [text], wait <seconds>, screen, quit");
                 break;
         }
         output.AddRange(Engine.Log.Skip(seen));

@@ -22,7 +22,7 @@ public class SceneDialogueTests
         Assert.Contains("SenceDialogue(Clone)/Left/Word_0: 酒且斟下，某去便来。", screens[1]);
         Assert.DoesNotContain("关东诸侯", screens[1]);
         Assert.DoesNotContain("SenceDialogue(Clone)", screens[2]);
-        Assert.Contains("window: BattleArray(Clone)", screens[2]);
+        Assert.Contains("window: Battle_Array_Before_Battle_Prepare(Clone)", screens[2]);
         Assert.DoesNotContain("Exception", o);
     }
 }

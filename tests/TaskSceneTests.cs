@@ -1,7 +1,7 @@
 using Xunit;
 
 // The main scene's task scene (MainTask / MainScenceCore, HxDuplicate): the gates the player has reached in the
-// chapter of the furthest gate stand in it; clicking one opens the battle's prepare window (a later issue's view),
+// chapter of the furthest gate stand in it; clicking one opens the battle's prepare window (BattleArrayTests),
 // after its scene dialogue (SceneDialogueTests) while the gate is not passed.
 public class TaskSceneTests
 {
@@ -16,7 +16,7 @@ public class TaskSceneTests
             "wait 1", "screen"));
         Assert.Contains("MainTask/ScenceName: 汜水关", o);
         Assert.Contains(People + "Name: 汜水关", o);          // guanqia:4, the only gate reached in chapter 2
-        Assert.Contains("window: BattleArray(Clone)", o);
+        Assert.Contains("window: Battle_Array_Before_Battle_Prepare(Clone)", o);
         Assert.DoesNotContain("Exception", o);
     }
 }

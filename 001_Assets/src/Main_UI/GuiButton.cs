@@ -14,9 +14,19 @@ public virtual bool is_can_drag(){
   return IsCanDrag;
 }
 
+private Vector3 LastMouse;
+
 public virtual void OnMouseDown(){
+  LastMouse = Input.mousePosition;
   if(MyClickLayer == ClickLayer.NowClickLayer && IsCanClick)
   SendMessage("on_press", SendMessageOptions.DontRequireReceiver);
+}
+
+//拖拽中：可拖拽的按钮跟着手指走
+public virtual void OnMouseDrag(){
+  Vector3 d = Input.mousePosition - LastMouse;
+  LastMouse = Input.mousePosition;
+  if(IsCanDrag) transform.position = transform.position + d;
 }
 
 public virtual void OnMouseUpAsButton(){

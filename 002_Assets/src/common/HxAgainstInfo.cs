@@ -2,7 +2,8 @@ using System;
 using haxe.lang;
 
 // The enemy-info windows before a battle (HxEnemyManager works out what they show): a gate's battle,
-// a gathered hero's battle (聚义) and a hero's strengthen battle (强化), each its page info and Show.
+// a gathered hero's battle (聚义) and a hero's strengthen battle (强化), each its page info and Show; the gate's
+// and the strengthen windows' buttons (event_in).
 public class HxAgainstInfo : haxe.lang.HxObject
 {
     public HxAgainstInfo()
@@ -85,6 +86,113 @@ public class HxAgainstInfo : haxe.lang.HxObject
         {
             this.eventOut("HxStrengthHeroBattleArray", "StrengthHero", param, "Show");
         }
+    }
+
+    // The strengthen heroes' array for one of the player's heroes (its opener: the gather hero window's StrengthHero).
+    public string strengthHeroId;
+
+    public virtual void StrengthHeroOpen(string protoId)
+    {
+        this.strengthHeroId = protoId;
+        HxCreate.Create(new haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (HxWinIds.WIN_StrengthHero) )})), default(haxe.lang.Null<bool>));
+    }
+
+    public virtual void UICreated(object Mark)
+    {
+        HxEnemyManager.instance().getPoint(3, this.strengthHeroId);
+    }
+
+    // The window whose screen spoke last (EventNode Battle_Array_Before_Battle_Prepare or StrengthHero).
+    public string node;
+
+    public virtual string from()
+    {
+        return ( (this.node == "StrengthHero") ? ("HxStrengthHeroBattleArray") : ("HxBeforeBattlePrepare") );
+    }
+
+    // The screens of the gate's prepare window and of the strengthen heroes' array: a hero's info (Me: the
+    // player's, Enemy: HxEnemyManager's), lineup moves, the strengthen tip, start (the fight), closing.
+    public virtual void event_in(object _v)
+    {
+        this.node = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true));
+        string thingsName = global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true));
+        object param = global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true);
+        if (( thingsName == "GetHeroInfo" ))
+        {
+            bool enemy = global::haxe.lang.Runtime.eq(global::Reflect.field(param, "HeroType"), "Enemy");
+            string id = global::Std.@string(global::Reflect.field(param, "HeroId"));
+            object info = ( (enemy) ? (HxEnemyManager.instance().getEnemyAttById(id, global::Std.@string(global::Reflect.field(param, "HeroName")))) : (HxLineupControl.instance().getHeroInfo(id)) );
+            global::Reflect.setField(info, "HeroType", ( (enemy) ? ("Enemy") : ("Me") ));
+            this.eventOut(this.from(), this.node, info, "GetHeroInfo");
+        }
+        else if (( ( thingsName == "LeftToRight" ) || ( thingsName == "RightToRight" ) ))
+        {
+            HxLineupControl.instance().move(thingsName, param, this);
+        }
+        else if (( thingsName == "StrengthFightTip" ))
+        {
+            this.eventOut(this.from(), this.node, HxEnemyManager.instance().showStrengthTip(), "StrengthFightTip");
+        }
+        else if (( ( thingsName == "DuplicateFight" ) || ( thingsName == "Fight" ) ))
+        {
+            this.fight();
+        }
+        else if (( thingsName == "Hide" ))
+        {
+            this.eventOut(this.from(), this.node, null, "Hide");
+        }
+    }
+
+    public virtual void LineupChanged()
+    {
+        this.eventOut(this.from(), this.node, HxLineupControl.instance().getLineUpHeroSample(), "Update");
+    }
+
+    // Start: with no hero in the lineup (or, strengthening, too little geste) a tip and nothing sent; else the
+    // gate's battle (its point and difficulty) or the hero's strengthen battle goes to the game server.
+    public virtual void fight()
+    {
+        if (( HxLineupControl.instance().count() == 0 ))
+        {
+            HxMessageManager.Notice(HxTEXT.OneString(403), default(object));
+            return ;
+        }
+
+        object data = new haxe.lang.DynamicObject();
+        HxMessage msg = new HxMessage();
+        if (( this.node == "StrengthHero" ))
+        {
+            Hx_Hero_HeroModel model = ((Hx_Hero_HeroModel) (HxEnemyManager.instance().heroSO) );
+            if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(model.getStengthMap()[model.strengthenPro], "geste")) > HxRoleUser.instance().getGeste() ))
+            {
+                HxMessageManager.Notice(HxTEXT.OneString(542), default(object));
+                return ;
+            }
+
+            global::Reflect.setField(data, "protoId", model.prototypeId);
+            msg.code = HxMessageCode.U_STRENGTH_HERO_FIGHT;
+        }
+        else
+        {
+            global::Reflect.setField(data, "stageId", global::Reflect.field(HxDuplicate.instance().pointInfo, "point"));
+            global::Reflect.setField(data, "difficulty", global::Reflect.field(HxDuplicate.instance().pointInfo, "difficulty"));
+            msg.code = HxMessageCode.U_DUPLICATE_FIGHT;
+        }
+
+        msg.serverData = global::haxe.Json.stringify(data);
+        HxMessageManager.instance().sendMessage(msg.gcontent());
+    }
+
+    // The fight's answer: the window closes and the fight starts with its data (the fight scene's data_ready).
+    public virtual void D_Fight(object _v)
+    {
+        if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "code")) != 0 ))
+        {
+            return ;
+        }
+
+        this.eventOut(this.from(), this.node, null, "Hide");
+        this.eventOut("HxFighter", "Fighter", global::Reflect.field(_v, "content"), "data_ready");
     }
 
     public virtual void eventOut(string from, string node, object param, string thingsName)

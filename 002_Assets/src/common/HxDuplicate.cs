@@ -92,7 +92,7 @@ public class HxDuplicate : haxe.lang.HxObject
     // A gate not passed yet has its scene dialogue first (HxSenceDialogue), then the prepare window opens.
     public virtual void DialogueDone()
     {
-        HxCreate.Create(new haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (HxWinIds.WIN_BattleArray) )})), default(haxe.lang.Null<bool>));
+        HxCreate.Create(new haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (HxWinIds.WIN_BeforeBattlePrepare) )})), default(haxe.lang.Null<bool>));
     }
 
     // The prepare window is there: the enemies of the point (HxEnemyManager -> HxAgainstInfo, its Init and Show).

@@ -76,4 +76,10 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string D_GET_MAIL = "2501";
 
     public static string U_READ_MAIL = "2502";
+
+    public static string U_SET_LINEUP = "0401";
+
+    public static string U_DUPLICATE_FIGHT = "1601";
+
+    public static string U_STRENGTH_HERO_FIGHT = "5901";
 }

@@ -78,6 +78,9 @@ public class HxEnemyManager : haxe.lang.HxObject {
                     }
                 }
             }
+            else if (Runtime.eq(ID, (object) HxDataManager.LOAD_Skill_ID)) {
+                this.enemySkill = (Array) Runtime.getField(_v, "EventParam", 811699763, true);
+            }
             else {
                 if (Runtime.eq(ID, (object) HxDataManager.LOAD_RewardByIds)) {
                     if (Runtime.eq(Runtime.getField(Runtime.getField(_v, "EventThingsName", 1171064394, true), "Mark", 858745901, true), "Point")) {

@@ -14,7 +14,10 @@ public class Battle_Array_On_Msg_Come : MonoBehaviour
 	public virtual void Awake ()
 	{
 		NotificationCenter.DefaultCenter().AddObserver(this,"battle_array_on_msg_come");
+		NotificationCenter.DefaultCenter().AddObserver(this,"on_HxBattleArray");
 	}
+	
+	public virtual void on_HxBattleArray (Notification e) { battle_array_on_msg_come(e); } //逻辑层 HxLineUp 的消息
 	
 	public virtual void battle_array_on_msg_come (Notification e)
 	{

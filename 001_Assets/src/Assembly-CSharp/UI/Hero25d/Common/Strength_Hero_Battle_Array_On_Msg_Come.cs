@@ -7,7 +7,10 @@ public class Strength_Hero_Battle_Array_On_Msg_Come : MonoBehaviour {
 
     public virtual void Awake() {
         NotificationCenter.DefaultCenter().AddObserver(this, "Strength_hero_battle_array_on_msg_come");
+        NotificationCenter.DefaultCenter().AddObserver(this, "on_HxStrengthHeroBattleArray");
     }
+
+    public virtual void on_HxStrengthHeroBattleArray(Notification e) { Strength_hero_battle_array_on_msg_come(e); } //逻辑层 HxAgainstInfo 的消息
 
     public virtual void Strength_hero_battle_array_on_msg_come( Notification e) {   
         var data = Reflect.field(e.data, "EventThingsName");

@@ -13,7 +13,10 @@ public class Before_Battle_Prepare_On_Msg_Come : MonoBehaviour
 	public virtual void Awake()
 	{
 		NotificationCenter.DefaultCenter().AddObserver(this, "before_battle_prepare_on_msg_come");
+		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxBeforeBattlePrepare");
 	}
+
+	public virtual void on_HxBeforeBattlePrepare(Notification e) { before_battle_prepare_on_msg_come(e); } //逻辑层 HxAgainstInfo 的消息
 
 	public virtual void before_battle_prepare_on_msg_come(Notification e)
 	{
