@@ -99,4 +99,10 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string D_GET_TOLLGATE_REWARD = "2401";
 
     public static string U_GET_TOLLGATE_REWARD = "2402";
+
+    public static string U_SET_LINEUP = "0401";
+
+    public static string U_DUPLICATE_FIGHT = "1601";
+
+    public static string U_STRENGTH_HERO_FIGHT = "5901";
 }
