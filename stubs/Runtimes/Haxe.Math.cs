@@ -10,4 +10,5 @@ public static class Math
     public static double Max(double a, double b) => System.Math.Max(a, b);
     public static double Round(double value, int digits) => System.Math.Round(value, digits);
     public static double Ceiling(double value) => System.Math.Ceiling(value);
+    public static double Truncate(double value) => System.Math.Truncate(value);
 }

@@ -38,6 +38,7 @@ namespace UnityEngine
         public static float Abs(float f) => System.Math.Abs(f);
         public static float Ceil(float f) => (float)System.Math.Ceiling(f);
         public static float Max(float a, float b) => System.Math.Max(a, b);
+        public static int RoundToInt(float f) => (int)System.Math.Round(f);
         public static float Floor(float f) => (float)System.Math.Floor(f);
         public static float Lerp(float a, float b, float t) => a + (b - a) * System.Math.Clamp(t, 0f, 1f);
     }
@@ -129,6 +130,7 @@ namespace UnityEngine
     }
 
     public class YieldInstruction { }
+    public sealed class WaitForEndOfFrame : YieldInstruction { } // resumes on the next frame
     public class AsyncOperation : YieldInstruction
     {
         public float progress;

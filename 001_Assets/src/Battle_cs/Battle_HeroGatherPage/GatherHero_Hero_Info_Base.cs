@@ -11,6 +11,12 @@ public class GatherHero_Hero_Info_Base : MonoBehaviour{
 	public virtual void Awake(){
 		CommonJs = Common_Param_function.Instance();
 	}
+
+	public virtual void getEachPageHeroInfo(Notification e){}
+
+	public virtual void destoryHeroList(){}
+
+	public virtual GameObject create_hero_info(Vector3 _pos){ return null; }
 	
 	
 	public virtual Material get_Materials_Grade(Transform grade_obj,string _param){

@@ -47,6 +47,12 @@ public class Set_Page_Info : MonoBehaviour
 
     public virtual void set_chapter_info(object chapter_info) {}
 
+    public virtual void set_gather_hero_info(object left_table_info, object right_table_info) {}
+
+    public virtual void gather_hero_battle_array_on_refresh_page_info(Notification e) {}
+
+    public virtual void gather_hero_battle_array_on_receive_page_info(Notification e) {}
+
     public virtual void init()
     {
         this.EquipHeroInfo = new ArrayList();

@@ -90,6 +90,10 @@ public class Hero_Info_Show_Hide : MonoBehaviour
 
     public virtual void on_release() {}
 
+    public virtual void gather_hero_battle_array_hero_info_show() {}
+
+    public virtual void gather_hero_battle_array_hero_info_return(Notification e) {}
+
     public virtual void init()
     {
         HeroNameMesh = (TextMesh)HeroName.GetComponent("TextMesh");

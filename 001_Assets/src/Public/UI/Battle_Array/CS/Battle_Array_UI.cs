@@ -177,6 +177,10 @@ public class Enemy_Hero_Info_Show_Hide : MonoBehaviour
 
 	public virtual void on_release () {}
 
+	public virtual void gather_hero_battle_array_enemy_info_show () {}
+
+	public virtual void gather_hero_battle_array_enemy_info_return (Notification e) {}
+
 	public virtual void init ()
 	{
 		//显示英雄基本信息

@@ -1,7 +1,6 @@
 using System;
 using ArrayList = System.Collections.ArrayList;
 using Hashtable = System.Collections.Hashtable;
-using Array = UnityScript.Lang.Array;
 using UnityEngine;
 using System.Collections;
 using Boo.Lang.Runtime;
