@@ -77,8 +77,8 @@ public class BattleArrayTests
     }
 }
 
-// The strengthen heroes' array: its opener is the gather hero window's StrengthHero (a later issue's screen), so the
-// test opens that window (a blank placeholder) and enters where its logic does, HxAgainstInfo.StrengthHeroOpen.
+// The strengthen heroes' array: its opener is the gather hero window's StrengthHero (clicked in GatherHeroTests); this
+// test opens that window and enters where its logic does, HxAgainstInfo.StrengthHeroOpen, for two heroes.
 [Collection("InGame")]
 public class StrengthHeroArrayTests
 {

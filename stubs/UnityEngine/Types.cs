@@ -189,12 +189,20 @@ namespace UnityEngine
         public Vector2 mainTextureOffset;
         public Material() { }
         public Material(Shader shader) { }
+        internal Renderer owner;
     }
 
     public class Renderer : Component
     {
         public bool enabled = true;
-        public Material material = new Material(), sharedMaterial; // missing art: a blank material
+        public Material sharedMaterial; // missing art: a blank material
+        // As in Unity, reading material gives the renderer its own copy of an assigned one, named "<name> (Instance)".
+        Material mat = new Material();
+        public Material material
+        {
+            get => mat.owner == this ? mat : mat = new Material { name = mat.name + " (Instance)", color = mat.color, mainTexture = mat.mainTexture, mainTextureOffset = mat.mainTextureOffset, owner = this };
+            set => mat = value;
+        }
         public Material[] materials;
         // Art is blank: a renderer's size is that of its text, one unit a character.
         public Bounds bounds => new Bounds { size = new Vector3(GetComponent<TextMesh>()?.text.Length ?? 0, 1, 0) };

@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxGatherHero.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -206,6 +206,10 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(node, "Battle_Array_Before_Battle_Prepare") || global::haxe.lang.Runtime.eq(node, "StrengthHero") ))
         {
             HxAgainstInfo.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "GatherHero"))
+        {
+            HxGatherHero.instance().event_in(_v);
         }
     }
 
@@ -419,6 +423,22 @@ public class HxMain : haxe.lang.HxObject
             HxLineupControl.instance().D_SetLineup(serverData);
         }
         else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.U_DUPLICATE_FIGHT) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_STRENGTH_HERO_FIGHT) ))
+        {
+            HxAgainstInfo.instance().D_Fight(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GATHER_HERO))
+        {
+            HxGatherHero.instance().D_Info(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GATHER_BUY_HERO))
+        {
+            HxGatherHero.instance().D_Buy(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GATHER_STAR_UP))
+        {
+            HxGatherHero.instance().D_StarUp(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GATHER_HERO_FIGHT))
         {
             HxAgainstInfo.instance().D_Fight(serverData);
         }

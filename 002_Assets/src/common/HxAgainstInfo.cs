@@ -2,8 +2,8 @@ using System;
 using haxe.lang;
 
 // The enemy-info windows before a battle (HxEnemyManager works out what they show): a gate's battle,
-// a gathered hero's battle (聚义) and a hero's strengthen battle (强化), each its page info and Show; the gate's
-// and the strengthen windows' buttons (event_in).
+// a gathered hero's battle (聚义) and a hero's strengthen battle (强化), each its page info and Show; the three
+// windows' buttons (event_in).
 public class HxAgainstInfo : haxe.lang.HxObject
 {
     public HxAgainstInfo()
@@ -102,12 +102,12 @@ public class HxAgainstInfo : haxe.lang.HxObject
         HxEnemyManager.instance().getPoint(3, this.strengthHeroId);
     }
 
-    // The window whose screen spoke last (EventNode Battle_Array_Before_Battle_Prepare or StrengthHero).
+    // The window whose screen spoke last (EventNode Battle_Array_Before_Battle_Prepare, StrengthHero or GatherHero).
     public string node;
 
     public virtual string from()
     {
-        return ( (this.node == "StrengthHero") ? ("HxStrengthHeroBattleArray") : ("HxBeforeBattlePrepare") );
+        return ( (this.node == "StrengthHero") ? ("HxStrengthHeroBattleArray") : ( (this.node == "GatherHero") ? ("HxGatherHeroBattleArray") : ("HxBeforeBattlePrepare") ) );
     }
 
     // The screens of the gate's prepare window and of the strengthen heroes' array: a hero's info (Me: the
@@ -149,7 +149,7 @@ public class HxAgainstInfo : haxe.lang.HxObject
     }
 
     // Start: with no hero in the lineup (or, strengthening, too little geste) a tip and nothing sent; else the
-    // gate's battle (its point and difficulty) or the hero's strengthen battle goes to the game server.
+    // gate's battle (its point and difficulty), the hero's strengthen battle or its gathering battle goes to the game server.
     public virtual void fight()
     {
         if (( HxLineupControl.instance().count() == 0 ))
@@ -171,6 +171,11 @@ public class HxAgainstInfo : haxe.lang.HxObject
 
             global::Reflect.setField(data, "protoId", model.prototypeId);
             msg.code = HxMessageCode.U_STRENGTH_HERO_FIGHT;
+        }
+        else if (( this.node == "GatherHero" ))
+        {
+            global::Reflect.setField(data, "protoId", global::Reflect.field(HxEnemyManager.instance().heroSO, "id"));
+            msg.code = HxMessageCode.U_GATHER_HERO_FIGHT;
         }
         else
         {

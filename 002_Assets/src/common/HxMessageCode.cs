@@ -105,4 +105,12 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_DUPLICATE_FIGHT = "1601";
 
     public static string U_STRENGTH_HERO_FIGHT = "5901";
+
+    public static string D_GATHER_HERO = "0301";
+
+    public static string U_GATHER_BUY_HERO = "0302";
+
+    public static string U_GATHER_HERO_FIGHT = "0303";
+
+    public static string U_GATHER_STAR_UP = "0304";
 }

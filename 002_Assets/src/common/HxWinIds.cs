@@ -111,4 +111,6 @@ public class HxWinIds : haxe.lang.HxObject
     public static int WIN_BeforeBattlePrepare = 16;
 
     public static int WIN_StrengthHero = 59;
+
+    public static int WIN_GatherHeroBattleArray = 13;
 }

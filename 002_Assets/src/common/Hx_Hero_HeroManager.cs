@@ -36,22 +36,28 @@ public class Hx_Hero_HeroManager : haxe.lang.HxObject
         this.heros = new global::Array<object>(new object[]{});
         for (int i = 0; i < list.length; i++)
         {
-            Hx_Hero_HeroModel model = new Hx_Hero_HeroModel();
-            model.prototypeId = global::haxe.lang.Runtime.toString(global::Reflect.field(list[i], "protoId"));
-            model.so = HxDataManager.instance().getHeroSO(model.prototypeId);
-            model.level = global::haxe.lang.Runtime.toInt(global::Reflect.field(list[i], "level"));
-            model.star = global::haxe.lang.Runtime.toInt(global::Reflect.field(list[i], "star"));
-            model.lineupPos = global::haxe.lang.Runtime.toInt(global::Reflect.field(list[i], "lineupPos"));
-            model.strengthenPro = global::haxe.lang.Runtime.toInt(global::Reflect.field(list[i], "strengthenPro"));
-            global::Array equips = ((global::Array) (global::Reflect.field(list[i], "equips")) );
-            for (int j = 0; j < equips.length; j++)
-            {
-                Hx_Equip equip = ((Hx_Equip) (Hx_Goods_GoodsParser.GetGoods(equips[j])) );
-                model.equips[equip.Epart()] = equip;
-            }
-
-            this.heros.push(new Hx_Hero_Hero(model));
+            this.addHero(list[i]);
         }
+    }
+
+    // One of the server's heroes ({protoId, level, star, lineupPos, strengthenPro, equips}) joins the role's.
+    public virtual void addHero(object row)
+    {
+        Hx_Hero_HeroModel model = new Hx_Hero_HeroModel();
+        model.prototypeId = global::haxe.lang.Runtime.toString(global::Reflect.field(row, "protoId"));
+        model.so = HxDataManager.instance().getHeroSO(model.prototypeId);
+        model.level = global::haxe.lang.Runtime.toInt(global::Reflect.field(row, "level"));
+        model.star = global::haxe.lang.Runtime.toInt(global::Reflect.field(row, "star"));
+        model.lineupPos = global::haxe.lang.Runtime.toInt(global::Reflect.field(row, "lineupPos"));
+        model.strengthenPro = global::haxe.lang.Runtime.toInt(global::Reflect.field(row, "strengthenPro"));
+        global::Array equips = ((global::Array) (global::Reflect.field(row, "equips")) );
+        for (int j = 0; j < equips.length; j++)
+        {
+            Hx_Equip equip = ((Hx_Equip) (Hx_Goods_GoodsParser.GetGoods(equips[j])) );
+            model.equips[equip.Epart()] = equip;
+        }
+
+        this.heros.push(new Hx_Hero_Hero(model));
     }
 
     public virtual Hx_Hero_Hero getRoleHero()

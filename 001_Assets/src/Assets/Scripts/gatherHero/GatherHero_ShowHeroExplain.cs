@@ -57,7 +57,7 @@ public class GatherHero_ShowHeroExplain : UnityEngine.MonoBehaviour {
 		HeroBmpMeshUV.set_mesh_uv();
 		int HeroStatus = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Reflect.field(Obj, "HeroStatus"));
 		int n;
-		for (n = 0; n < UnityScript.Lang.Extensions.get_length((Array) (StarNum)); n++) {
+		for (n = 0; n < UnityScript.Lang.Extensions.get_length((StarNum)); n++) {
 			if (n < HeroStatus) {
 				StarNumMeshUV = ((The_2D_Tile_Sprite_MeshUV) (StarNum[n].GetComponent("The_2D_Tile_Sprite_MeshUV")) );
 				StarNumMeshUV.SpriteX = 235;

@@ -46,7 +46,7 @@ public class Gather_Hero_Battle_Array_On_Head_Map_Move : UnityEngine.MonoBehavio
 		}
 		if (is_hit) {
 			if (self_position_num != -1) {
-				Battle_Array_Right_Box_Equip_Hero_Info other_server = ((Battle_Array_Right_Box_Equip_Hero_Info) (((UnityEngine.Component) (PageInfo.LeftHeroPosition[hit_num]) ).GetComponent("Battle_Array_Right_Box_Equip_Hero_Info")) );
+				Battle_Array_Right_Box_Equip_Hero_Info other_server = ((Battle_Array_Right_Box_Equip_Hero_Info) ((PageInfo.LeftHeroPosition[hit_num]).GetComponent("Battle_Array_Right_Box_Equip_Hero_Info")) );
 				UnityEngine.GameObject lockInfo = ((UnityEngine.GameObject) (((UnityEngine.Component) (((UnityEngine.Transform) (PageInfo.LeftHeroPosition[hit_num].transform) ).Find("Battle_Array_Empty_Head_Bmp_Lock")) ).gameObject) );
 				if (lockInfo.renderer.enabled) {
 					return;
@@ -54,9 +54,9 @@ public class Gather_Hero_Battle_Array_On_Head_Map_Move : UnityEngine.MonoBehavio
 				if (self_position_num == hit_num) {
 					return;
 				}
-				Battle_Array_Right_Box_Equip_Hero_Info self_server = ((Battle_Array_Right_Box_Equip_Hero_Info) (((UnityEngine.Component) (PageInfo.LeftHeroPosition[self_position_num]) ).GetComponent("Battle_Array_Right_Box_Equip_Hero_Info")) );
+				Battle_Array_Right_Box_Equip_Hero_Info self_server = ((Battle_Array_Right_Box_Equip_Hero_Info) ((PageInfo.LeftHeroPosition[self_position_num]).GetComponent("Battle_Array_Right_Box_Equip_Hero_Info")) );
 				if (other_server.Is_Equiped_Hero) {
-					Battle_Array_Hero_Info other_hero_server = ((Battle_Array_Hero_Info) (((UnityEngine.Component) (other_server.HeroInfo) ).GetComponentInChildren(typeof(Battle_Array_Hero_Info))) );
+					Battle_Array_Hero_Info other_hero_server = ((Battle_Array_Hero_Info) ((other_server.HeroInfo).GetComponentInChildren(typeof(Battle_Array_Hero_Info))) );
 					PageInfo.right_to_right_send_equip_info(HeroId, other_hero_server.HeroId, MsgType);
 				} else {
 					PageInfo.left_to_right_send_equip_info(HeroId, hit_num, MsgType);

@@ -9,7 +9,9 @@ public class Gather_Hero_Battle_Array_On_Msg_Come : UnityEngine.MonoBehaviour {
 	public virtual void Awake()
 	{
 		NotificationCenter.DefaultCenter().AddObserver(this, "gather_hero_battle_array_on_msg_come");
+		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxGatherHeroBattleArray");
 	}
+	public virtual void on_HxGatherHeroBattleArray(Notification e) { gather_hero_battle_array_on_msg_come(e); } //逻辑层 HxAgainstInfo 的消息
 	public virtual void gather_hero_battle_array_on_msg_come( Notification e ) {
 		haxe.lang.DynamicObject evtJsonObj = ((haxe.lang.DynamicObject) (Boo.Lang.Runtime.RuntimeServices.Coerce(e.data, typeof(haxe.lang.DynamicObject))) );
 		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Reflect.field(evtJsonObj, "EventThingsName"), "HeroArrayPageInfoInit")) {

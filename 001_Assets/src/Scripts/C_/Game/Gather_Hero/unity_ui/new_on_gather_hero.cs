@@ -50,7 +50,7 @@ public class Gather_Hero_Battle_Array_Set_Page_Info : Set_Page_Info
     {
         object hero_info_array = enemy_info;
         if (!(enemy_info is UnityScript.Lang.Array)) { hero_info_array = Boo.Lang.Runtime.RuntimeServices.Coerce(hero_info_array, typeof(UnityScript.Lang.Array)); }
-        object o1 = HxArray.getChildByIndex(((UnityScript.Lang.Array)(hero_info_array)), 0);
+        object o1 = HxArray.getChildByIndex(((Array)(hero_info_array)), 0);
         if (!(o1 is DynamicObject)) { o1 = Boo.Lang.Runtime.RuntimeServices.Coerce(o1, typeof(DynamicObject)); }
         DynamicObject a = ((DynamicObject)(o1));
         object o2 = ((object)(Reflect.field(((object)(Reflect.field(a, "EquipHeroInfo"))), "HeadMap")));
