@@ -17,5 +17,6 @@ public virtual void on_event_out(Notification e){
   else if(RuntimeServices.EqualityOperator(Reflect.field(e.data, "EventNode"), "MainSenceCamera")) NotificationCenter.DefaultCenter().PostNotification(this, "on_switch_cam", e.data); //MainTask 按 on_switch_cam 监听
   else
   NotificationCenter.DefaultCenter().PostNotification(this, RuntimeServices.op_Addition("on_", Reflect.field(e.data, "EventFrom")), e.data);
+  NotificationCenter.DefaultCenter().PostNotification(this, RuntimeServices.op_Addition("On_", Reflect.field(e.data, "EventFrom")), e.data); //new_pvp 的窗口（Insurgency 等）按 "On_" + EventFrom 监听
 }
 }

@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxBuyHero.instance(), HxSuppress.instance(), HxLimitActivity.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -206,6 +206,18 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(node, "Battle_Array_Before_Battle_Prepare") || global::haxe.lang.Runtime.eq(node, "StrengthHero") ))
         {
             HxAgainstInfo.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "GroupBuy"))
+        {
+            HxBuyHero.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "Suppress"))
+        {
+            HxSuppress.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "LimitActivity"))
+        {
+            HxLimitActivity.instance().event_in(_v);
         }
     }
 
@@ -421,6 +433,14 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.U_DUPLICATE_FIGHT) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_STRENGTH_HERO_FIGHT) ))
         {
             HxAgainstInfo.instance().D_Fight(serverData);
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GROUP_BUY) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GROUP_BUY) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GROUP_BUY_ACTIVE) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GROUP_BUY_RECEIVE) ))
+        {
+            HxBuyHero.instance().D_GroupBuy(serverData);
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_SUPPRESS) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_SUPPRESS_AUTO) ))
+        {
+            HxSuppress.instance().D_Suppress(serverData);
         }
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using haxe.lang;
 
-// The limited-time activity: the main menu opens its window.
+// The limited-time activity (限时活动): the main menu opens its window (window 52, view LimitActivity), whose button closes it.
 public class HxLimitActivity : haxe.lang.HxObject
 {
     public HxLimitActivity()
@@ -27,6 +27,8 @@ public class HxLimitActivity : haxe.lang.HxObject
 
     public static HxLimitActivity m_instance;
 
+    public object root;
+
     public virtual void MenuOpen()
     {
         object args = new haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (HxWinIds.WIN_LimitActivity) )}));
@@ -35,5 +37,19 @@ public class HxLimitActivity : haxe.lang.HxObject
 
     public virtual void UICreated(object Mark)
     {
+        this.eventOut("Show");
+    }
+
+    public virtual void event_in(object _v)
+    {
+        if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Hide"))
+        {
+            this.eventOut("Hide");
+        }
+    }
+
+    public virtual void eventOut(string thingsName)
+    {
+        global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxLimitActivityShowClose", "LimitActivity", "click", null, thingsName}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
     }
 }

@@ -105,4 +105,16 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_DUPLICATE_FIGHT = "1601";
 
     public static string U_STRENGTH_HERO_FIGHT = "5901";
+
+    public static string D_GROUP_BUY = "4011";
+
+    public static string U_GROUP_BUY = "4012";
+
+    public static string U_GROUP_BUY_ACTIVE = "4013";
+
+    public static string U_GROUP_BUY_RECEIVE = "4014";
+
+    public static string D_SUPPRESS = "3901";
+
+    public static string U_SUPPRESS_AUTO = "3902";
 }

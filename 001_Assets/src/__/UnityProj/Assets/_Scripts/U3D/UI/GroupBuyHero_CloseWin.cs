@@ -16,7 +16,7 @@ Reflect.setField(temp_data, "EventNode", "GroupBuy");
 Reflect.setField(temp_data, "EventFrom", "UIGroupBuy");
 Reflect.setField(temp_data, "EventParam", null);
 Reflect.setField(temp_data, "EventThingsName", "Hide");
-NotificationCenter.DefaultCenter().PostNotification(this, "on_HxGroupBuyHeroShowClose", temp_data);
+NotificationCenter.DefaultCenter().PostNotification(this, "on_GroupBuyHeroShowClose", temp_data);
 }
 public virtual void  Main (){
 }
