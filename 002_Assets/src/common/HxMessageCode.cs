@@ -113,4 +113,15 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_GATHER_HERO_FIGHT = "0303";
 
     public static string U_GATHER_STAR_UP = "0304";
+    public static string D_GROUP_BUY = "4011";
+
+    public static string U_GROUP_BUY = "4012";
+
+    public static string U_GROUP_BUY_ACTIVE = "4013";
+
+    public static string U_GROUP_BUY_RECEIVE = "4014";
+
+    public static string D_SUPPRESS = "3901";
+
+    public static string U_SUPPRESS_AUTO = "3902";
 }
