@@ -36,14 +36,14 @@ public class Twelve_Animals_Accept : MonoBehaviour
 		createCard = (Twelve_Animals_Create_Animals_Card)transform.Find("Twelve_Animals_MainScene_Brand_Bg").GetComponent(typeof(Twelve_Animals_Create_Animals_Card));
 		sendMessageToHaxe = (Twelve_Animals_SendMessage_To_Haxe)transform.GetComponent(typeof(Twelve_Animals_SendMessage_To_Haxe));
 		ClickLayer.NowClickLayer = 1;
-		NotificationCenter.DefaultCenter().AddObserver(this, "On_HxOn_HxAcceptTwelveAnimals");
+		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxAcceptTwelveAnimals");
 		getPropInformation = (Twelve_Animals_Control)transform.GetComponent(typeof(Twelve_Animals_Control));
 		m_isPlayAnimation = false;
 		InitData();//进场景刷新数据
 		initPropBg();
 		}
 	
-	public virtual void On_HxOn_HxAcceptTwelveAnimals (Notification e)
+	public virtual void on_HxAcceptTwelveAnimals (Notification e)
 	{
 		DynamicObject _param = (DynamicObject)Reflect.field(e.data, "EventParam");
 		string eventName = (string)Reflect.field(e.data, "EventThingsName");

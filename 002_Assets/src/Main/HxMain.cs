@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxZodia.instance(), HxAnswer.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -206,6 +206,18 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(node, "Battle_Array_Before_Battle_Prepare") || global::haxe.lang.Runtime.eq(node, "StrengthHero") ))
         {
             HxAgainstInfo.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "Zodia"))
+        {
+            HxZodia.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "Answer"))
+        {
+            HxAnswer.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "Activity"))
+        {
+            HxActivity.instance().event_in(_v);
         }
     }
 
@@ -421,6 +433,10 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.U_DUPLICATE_FIGHT) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_STRENGTH_HERO_FIGHT) ))
         {
             HxAgainstInfo.instance().D_Fight(serverData);
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_ANSWER_QUESTION) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_ANSWER) ))
+        {
+            HxAnswer.instance().D_Question(serverData);
         }
     }
 }

@@ -54,4 +54,13 @@ public class HxActivity : haxe.lang.HxObject
     public virtual void UICreated(object Mark)
     {
     }
+
+    // The list's events (EventNode Activity): joining the answer activity opens its window (HxAnswer).
+    public virtual void event_in(object _v)
+    {
+        if (( global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Join") && global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true), HxAnswer.ACTIVITY_ID) ))
+        {
+            HxAnswer.instance().MenuOpen();
+        }
+    }
 }

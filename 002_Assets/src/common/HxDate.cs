@@ -1,7 +1,7 @@
 using System;
 using haxe.lang;
 
-// Dates of the game server's timestamps (seconds), shown in the server's zone, UTC+8.
+// Dates of the game server's timestamps (seconds), shown in the server's zone, UTC+8; the game's clock (milliseconds).
 public class HxDate : haxe.lang.HxObject
 {
     public HxDate(haxe.lang.EmptyObject empty) {}
@@ -11,5 +11,17 @@ public class HxDate : haxe.lang.HxObject
     {
         global::System.DateTime d = global::System.DateTime.UnixEpoch.AddSeconds(( t + 28800 ));
         return d.ToString("yyyy-MM-dd", global::System.Globalization.CultureInfo.InvariantCulture);
+    }
+
+    // Now, in milliseconds since 1970 (UTC): the time the game started plus the engine's running time.
+    public static double timestamp_utc => ( HxDate.started + ( UnityEngine.Time.time * 1000 ) );
+
+    static readonly double started = ( ( global::System.DateTime.UtcNow - global::System.DateTime.UnixEpoch ).TotalMilliseconds - ( UnityEngine.Time.time * 1000 ) );
+
+    // A time in milliseconds as UTC in the given format (a countdown under a day: HH:mm:ss).
+    public static string time_to_string_format(double t, string format)
+    {
+        global::System.DateTime d = global::System.DateTime.UnixEpoch.AddMilliseconds(t);
+        return d.ToString(format, global::System.Globalization.CultureInfo.InvariantCulture);
     }
 }

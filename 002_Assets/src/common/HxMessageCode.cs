@@ -105,4 +105,8 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_DUPLICATE_FIGHT = "1601";
 
     public static string U_STRENGTH_HERO_FIGHT = "5901";
+
+    public static string D_ANSWER_QUESTION = "2801";
+
+    public static string U_ANSWER = "2802";
 }

@@ -46,6 +46,8 @@ public class HxWinIds : haxe.lang.HxObject
 
     public static int WIN_Mail = 25;
 
+    public static int WIN_Answer = 28;
+
     public static int WIN_Activity = 29;
 
     public static int WIN_GemPanel = 32;

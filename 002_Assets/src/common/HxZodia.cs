@@ -1,7 +1,9 @@
 using System;
 using haxe.lang;
 
-// The zodiac (twelve animals): the main menu opens its window.
+// The zodiac (twelve animals): the main menu opens its window, which talks to the game server itself (Twelve_Animals_Php)
+// and hands the logic what the answers bring: the purse, the goods won (to the bag, named in a tip) and its tips; a
+// prize shown in the window opens its description.
 public class HxZodia : haxe.lang.HxObject
 {
     public HxZodia()
@@ -27,6 +29,8 @@ public class HxZodia : haxe.lang.HxObject
 
     public static HxZodia m_instance;
 
+    public object root;
+
     public virtual void MenuOpen()
     {
         object args = new haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (HxWinIds.WIN_Zodia) )}));
@@ -35,5 +39,48 @@ public class HxZodia : haxe.lang.HxObject
 
     public virtual void UICreated(object Mark)
     {
+        global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxAcceptTwelveAnimals", "Zodia", "click", null, "Show"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+    }
+
+    // The window's events (EventNode Zodia): Purse, Reward ({goods: [{protoId, amount}]}), Prompt (Gold, Money, FiveOpen),
+    // CheckInfo (a prize's protoId).
+    public virtual void event_in(object _v)
+    {
+        object name = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
+        object param = global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true);
+        if (global::haxe.lang.Runtime.eq(name, "Purse"))
+        {
+            HxRoleUser.instance().refreshPurse(param);
+        }
+        else if (global::haxe.lang.Runtime.eq(name, "Reward"))
+        {
+            global::Array goods = ((global::Array) (global::Reflect.field(param, "goods")) );
+            string names = "";
+            for (int i = 0; ( goods != null ) && ( i < goods.length ); i++)
+            {
+                Hx_Goods_Goods g = ((Hx_Goods_Goods) (HxBagControl.instance().getGoodByProtoId(global::Std.@string(global::Reflect.field(goods[i], "protoId")))) );
+                if (( HxBagControl.instance().goods.indexOf(g, default(haxe.lang.Null<int>)) == -1 ))
+                {
+                    HxBagControl.instance().goods.push(g);
+                }
+
+                int amount = global::haxe.lang.Runtime.toInt(global::Reflect.field(goods[i], "amount"));
+                g.amount += amount;
+                names = ( ( ( names + (( (( i > 0 )) ? ("，") : ("") )) ) + g.getName() ) + "x" ) + amount;
+            }
+
+            if (( names != "" ))
+            {
+                HxMessageManager.Notice(HxTEXT.OneString(3404).Replace("$X$", names), null);
+            }
+        }
+        else if (global::haxe.lang.Runtime.eq(name, "Prompt"))
+        {
+            HxMessageManager.Notice(HxTEXT.OneString(( (global::haxe.lang.Runtime.eq(param, "Gold")) ? (3401) : (( (global::haxe.lang.Runtime.eq(param, "Money")) ? (3402) : (3403) )) )), null);
+        }
+        else if (global::haxe.lang.Runtime.eq(name, "CheckInfo"))
+        {
+            HxDes.CreateTips(HxBagControl.instance().getGoodByProtoId(global::Std.@string(param)), default(haxe.lang.Null<int>), "Zodia");
+        }
     }
 }
