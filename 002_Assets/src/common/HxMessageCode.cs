@@ -124,4 +124,7 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string D_SUPPRESS = "3901";
 
     public static string U_SUPPRESS_AUTO = "3902";
+    public static string D_ANSWER_QUESTION = "2801";
+
+    public static string U_ANSWER = "2802";
 }
