@@ -106,7 +106,7 @@ namespace UnityEngine
         public static int touchCount => 0;
         public static Touch GetTouch(int i) => new Touch { phase = TouchPhase.Ended };
         public static bool GetMouseButtonUp(int b) => b == 0 && Time.frameCount == upFrame;
-        public static bool GetMouseButton(int b) => b == 0 && held != null;
+        public static bool GetMouseButton(int b) => b == 0 && held != null && Time.frameCount != upFrame; // not on the frame it is let go
         public static bool GetMouseButtonDown(int b) => b == 0 && Time.frameCount == downFrame;
     }
 

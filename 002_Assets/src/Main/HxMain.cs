@@ -207,6 +207,10 @@ public class HxMain : haxe.lang.HxObject
         {
             HxAgainstInfo.instance().event_in(_v);
         }
+        else if (global::haxe.lang.Runtime.eq(node, "Activity"))
+        {
+            HxActivity.instance().event_in(_v);
+        }
     }
 
     // Local data goes back to the class that asked for it (the Mark of the request); an enemy group's row to HxEnemyManager.getEnemyGroup.
@@ -421,6 +425,10 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.U_DUPLICATE_FIGHT) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_STRENGTH_HERO_FIGHT) ))
         {
             HxAgainstInfo.instance().D_Fight(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_ACTIVITY_LIST))
+        {
+            HxActivity.instance().D_List(serverData);
         }
     }
 }

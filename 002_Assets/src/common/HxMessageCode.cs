@@ -105,4 +105,6 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_DUPLICATE_FIGHT = "1601";
 
     public static string U_STRENGTH_HERO_FIGHT = "5901";
+
+    public static string D_ACTIVITY_LIST = "2901";
 }

@@ -7,6 +7,7 @@ public class ActivityoExplain : MonoBehaviour{
 		haxe.lang.DynamicObject ActivityInfo=(haxe.lang.DynamicObject)Reflect.field(e.data, "EventParam");
 		TextWarp text_js=(TextWarp)transform.Find("ActivityoExplain_Text").GetComponent("TextWarp");
 		text_js.or_text = (string)Reflect.field(ActivityInfo, "Tip");
+		text_js.fomat_text();
 	}
 	public virtual void Main(){}
 }
