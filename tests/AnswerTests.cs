@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The answer activity (HxAnswer, window 28): the activity list's Join of the activity "answer" opens it with the game
+// The answer activity (HxAnswer, window 28): the activity list's Join of activity 28 opens it with the game
 // server's question (2801); a choice picked is answered (2802), the result shows as a tip with the next question, the
 // last answer closes the window.
 [Collection("InGame")]
@@ -15,7 +15,7 @@ public class AnswerTests
     [Fact]
     public void JoinedItShowsTheQuestionAnswersWithTheResultAndTheNextAndClosesAfterTheLast()
     {
-        game.Send("Activity", "UIActivity", "Join", "answer");
+        game.Send("Activity", "UIActivity", "Join", "28");
         string first = Player.Do("screen");
         Assert.Contains(W + "Question: 《海贼王》中路飞的梦想是成为什么？", first);
         Assert.Contains(W + "AnswerPart_Text/Answer_2: 海贼王", first);
@@ -37,7 +37,7 @@ public class AnswerTests
     [Fact]
     public void AnsweringWithNoChoicePickedChangesNothing()
     {
-        game.Send("Activity", "UIActivity", "Join", "answer");
+        game.Send("Activity", "UIActivity", "Join", "28");
         int asked = GameServer.Requests.Count;
         Player.Do("click " + W + "Answer_Btn");
         Assert.Equal(asked, GameServer.Requests.Count);

@@ -478,5 +478,9 @@ public class HxMain : haxe.lang.HxObject
         {
             HxAnswer.instance().D_Question(serverData);
         }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_ACTIVITY_LIST))
+        {
+            HxActivity.instance().D_List(serverData);
+        }
     }
 }

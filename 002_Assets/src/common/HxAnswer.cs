@@ -1,7 +1,7 @@
 using System;
 using haxe.lang;
 
-// The answer activity: joining it from the activity list (Join of the activity "answer") opens window 28, whose question
+// The answer activity: joining it from the activity list (Join of activity 28) opens window 28, whose question
 // the game server gives (2801, content: {question, answers: the four choices, time: the seconds to answer}); the choice
 // picked is answered (2802, {choice}; the time running out answers 0), and the answer's content {right, answer: the right
 // choice, purse} shows the result as a tip and brings the next question (as 2801's) or, without one, closes the window.
@@ -29,9 +29,6 @@ public class HxAnswer : haxe.lang.HxObject
     }
 
     public static HxAnswer m_instance;
-
-    // The activity list's id of the answer activity.
-    public static string ACTIVITY_ID = "answer";
 
     public object root;
 

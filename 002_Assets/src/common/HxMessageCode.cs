@@ -127,4 +127,5 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string D_ANSWER_QUESTION = "2801";
 
     public static string U_ANSWER = "2802";
+    public static string D_ACTIVITY_LIST = "2901";
 }
