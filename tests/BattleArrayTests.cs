@@ -112,6 +112,9 @@ public class StrengthHeroArrayTests
             Assert.Contains("\"protoId\":\"" + hero + "\"", GameServer.Requests.Last().request);
             Assert.Contains(game.Out.Got, d => Runtime.eq(Reflect.field(d, "EventNode"), "Fighter") && Runtime.eq(Reflect.field(d, "EventThingsName"), "data_ready"));
             Assert.Null(GameObject.Find("Strength_Hero_Battle_Array(Clone)"));
+            Engine.Run(10);                                                                   // the gate's fight (FightTests), won and closed
+            Assert.Contains("Fight/ModleAll/Fight_Win(Clone)/Exp_Text: 80", string.Join("\n", Engine.Screen()));
+            Player.Do("click Fight/ModleAll/Fight_Win(Clone)/Close_Btn");
         }
         UnityEngine.Object.DestroyImmediate(GameObject.Find("GatherHero(Clone)"));
         ClickLayer.NowClickLayer = 0;

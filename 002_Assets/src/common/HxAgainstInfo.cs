@@ -192,7 +192,7 @@ public class HxAgainstInfo : haxe.lang.HxObject
         }
 
         this.eventOut(this.from(), this.node, null, "Hide");
-        this.eventOut("HxFighter", "Fighter", global::Reflect.field(_v, "content"), "data_ready");
+        HxFighter.instance().Fight(global::Reflect.field(_v, "content"));
     }
 
     public virtual void eventOut(string from, string node, object param, string thingsName)

@@ -87,6 +87,27 @@ public class HxDuplicate : haxe.lang.HxObject
                 this.DialogueDone();
             }
         }
+        else if (( global::haxe.lang.Runtime.eq(thingsName, "battle_finish") && HxFighter.instance().win && ( HxAgainstInfo.instance().node == "Battle_Array_Before_Battle_Prepare" ) ))
+        {
+            this.passGate();
+        }
+    }
+
+    // The gate's fight won: the gate is passed at its difficulty, the next gate is reached and the scene shows them.
+    public virtual void passGate()
+    {
+        HxTollgateManager manager = HxTollgateManager.instance();
+        HxTollgate gate = manager.getTollgateByGateId(global::Std.@string(global::Reflect.field(this.pointInfo, "point")));
+        gate.passStatus = global::System.Math.Max(gate.passStatus, ( HxTollgateType.getLevelByServer(global::Std.@string(global::Reflect.field(this.pointInfo, "difficulty"))) + 1 ));
+        string next = ( "guanqia:" + global::Std.@string(( gate.index() + 1 )) );
+        if (( ( manager.getTollgateByGateId(next) == null ) && ( HxDataManager.instance().getPointSO(next) != null ) ))
+        {
+            global::Reflect.setField(manager.tollgates, next, new HxTollgate(next, HxTollgateType.LEVEL_NORMAL));
+        }
+
+        manager.setCurrentTollgate(( "guanqia:" + global::Std.@string(manager.getMaxTollgateIndex()) ), default(haxe.lang.Null<bool>));
+        this.setSceneInfo();
+        this.data_init(default(haxe.lang.Null<int>));
     }
 
     // A gate not passed yet has its scene dialogue first (HxSenceDialogue), then the prepare window opens.
