@@ -53,6 +53,7 @@ public class GatherHeroTests
         string o = Play.Run(InWindow("click " + Item + "#2/GatherHero_HeadMap", Btn(3), "wait 1", "screen",
             "click " + Buy + "Sure_Btn", "wait 1", "screen", Btn(1), "wait 1", "click " + B + "Hero_Head", "wait 1", "screen",
             "click " + B + "Enemy_Info_Page/Close_Btn", "wait 1", "click " + B + "Start_Battle_Btn", "wait 1", "screen",
+            "wait 3", "click Fight/ModleAll/Fight_Skip_Btn(Clone)", "wait 2", "click Fight/ModleAll/Fight_Win(Clone)/Close_Btn", "wait 1",
             "click " + W + "Close_Btn", "wait 1", "screen"));
         var s = o.Split("scene: Main").Skip(1).ToArray();
         Assert.Contains(Buy + "ColorFont: 你需要200声望才能将【刘备】入伙成友", s[0]);
