@@ -50,7 +50,9 @@ namespace UnityScript.Lang
             return removed;
         }
 
-        public override string ToString() => string.Join(",", (object[])InnerList.ToArray());
+        public string join(string sep) => string.Join(sep, (object[])InnerList.ToArray());
+
+        public override string ToString() => join(",");
     }
 
     public static class UnityRuntimeServices

@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxPointHero.instance(), HxGameContainer.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -178,6 +178,14 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(node, "Mail"))
         {
             HxMailPanel.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "PointHero"))
+        {
+            HxPointHero.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "GameContainer"))
+        {
+            HxGameContainer.instance().event_in(_v);
         }
     }
 
@@ -345,6 +353,10 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_READ_MAIL))
         {
             HxMailPanel.instance().D_Read(serverData);
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GET_POINT_HERO) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_START_POINT_HERO) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_CHANGE_POINT_HERO) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_POINT_HERO_REWARD) ))
+        {
+            HxPointHero.instance().D_State(serverData, global::haxe.lang.Runtime.eq(code, HxMessageCode.U_POINT_HERO_REWARD));
         }
     }
 }

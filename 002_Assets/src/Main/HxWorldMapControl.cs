@@ -332,6 +332,10 @@ public class HxWorldMapControl : haxe.lang.HxObject
     //1.9.0用于推荐伙伴随机路线数据量
     public virtual void getMapUserData()
     {
+        if (this.mapPosData == null)
+        {//路线的点：各章关卡的位置（DataReady 按章分好）
+            HxDataManager.instance().load(new DynamicObject(new Array<int>(new int[]{858745901}), new Array<object>(new object[]{"WorldMap"}), new Array<int>(new int[]{16379}), new Array<double>(new double[]{HxDataManager.LOAD_MapPosData})), "sh_stage", null, null);
+        }
         HxMessage t = new HxMessage();
         t.code = HxMessageCode.USER_TOLLGATE_DATA;
         int passNum = HxTollgateManager.instance().GetMaxStageIndex() + 1;

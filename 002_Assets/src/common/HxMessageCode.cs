@@ -76,4 +76,12 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string D_GET_MAIL = "2501";
 
     public static string U_READ_MAIL = "2502";
+
+    public static string D_GET_POINT_HERO = "7201";
+
+    public static string U_START_POINT_HERO = "7202";
+
+    public static string U_CHANGE_POINT_HERO = "7203";
+
+    public static string U_POINT_HERO_REWARD = "7204";
 }

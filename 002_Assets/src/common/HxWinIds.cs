@@ -107,4 +107,8 @@ public class HxWinIds : haxe.lang.HxObject
     public static int WIN_PointGift = 66;
 
     public static int WIN_BagReel = 49;
+
+    public static int WIN_CheckEquip = 31;
+
+    public static int WIN_Chat = 46;
 }

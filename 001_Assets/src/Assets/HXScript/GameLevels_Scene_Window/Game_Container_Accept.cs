@@ -10,7 +10,7 @@ public class Game_Container_Accept : UnityEngine.MonoBehaviour{
 	public virtual void  Awake()
 	{
 		NotificationCenter.DefaultCenter().AddObserver(this,"on_HxGameContainerAccept");
-		NotificationCenter.DefaultCenter().AddObserver(this,"On_HxGameContainerHide");
+		NotificationCenter.DefaultCenter().AddObserver(this,"on_HxGameContainerHide");
 		this.Container_v = new haxe.lang.DynamicObject();
 	}
 	
@@ -27,7 +27,7 @@ public class Game_Container_Accept : UnityEngine.MonoBehaviour{
 		Reflect.setField(this.Container_v, "WindId", Reflect.field(container_info, "WindId"));
 	}
 	
-	public virtual void  On_HxGameContainerHide()
+	public virtual void  on_HxGameContainerHide()
 	{
 		ClickLayer.NowClickLayer = this.old_layer;
 		((UnityEngine.Transform) (((UnityEngine.Component) (this.Game_Container_button)).transform) ).position = new UnityEngine.Vector3(0, 10000, 5);

@@ -1,0 +1,49 @@
+using System;
+using haxe.lang;
+
+// The game container: the menu that a role's row opens (the ranking's, the fire fighting's, the world boss's, with the
+// role's {Id, Name, WindId, POS}); its ViewEquip opens the role's equipment (window 31) and its Chat the chat page
+// (window 46), their screens coming in later issues; either, or a click beside it (Hide), hides it.
+public class HxGameContainer : haxe.lang.HxObject
+{
+    public HxGameContainer()
+    {
+        HxGameContainer.__hx_ctor(this);
+    }
+
+    public HxGameContainer(haxe.lang.EmptyObject empty) {}
+
+    public static void __hx_ctor(HxGameContainer __temp_me1)
+    {
+    }
+
+    public static HxGameContainer instance()
+    {
+        if ((HxGameContainer.m_instance == null))
+        {
+            HxGameContainer.m_instance = new HxGameContainer();
+        }
+
+        return HxGameContainer.m_instance;
+    }
+
+    public static HxGameContainer m_instance;
+
+    public object root;
+
+    public virtual void event_in(object _v)
+    {
+        object name = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
+        global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxGameContainerHide", "GameContainer", "click", null, "Hide"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+        if (( global::haxe.lang.Runtime.eq(name, "ViewEquip") || global::haxe.lang.Runtime.eq(name, "Chat") ))
+        {
+            int win = ( (global::haxe.lang.Runtime.eq(name, "ViewEquip")) ? (HxWinIds.WIN_CheckEquip) : (HxWinIds.WIN_Chat) );
+            object args = new haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (win) )}));
+            HxCreate.Create(args, default(haxe.lang.Null<bool>));
+        }
+    }
+
+    public virtual void UICreated(object Mark)
+    {
+    }
+}
