@@ -32,6 +32,7 @@ public class RankingTests
         Assert.Null(GameObject.Find(R + "Ranking_Role_Info/people_lvbu(Clone)"));
         Assert.NotNull(GameObject.Find(R + "Ranking_Role_Info/people_guanyu(Clone)"));
         Assert.True(GameObject.Find(Rows + "Ranking_message1/Ranking_message_button/Selected").renderer.enabled);
+        Player.Do("click Game_Container_Root/Game_Container");                             // the row's menu, clicked away
 
         Player.Do("click " + R + "Ranking_Head_Press");
         Assert.Contains("\"type\":\"Press\"", GameServer.Requests[GameServer.Requests.Count - 1].request);

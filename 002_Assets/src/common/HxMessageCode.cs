@@ -128,4 +128,12 @@ public class HxMessageCode : haxe.lang.HxObject
 
     public static string U_ANSWER = "2802";
     public static string D_ACTIVITY_LIST = "2901";
+
+    public static string D_GET_POINT_HERO = "7201";
+
+    public static string U_START_POINT_HERO = "7202";
+
+    public static string U_CHANGE_POINT_HERO = "7203";
+
+    public static string U_POINT_HERO_REWARD = "7204";
 }
