@@ -170,6 +170,7 @@ namespace UnityEngine
         public void Translate(Vector3 v) => position = position + v;
         public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
         public void DetachChildren() { foreach (var c in children.ToList()) c.parent = null; }
+        public void RotateAround(Vector3 point, Vector3 axis, float angle) => localEulerAngles += new Vector3(axis.x * angle, axis.y * angle, axis.z * angle); // turns in place
         public int childCount => children.Count;
         public Transform GetChild(int i) => children[i];
 

@@ -13,6 +13,7 @@ namespace UnityEngine
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
         public static Vector3 zero => new Vector3(0, 0, 0);
         public static Vector3 one => new Vector3(1, 1, 1);
+        public static Vector3 up => new Vector3(0, 1, 0);
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
         public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
         public static float Distance(Vector3 a, Vector3 b) => (float)System.Math.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y) + (a.z - b.z) * (a.z - b.z));
@@ -97,6 +98,9 @@ namespace UnityEngine
         public TouchPhase phase;
     }
 
+    // The phone's screen (the size the scripts lay out for).
+    public static class Screen { public static int width = 1136, height = 640; }
+
     // The mouse is pressed, moved and let go only by a drag (Engine.Drag), on the object it holds.
     public static class Input
     {
@@ -104,6 +108,8 @@ namespace UnityEngine
         internal static GameObject held;
         internal static int downFrame = -1, upFrame = -1;
         public static int touchCount => 0;
+        internal static Vector3 delta; // the mouse's move in this frame of a drag
+        public static float GetAxis(string n) => n == "Mouse X" ? delta.x : n == "Mouse Y" ? delta.y : 0;
         public static Touch GetTouch(int i) => new Touch { phase = TouchPhase.Ended };
         public static bool GetMouseButtonUp(int b) => b == 0 && Time.frameCount == upFrame;
         public static bool GetMouseButton(int b) => b == 0 && held != null && Time.frameCount != upFrame; // not on the frame it is let go
@@ -269,8 +275,12 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public static Camera main => GameObject.FindWithTag("MainCamera")?.GetComponent<Camera>();
+        public bool orthographic;
+        public float orthographicSize = 5, fieldOfView = 60;
         public Vector3 ScreenToWorldPoint(Vector3 p) => p;
         public Vector3 WorldToScreenPoint(Vector3 p) => p;
+        public Vector3 WorldToViewportPoint(Vector3 p) => p;
+        public Vector3 ViewportToWorldPoint(Vector3 p) => p;
         public Ray ScreenPointToRay(Vector3 p) => new Ray { origin = p, direction = new Vector3(0, 0, 1) };
     }
 

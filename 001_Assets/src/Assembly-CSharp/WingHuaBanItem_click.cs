@@ -12,7 +12,7 @@ public class WingHuaBanItem_click : MonoBehaviour
 
 	public virtual void on_release()
 	{
-		((Component)((Transform)transform.parent.parent.parent.parent).gameObject).SendMessage("refreshWingInfo", Wing_Id);
+		((Transform)transform.parent.parent.parent.parent).gameObject.SendMessage("refreshWingInfo", Wing_Id);
 	}
 
 	public virtual void showNoticeMsg(string _str)

@@ -1,5 +1,4 @@
 using Boo.Lang.Runtime;
-using kernel.space;
 using System;
 using System.Collections;
 using UnityEngine;

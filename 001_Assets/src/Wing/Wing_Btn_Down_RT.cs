@@ -1,4 +1,3 @@
-using kernel.space;
 using System;
 using UnityEngine;
 
