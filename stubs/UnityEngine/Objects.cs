@@ -98,7 +98,7 @@ namespace UnityEngine
         public void SendMessage(string method, object value, SendMessageOptions options) => Engine.Send(this, method, value, options);
         public void SendMessage(string method, SendMessageOptions options) => SendMessage(method, null, options);
         // To this object and every child under it.
-        public void BroadcastMessage(string method, object value = null)
+        public void BroadcastMessage(string method, object value = null, SendMessageOptions options = SendMessageOptions.DontRequireReceiver)
         {
             Engine.Send(this, method, value, SendMessageOptions.DontRequireReceiver);
             foreach (Transform c in transform.children.ToList()) c.gameObject.BroadcastMessage(method, value);
@@ -137,7 +137,7 @@ namespace UnityEngine
         public void SendMessage(string m, object v) => go.SendMessage(m, v);
         public void SendMessage(string m, object v, SendMessageOptions o) => go.SendMessage(m, v, o);
         public void SendMessage(string m, SendMessageOptions o) => go.SendMessage(m, null, o);
-        public void BroadcastMessage(string m, object v = null) => go.BroadcastMessage(m, v);
+        public void BroadcastMessage(string m, object v = null, SendMessageOptions o = SendMessageOptions.DontRequireReceiver) => go.BroadcastMessage(m, v, o);
     }
 
     public class Behaviour : Component

@@ -215,6 +215,7 @@ namespace UnityEngine
     }
     public class MeshRenderer : Renderer { }
     public class ParticleRenderer : Renderer { }
+    public class ParticleSystem : Component { public bool isPlaying; public void Play() => isPlaying = true; public void Stop() => isPlaying = false; }
     // A trigger collider sends OnTriggerEnter when another collider comes into it (Engine.Frame).
     public class Collider : Component { public bool enabled = true, isTrigger; }
     // Layers by name: only the built-in "Default" is known; any other name is -1, as for an undefined layer.

@@ -6,4 +6,10 @@ using UnityEngine;
 public class AutoFixScreen : MonoBehaviour
 {
 public Camera cam;
+public bool isAutoLocation = true;
+
+//不再按屏幕自动定位
+public virtual void set_location_autoIsFalse(){
+  isAutoLocation = false;
+}
 }

@@ -5,12 +5,12 @@ public class Tong_Page_Strengthen_Window_Check_Btn_Clicked : MonoBehaviour
 {
 	public GameObject CheckObj;
 	
-	public override void on_release ()
+	public virtual void on_release ()
 	{
 		CheckObj.renderer.enabled=!CheckObj.renderer.enabled;
 	}
 
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 }

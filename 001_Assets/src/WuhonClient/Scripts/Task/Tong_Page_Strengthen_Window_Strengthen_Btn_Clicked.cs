@@ -7,7 +7,7 @@ public class Tong_Page_Strengthen_Window_Strengthen_Btn_Clicked : MonoBehaviour
 	
 	public GameObject ParentObj;
 	
-	public override void on_release ()
+	public virtual void on_release ()
 	{
 		if(CheckObj.renderer.enabled)
 		{
@@ -32,7 +32,7 @@ public class Tong_Page_Strengthen_Window_Strengthen_Btn_Clicked : MonoBehaviour
 		ClickLayer.NowClickLayer=1;
 	}
 
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 }

@@ -27,7 +27,7 @@ public class Tong_Page_On_Message_Come3 : MonoBehaviour
 		EachPageInfoNum=13;
 	}
 	
-	public override void Awake(){
+	public virtual void Awake(){
 		MemberList=new ArrayList();
 		NotificationCenter.DefaultCenter().AddObserver(this,"tong_page_AutoFixCamera_set");
 	}
@@ -58,7 +58,7 @@ public class Tong_Page_On_Message_Come3 : MonoBehaviour
 		}
 	}
 	
-	public override void tong_page_on_message_come3(haxe.lang.DynamicObject _data){
+	public virtual void tong_page_on_message_come3(haxe.lang.DynamicObject _data){
 		// 分配相应事件处理
 		switch(System.Convert.ToString(Reflect.field(_data,"EventThingsName"))) //事件对象
 		{
@@ -223,7 +223,7 @@ public class Tong_Page_On_Message_Come3 : MonoBehaviour
 		tmp_text.text=""+Reflect.field(member_info,"SoulExploit");
 	}
 
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 }

@@ -15,7 +15,7 @@ public class Tong_Soul_Ball_Clicked : MonoBehaviour
 	// 灵气球弹出提示框的位置
 	public GameObject BallClickBoxShowPos;
 	
-	public override void on_release ()
+	public virtual void on_release ()
 	{
 		if(!BtnEnable)
 		{return;}
@@ -33,12 +33,12 @@ public class Tong_Soul_Ball_Clicked : MonoBehaviour
 	}
 	
 	// 设置按钮状态
-	public override void set_btn_state(bool _enabled)
+	public virtual void set_btn_state(bool _enabled)
 	{
 		BtnEnable=_enabled;
 	}
 	
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 }

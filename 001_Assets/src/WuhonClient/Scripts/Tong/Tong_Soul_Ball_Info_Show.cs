@@ -5,7 +5,7 @@ public class Tong_Soul_Ball_Info_Show : MonoBehaviour
 {
 	private Vector3 WindowShowPos;
 	
-	public override void Awake()
+	public virtual void Awake()
 	{
 		NotificationCenter.DefaultCenter().AddObserver(this,"tong_soul_ball_info_show");
 		NotificationCenter.DefaultCenter().AddObserver(this,"tong_soul_ball_info_init");
@@ -14,7 +14,7 @@ public class Tong_Soul_Ball_Info_Show : MonoBehaviour
 	}
 	
 	// 灵气球信息显示窗口弹出
-	public override void tong_soul_ball_info_show(Notification e)
+	public virtual void tong_soul_ball_info_show(Notification e)
 	{
 		WindowShowPos=(Vector3)e.data;
 		
@@ -27,7 +27,7 @@ public class Tong_Soul_Ball_Info_Show : MonoBehaviour
 	}
 	
 	// 灵气球信息显示窗口信息初始化
-	public override void tong_soul_ball_info_init(Notification e)
+	public virtual void tong_soul_ball_info_init(Notification e)
 	{
 		haxe.lang.DynamicObject data=(haxe.lang.DynamicObject)(e.data as haxe.lang.DynamicObject);
 		
@@ -42,7 +42,7 @@ public class Tong_Soul_Ball_Info_Show : MonoBehaviour
 		tong_soul_ball_info_really_show();
 	}
 
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 }

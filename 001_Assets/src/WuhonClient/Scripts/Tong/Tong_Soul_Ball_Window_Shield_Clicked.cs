@@ -5,14 +5,14 @@ public class Tong_Soul_Ball_Window_Shield_Clicked : MonoBehaviour
 {
 	public GameObject ParentObject;
 	
-	public override void on_release ()
+	public virtual void on_release ()
 	{
 		ParentObject.transform.position=new Vector3(100,-1000,0);
 		
 		ClickLayer.NowClickLayer=1;
 	}
 
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 }

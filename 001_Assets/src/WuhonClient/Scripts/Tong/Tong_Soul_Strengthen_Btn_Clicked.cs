@@ -28,14 +28,14 @@ public class Tong_Soul_Strengthen_Btn_Clicked : MonoBehaviour
 		BtnEnable=true;
 	}
 	
-	public override void Awake()
+	public virtual void Awake()
 	{
 		NotificationCenter.DefaultCenter().AddObserver(this,"tong_soul_set_strengthen_button_state");
 		
 		Common_param_function=Common_Param_function.Instance();
 	}
 	
-	public override void on_release ()
+	public virtual void on_release ()
 	{
 		if(!BtnEnable)
 		{return;}
@@ -78,7 +78,7 @@ public class Tong_Soul_Strengthen_Btn_Clicked : MonoBehaviour
 		NotificationCenter.DefaultCenter().PostNotification(this,"main_on_event",data);
 	}
 	
-	public override void tong_soul_set_strengthen_button_state(Notification e)
+	public virtual void tong_soul_set_strengthen_button_state(Notification e)
 	{
 		object tmp_data=e.data;
 		BtnEnable=System.Convert.ToBoolean(HxArray.getChildByIndex((Array)tmp_data,BtnType));
@@ -92,7 +92,7 @@ public class Tong_Soul_Strengthen_Btn_Clicked : MonoBehaviour
 		}
 	}
 
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 }

@@ -7,14 +7,14 @@ public class Tong_Soul_Strengthen_Window_Show : MonoBehaviour
 	
 	public GameObject CheckObj;
 	
-	public override void Awake()
+	public virtual void Awake()
 	{
 		NotificationCenter.DefaultCenter().AddObserver(this,"tong_soul_strengthen_window_init");
 		
 		NotificationCenter.DefaultCenter().AddObserver(this,"tong_soul_strengthen_window_show");
 	}
 	
-	public override void tong_soul_strengthen_window_show ()
+	public virtual void tong_soul_strengthen_window_show ()
 	{
 		ClickLayer.NowClickLayer=2;
 	}
@@ -26,7 +26,7 @@ public class Tong_Soul_Strengthen_Window_Show : MonoBehaviour
 	}
 	
 	// 窗口信息初始化
-	public override void tong_soul_strengthen_window_init(Notification e)
+	public virtual void tong_soul_strengthen_window_init(Notification e)
 	{
 		haxe.lang.DynamicObject data=(haxe.lang.DynamicObject)(e.data as haxe.lang.DynamicObject);
 		
@@ -53,7 +53,7 @@ public class Tong_Soul_Strengthen_Window_Show : MonoBehaviour
 		tong_soul_strengthen_window_really_show();
 	}
 
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Builtins;
 using Boo.Lang.Runtime;
 using haxe.lang;
 using UnityEngine;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Boo.Lang;
-using Boo.Lang.Builtins;
 using Boo.Lang.Runtime;
 using UnityEngine;
 
