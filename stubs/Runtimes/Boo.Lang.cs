@@ -54,6 +54,10 @@ namespace Boo.Lang.Runtime
 
         public static int UnboxInt32(object value) => value is int i ? i : number(value).ToInt32(CultureInfo.InvariantCulture);
 
+        public static long UnboxInt64(object value) => value is long l ? l : number(value).ToInt64(CultureInfo.InvariantCulture);
+
+        public static bool op_Equality(System.Array lhs, System.Array rhs) => EqualityOperator(lhs, rhs);
+
         public static float UnboxSingle(object value) => value is float f ? f : number(value).ToSingle(CultureInfo.InvariantCulture);
 
         public static double UnboxDouble(object value) => value is double d ? d : number(value).ToDouble(CultureInfo.InvariantCulture);

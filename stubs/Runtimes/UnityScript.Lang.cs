@@ -32,6 +32,14 @@ namespace UnityScript.Lang
 
         public int Add(object value) => InnerList.Add(value);
 
+        public object Shift()
+        {
+            if (InnerList.Count == 0) return null;
+            object first = InnerList[0];
+            InnerList.RemoveAt(0);
+            return first;
+        }
+
         public int Push(object value)
         {
             InnerList.Add(value);

@@ -106,6 +106,7 @@ namespace UnityEngine
 
         public Component GetComponentInChildren(Type t) => GetComponentsInChildren(t).FirstOrDefault();
         public Renderer renderer => GetOrMake<Renderer>();
+        public Collider collider => (Collider)GetComponent(typeof(Collider));
         public Camera camera => GetOrMake<Camera>();
         public Animation animation => GetOrMake<Animation>();
         // Art that a view doesn't list (a renderer, an animation) is a blank placeholder.

@@ -193,6 +193,8 @@ namespace UnityEngine
         public Color color;
         public Texture mainTexture;
         public Vector2 mainTextureOffset;
+        public readonly Dictionary<string, float> floats = new Dictionary<string, float>();
+        public void SetFloat(string name, float value) => floats[name] = value;
         public Material() { }
         public Material(Shader shader) { }
         internal Renderer owner;
