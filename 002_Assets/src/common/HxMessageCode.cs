@@ -136,4 +136,14 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_CHANGE_POINT_HERO = "7203";
 
     public static string U_POINT_HERO_REWARD = "7204";
+
+    public static string D_DRUG_SOUL = "6001";
+
+    public static string D_DRUG_HEART = "6002";
+
+    public static string U_DRUG_HEART_UP = "6003";
+
+    public static string D_TIANMING = "6004";
+
+    public static string U_TIANMING_UP = "6005";
 }

@@ -84,6 +84,8 @@ public class HxWinIds : haxe.lang.HxObject
 
     public static int WIN_Maze = 57;
 
+    public static int WIN_TianMing = 58;
+
     public static int WIN_DanSoul = 60;
 
     public static int WIN_Loyalty = 61;
