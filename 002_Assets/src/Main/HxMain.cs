@@ -499,5 +499,9 @@ public class HxMain : haxe.lang.HxObject
         {
             HxPointHero.instance().D_State(serverData, global::haxe.lang.Runtime.eq(code, HxMessageCode.U_POINT_HERO_REWARD));
         }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_UPGRADE_KNIGHT))
+        {
+            HxSobriquet.instance().D_Upgrade(serverData);
+        }
     }
 }

@@ -69,6 +69,8 @@ public class HxMessageCode : haxe.lang.HxObject
 
     public static string U_INHERIT_KNIGHT = "5603";
 
+    public static string U_UPGRADE_KNIGHT = "5604";
+
     public static string D_GET_QUALITY = "5801";
 
     public static string U_QUALITY_LVUP = "5802";
