@@ -519,5 +519,9 @@ public class HxMain : haxe.lang.HxObject
         {
             HxTianMing.instance().D_Info(serverData);
         }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_UPGRADE_KNIGHT))
+        {
+            HxSobriquet.instance().D_Upgrade(serverData);
+        }
     }
 }
