@@ -12,7 +12,7 @@ public class CheckHeroTests
     public void StartChangeTheChosenBallGainTheRewardAndClose()
     {
         string o = Play.Run(Play.ToServerList.Then("click Server_List_Page(Clone)/List/Server_0", "wait 4",
-            "click Game/Menu_H/Game_menu_h_ExpandSystem", "wait 1", "click Game/Menu_Down/DownBtns2/Game_menu_down2_PointHero", "wait 1", "screen", "click " + W + "Start_Btn", "wait 1",
+            "click Game/Menu_Down/DownBtns2/Game_menu_down2_PointHero", "wait 1", "screen", "click " + W + "Start_Btn", "wait 1",
             "click " + W + "Change_Btn", "screen", "click " + W + "Balls/CheckHero_Ball_4/CheckHero_Ball_Item", "click " + W + "Change_Btn",
             "wait 1", "screen", "click " + W + "Reward_Btn", "wait 1", "screen", "click " + W + "Close_Btn", "wait 1", "screen"));
         string[] s = o.Split("scene: Main");

@@ -127,6 +127,18 @@ public class HxFighter : haxe.lang.HxObject
         {
             this.close(param);
         }
+        else if (( thingsName == "BecomeStrong" ))
+        {
+            // the failure page's become-strong button (EventNode FailurePage), open with the function "powerful"
+            if (HxMainMenu.failureOpen)
+            {
+                this.close(HxWinIds.WIN_BecomeStrong);
+            }
+            else
+            {
+                HxMessageManager.Notice(HxTEXT.OneString(41), null);
+            }
+        }
     }
 
     // The next person (the scene answers add_finish); after the last, the scene (the normal fight's, 0) and the
@@ -293,6 +305,10 @@ public class HxFighter : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(winId, HxWinIds.WIN_Tattoo))
         {
             HxTattooGo.instance().MenuOpen();
+        }
+        else if (global::haxe.lang.Runtime.eq(winId, HxWinIds.WIN_BecomeStrong))
+        {
+            HxBecomeStrong.instance().MenuOpen();
         }
     }
 

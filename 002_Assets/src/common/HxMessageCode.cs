@@ -136,4 +136,10 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_CHANGE_POINT_HERO = "7203";
 
     public static string U_POINT_HERO_REWARD = "7204";
+
+    public static string D_MAZE = "5701";
+
+    public static string U_MAZE_PLAY = "5702";
+
+    public static string U_MAZE_FIGHT = "5703";
 }
