@@ -148,4 +148,9 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string D_TIANMING = "6004";
 
     public static string U_TIANMING_UP = "6005";
+    public static string D_MAZE = "5701";
+
+    public static string U_MAZE_PLAY = "5702";
+
+    public static string U_MAZE_FIGHT = "5703";
 }
