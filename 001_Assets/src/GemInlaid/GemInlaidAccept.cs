@@ -89,16 +89,16 @@ public class GemInlaidAccept : MonoBehaviour
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Reflect.@field(HxInfo, "DestinyOpen"), true))
             {
                 float tmp38 = 3.706809f;
-                UnityEngine.Vector3 tmp39 = ((UnityEngine.Component)(((UnityEngine.Component)(this.Destiny_Btn)).transform)).localPosition;
+                UnityEngine.Vector3 tmp39 = ((UnityEngine.Transform)(((UnityEngine.Component)(this.Destiny_Btn)).transform)).localPosition;
                 tmp39.y = tmp38;
-                ((UnityEngine.Component)(((UnityEngine.Component)(this.Destiny_Btn)).transform)).localPosition = tmp39;
+                ((UnityEngine.Transform)(((UnityEngine.Component)(this.Destiny_Btn)).transform)).localPosition = tmp39;
             }
             else
             {
                 int tmp42 = -20;
-                UnityEngine.Vector3 tmp43 = ((UnityEngine.Component)(((UnityEngine.Component)(this.Destiny_Btn)).transform)).localPosition;
+                UnityEngine.Vector3 tmp43 = ((UnityEngine.Transform)(((UnityEngine.Component)(this.Destiny_Btn)).transform)).localPosition;
                 tmp43.y = tmp42;
-                ((UnityEngine.Component)(((UnityEngine.Component)(this.Destiny_Btn)).transform)).localPosition = tmp43;
+                ((UnityEngine.Transform)(((UnityEngine.Component)(this.Destiny_Btn)).transform)).localPosition = tmp43;
             }
         }
         else
@@ -120,7 +120,7 @@ public class GemInlaidAccept : MonoBehaviour
                     {
                         lv.initGemPack(HxInfo);
                         UnityEngine.TextMesh tmp59 = ((UnityEngine.TextMesh)(((UnityEngine.Component)(this.gem_total_money.transform)).GetComponent(typeof(UnityEngine.TextMesh))));
-                        tmp59.text = ((UnityEngine.TextMesh)(UnityEngine.GameObject.Find("MainScenceWindow/TopInfo/HeroMoneyValue").GetComponent(typeof(UnityEngine.TextMesh)))).text;
+                        tmp59.text = ((UnityEngine.TextMesh)(UnityEngine.GameObject.Find("Top_Info/Money_Text").GetComponent(typeof(UnityEngine.TextMesh)))).text;
                     }
                 }
             }
@@ -151,14 +151,14 @@ public class GemInlaidAccept : MonoBehaviour
         object UV = Reflect.@field(info, "EmptyUV");
         int Cap = global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Reflect.@field(info, "Capacity"));
         object Gems1 = Gems;
-        if (!(Gems is System.Array)) Gems1 = Boo.Lang.Runtime.RuntimeServices.Coerce(Gems1, typeof(System.Array));
-        double gemnum = HxArray.getLength(((System.Array)(Gems1)));
+        if (!(Gems is Array)) Gems1 = Boo.Lang.Runtime.RuntimeServices.Coerce(Gems1, typeof(Array));
+        double gemnum = HxArray.getLength(((Array)(Gems1)));
         int pages = ((int)(UnityEngine.Mathf.Ceil(((float)(gemnum / (global::GemInlaidAccept.page_has_num))))));
         this.set_gameobject_text_contents("GemInlaid_right/GemInlaid_Right/GemInlaid_Bag_Num", global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition((object)gemnum, "/"), (object)Cap));
         global::GemInlaidAccept lv = this;
         object Gems2 = Gems;
-        if (!(Gems is System.Array)) Gems2 = Boo.Lang.Runtime.RuntimeServices.Coerce(Gems2, typeof(System.Array));
-        lv.create_DownGem(HxArray.getLength(((System.Array)(Gems2))));
+        if (!(Gems is Array)) Gems2 = Boo.Lang.Runtime.RuntimeServices.Coerce(Gems2, typeof(Array));
+        lv.create_DownGem(HxArray.getLength(((Array)(Gems2))));
         int i = 0;
         for (; i < global::GemInlaidAccept.GemNum; i++)
         {
@@ -167,8 +167,8 @@ public class GemInlaidAccept : MonoBehaviour
                 global::GemInlaidAccept lv1 = this;
                 int i1 = i;
                 object Gems3 = Gems;
-                if (!(Gems is System.Array)) Gems3 = Boo.Lang.Runtime.RuntimeServices.Coerce(Gems3, typeof(System.Array));
-                object gemChild = HxArray.getChildByIndex(((System.Array)(Gems3)), i);
+                if (!(Gems is Array)) Gems3 = Boo.Lang.Runtime.RuntimeServices.Coerce(Gems3, typeof(Array));
+                object gemChild = HxArray.getChildByIndex(((Array)(Gems3)), i);
                 object UV1 = UV;
                 if (!(UV is haxe.lang.DynamicObject)) UV1 = Boo.Lang.Runtime.RuntimeServices.Coerce(UV1, typeof(haxe.lang.DynamicObject));
                 lv1.initAllGem(i1, gemChild, ((haxe.lang.DynamicObject)(UV1)), true);
@@ -373,14 +373,14 @@ public class GemInlaidAccept : MonoBehaviour
         this.cleanAllGemInEquip();
         object Gems = Reflect.@field(info, "Gems");
         object Gems1 = Gems;
-        if (!(Gems is System.Array)) Gems1 = Boo.Lang.Runtime.RuntimeServices.Coerce(Gems1, typeof(System.Array));
-        int GemNum = HxArray.getLength(((System.Array)(Gems1)));
+        if (!(Gems is Array)) Gems1 = Boo.Lang.Runtime.RuntimeServices.Coerce(Gems1, typeof(Array));
+        int GemNum = HxArray.getLength(((Array)(Gems1)));
         int i = 0;
         for (; i < GemNum; i++)
         {
             object Gems2 = Gems;
-            if (!(Gems is System.Array)) Gems2 = Boo.Lang.Runtime.RuntimeServices.Coerce(Gems2, typeof(System.Array));
-            object iNFO = HxArray.getChildByIndex(((System.Array)(Gems2)), i);
+            if (!(Gems is Array)) Gems2 = Boo.Lang.Runtime.RuntimeServices.Coerce(Gems2, typeof(Array));
+            object iNFO = HxArray.getChildByIndex(((Array)(Gems2)), i);
             object Pos = Reflect.@field(iNFO, "Loc");
             int Index = global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Reflect.@field(iNFO, "Index"));
             object Vec2 = Reflect.@field(iNFO, "HeadPoint");
@@ -417,7 +417,7 @@ public class GemInlaidAccept : MonoBehaviour
         int i = 0;
         for (; i < 8; i++)
         {
-            UnityEngine.Transform targetTroughParent = ((UnityEngine.Component)(((UnityEngine.Component)(this).transform).Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("GemInlaid_Center/GemInlaid_BG_Trough_", (object)i)))).transform;
+            UnityEngine.Transform targetTroughParent = ((UnityEngine.Component)(((UnityEngine.Transform)(this).transform).Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("GemInlaid_Center/GemInlaid_BG_Trough_", (object)i)))).transform;
             UnityEngine.Transform EquipGem = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(this.m_EquipGem)));
             ((UnityEngine.Component)(EquipGem)).gameObject.name = global::Boo.Lang.Runtime.RuntimeServices.op_Addition("equipGem", (object)i);
             EquipGem.parent = targetTroughParent.parent;
@@ -485,7 +485,7 @@ public class GemInlaidAccept : MonoBehaviour
     
     public virtual void addOneGemInEquip(int pos, string Property, UnityEngine.Vector2 gemVector2, int index, bool isPerfect, int GemLevel)
     {
-        UnityEngine.Transform targetTrough = ((UnityEngine.Component)(((UnityEngine.Component)(this).transform).Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("GemInlaid_Center/GemInlaid_BG_Trough_", (object)pos)))).transform;
+        UnityEngine.Transform targetTrough = ((UnityEngine.Component)(((UnityEngine.Transform)(this).transform).Find(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("GemInlaid_Center/GemInlaid_BG_Trough_", (object)pos)))).transform;
         UnityEngine.Transform EquipGem = this.Equip_Gem_Array[pos] as UnityEngine.Transform;
         float tmp215_ = targetTrough.localPosition.z + 1;
         UnityEngine.Vector3 tmp216_ = EquipGem.localPosition;
@@ -530,8 +530,8 @@ public class GemInlaidAccept : MonoBehaviour
     {
         object Equip = Reflect.@field(info, "Equip");
         object Equip1 = Equip;
-        if (!(Equip is System.Array)) Equip1 = Boo.Lang.Runtime.RuntimeServices.Coerce(Equip1, typeof(System.Array));
-        int EquipNum = HxArray.getLength(((System.Array)(Equip1)));
+        if (!(Equip is Array)) Equip1 = Boo.Lang.Runtime.RuntimeServices.Coerce(Equip1, typeof(Array));
+        int EquipNum = HxArray.getLength(((Array)(Equip1)));
         int i = 0;
         for (; i < 6; i++)
         {
@@ -541,8 +541,8 @@ public class GemInlaidAccept : MonoBehaviour
             {
                 this.set_object_show_hide(this.leftEquip[i], true);
                 object Equip2 = Equip;
-                if (!(Equip is System.Array)) Equip2 = Boo.Lang.Runtime.RuntimeServices.Coerce(Equip2, typeof(System.Array));
-                object each = HxArray.getChildByIndex(((System.Array)(Equip2)), i);
+                if (!(Equip is Array)) Equip2 = Boo.Lang.Runtime.RuntimeServices.Coerce(Equip2, typeof(Array));
+                object each = HxArray.getChildByIndex(((Array)(Equip2)), i);
                 object e_id = Reflect.@field(each, "Id");
                 int e_level = global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Reflect.@field(each, "Level"));
                 int e_index = global::Boo.Lang.Runtime.RuntimeServices.UnboxInt32(Reflect.@field(each, "Index"));
@@ -651,8 +651,8 @@ public class GemInlaidAccept : MonoBehaviour
         for (; i < 5; i++)
         {
             object hero__list1 = hero__list;
-            if (!(hero__list is System.Array)) hero__list1 = Boo.Lang.Runtime.RuntimeServices.Coerce(hero__list1, typeof(System.Array));
-            object nowHero = HxArray.getChildByIndex(((System.Array)(hero__list1)), i);
+            if (!(hero__list is Array)) hero__list1 = Boo.Lang.Runtime.RuntimeServices.Coerce(hero__list1, typeof(Array));
+            object nowHero = HxArray.getChildByIndex(((Array)(hero__list1)), i);
             object nowHero_strengthen = Reflect.@field(nowHero, "StrengthenLevel");
             object nowHero_quality = Reflect.@field(nowHero, "Quality");
             object nowHero_name = Reflect.@field(nowHero, "Name");
@@ -673,8 +673,8 @@ public class GemInlaidAccept : MonoBehaviour
             if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(nowHero_strengthen, 0) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(nowHero_strengthen, null))
                 nowHero_strengthen_text.text = global::Boo.Lang.Runtime.RuntimeServices.op_Addition("+", nowHero_strengthen);
             object hero_state_list1 = hero_state_list;
-            if (!(hero_state_list is System.Array)) hero_state_list1 = Boo.Lang.Runtime.RuntimeServices.Coerce(hero_state_list1, typeof(System.Array));
-            object nowHero_state_position = HxArray.getChildByIndex(((System.Array)(hero_state_list1)), i);
+            if (!(hero_state_list is Array)) hero_state_list1 = Boo.Lang.Runtime.RuntimeServices.Coerce(hero_state_list1, typeof(Array));
+            object nowHero_state_position = HxArray.getChildByIndex(((Array)(hero_state_list1)), i);
             The_2D_Tile_Sprite_MeshUV _script_meshUV = ((The_2D_Tile_Sprite_MeshUV)(((UnityEngine.Component)(this.heroinfo[i])).GetComponent(typeof(The_2D_Tile_Sprite_MeshUV))));
             _script_meshUV.SpriteX = global::Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Reflect.@field(nowHero_state_position, "X"));
             _script_meshUV.SpriteY = global::Boo.Lang.Runtime.RuntimeServices.UnboxSingle(Reflect.@field(nowHero_state_position, "Y"));

@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxGatherHero.instance(), HxBuyHero.instance(), HxSuppress.instance(), HxLimitActivity.instance(), HxZodia.instance(), HxAnswer.instance(), HxFighter.instance(), HxPointHero.instance(), HxGameContainer.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxGatherHero.instance(), HxBuyHero.instance(), HxSuppress.instance(), HxLimitActivity.instance(), HxZodia.instance(), HxAnswer.instance(), HxFighter.instance(), HxPointHero.instance(), HxGameContainer.instance(), HxGemPanel.instance(), HxGemSuccinct.instance(), HxCheckEquip.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -247,6 +247,18 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(node, "GameContainer"))
         {
             HxGameContainer.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "GemPanel"))
+        {
+            HxGemPanel.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "GemSuccinct"))
+        {
+            HxGemSuccinct.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "CheckEquip"))
+        {
+            HxCheckEquip.instance().event_in(_v);
         }
     }
 
@@ -498,6 +510,18 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GET_POINT_HERO) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_START_POINT_HERO) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_CHANGE_POINT_HERO) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_POINT_HERO_REWARD) ))
         {
             HxPointHero.instance().D_State(serverData, global::haxe.lang.Runtime.eq(code, HxMessageCode.U_POINT_HERO_REWARD));
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GET_GEM))
+        {
+            HxGemPanel.instance().D_Gems(serverData);
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GEM_INLAY) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GEM_TAKEOFF) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GEM_SELL) ))
+        {
+            HxGemPanel.instance().D_Changed(serverData, global::haxe.lang.Runtime.toString(code));
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GEM_WASH))
+        {
+            HxGemSuccinct.instance().D_Wash(serverData);
         }
     }
 }

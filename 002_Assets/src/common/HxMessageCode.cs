@@ -136,4 +136,14 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_CHANGE_POINT_HERO = "7203";
 
     public static string U_POINT_HERO_REWARD = "7204";
+
+    public static string D_GET_GEM = "3201";
+
+    public static string U_GEM_INLAY = "3202";
+
+    public static string U_GEM_TAKEOFF = "3203";
+
+    public static string U_GEM_SELL = "3204";
+
+    public static string U_GEM_WASH = "5001";
 }

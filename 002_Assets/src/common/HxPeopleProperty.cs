@@ -220,7 +220,13 @@ public class HxPeopleProperty : haxe.lang.HxObject
     // multiples (bars of MultiLength) and attributes; the role's worn titles and its quality upgrade button.
     public virtual object centerSample()
     {
-        Hx_Hero_Hero hero = ((Hx_Hero_Hero) (this.heros[( this.selectedIndex - 1 )]) );
+        return this.centerOf(this.heros, this.selectedIndex);
+    }
+
+    // The centre of one of the heroes (also the check-equip window's).
+    public virtual object centerOf(global::Array heros, int selectedIndex)
+    {
+        Hx_Hero_Hero hero = ((Hx_Hero_Hero) (heros[( selectedIndex - 1 )]) );
         Hx_Hero_HeroModel model = hero.hmodel;
         object attr = model.getAttributes(default(haxe.lang.Null<bool>));
         object multi = ( (model.strengthenPro == 0) ? (null) : (model.getStengthMap()[( model.strengthenPro - 1 )]) );
@@ -232,8 +238,8 @@ public class HxPeopleProperty : haxe.lang.HxObject
 
         object c = new haxe.lang.DynamicObject();
         global::Reflect.setField(c, "Id", model.prototypeId);
-        global::Reflect.setField(c, "SelectedIndex", this.selectedIndex);
-        global::Reflect.setField(c, "ShowQualityBtn", ( this.selectedIndex == 1 ));
+        global::Reflect.setField(c, "SelectedIndex", selectedIndex);
+        global::Reflect.setField(c, "ShowQualityBtn", ( selectedIndex == 1 ));
         global::Reflect.setField(c, "NickName", model.getallName());
         global::Reflect.setField(c, "HeroTitleList", worn);
         global::Reflect.setField(c, "Level", model.getLevel());

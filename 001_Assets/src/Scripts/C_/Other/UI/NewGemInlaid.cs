@@ -66,11 +66,11 @@ public class GemButton : MonoBehaviour
     {
         if (isBag)
         {
-            cut_bg_T = ((Component)(((Component)(((Component)(this)).transform.parent.parent))).transform);
+            cut_bg_T = ((Transform)(((Component)(((Component)(this)).transform.parent.parent))).transform);
         }
         else
         {
-            cut_bg_T = ((Component)(((Component)(((Component)(this)).transform.parent.parent))).transform).Find("GemInlaid_right/GemInlaid_Right_Node/GemInlaid_cut/GemInlaid_cut_bg");
+            cut_bg_T = ((Transform)(((Component)(((Component)(this)).transform.parent.parent))).transform).Find("GemInlaid_right/GemInlaid_Right_Node/GemInlaid_cut/GemInlaid_cut_bg");
         }
         GemInlaidGemPage gemInlaidGemPage = ((GemInlaidGemPage)(((Component)(cut_bg_T)).GetComponent(typeof(GemInlaidGemPage))));
         CurPage = gemInlaidGemPage.page_num;
