@@ -153,4 +153,13 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_MAZE_PLAY = "5702";
 
     public static string U_MAZE_FIGHT = "5703";
+    public static string D_GET_GEM = "3201";
+
+    public static string U_GEM_INLAY = "3202";
+
+    public static string U_GEM_TAKEOFF = "3203";
+
+    public static string U_GEM_SELL = "3204";
+
+    public static string U_GEM_WASH = "5001";
 }
