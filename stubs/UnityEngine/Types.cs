@@ -227,7 +227,8 @@ namespace UnityEngine
     public class AnimationClip : Object { public float length; internal Vector3? end; }
 
     // Clips are blank placeholders of a length (0 unless a view gives one); Play starts one by name. A view's
-    // clips (of its Animation) may move their object: playing one leaves it where the clip ends ("pos").
+    // clips (of its Animation) may move their object: playing one leaves it where the clip ends ("pos"), one of a
+    // length from the frame's animation step on (objects parented to it in the same frame move with it).
     public class Animation : Behaviour
     {
         readonly Dictionary<string, float> lengths = new Dictionary<string, float>();
@@ -249,7 +250,9 @@ namespace UnityEngine
         public bool Play(string n)
         {
             Playing = n; EndsAt = Time.time + lengths.GetValueOrDefault(n);
-            if (ends.TryGetValue(n, out var p)) transform.localPosition = p;
+            if (!ends.TryGetValue(n, out var p)) return true;
+            Engine.sampled.Remove(this); // a clip of a length moves its object when the frame's animations are sampled, as in Unity
+            if (lengths.GetValueOrDefault(n) > 0) Engine.sampled[this] = p; else transform.localPosition = p;
             return true;
         }
         public void Stop() => Playing = null;

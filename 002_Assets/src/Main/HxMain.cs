@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxGatherHero.instance(), HxBuyHero.instance(), HxSuppress.instance(), HxLimitActivity.instance(), HxZodia.instance(), HxAnswer.instance(), HxFighter.instance(), HxPointHero.instance(), HxGameContainer.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxGatherHero.instance(), HxBuyHero.instance(), HxSuppress.instance(), HxLimitActivity.instance(), HxZodia.instance(), HxAnswer.instance(), HxFighter.instance(), HxPointHero.instance(), HxGameContainer.instance(), HxSoul.instance(), HxArtifact.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -75,6 +75,7 @@ public class HxMain : haxe.lang.HxObject
         object msg = new haxe.lang.DynamicObject();
         global::Reflect.setField(msg, "Code", HxMain.LoginCode);
         global::Reflect.setField(msg, "ServerData", _data);
+        HxSoul.instance().showWing = global::haxe.lang.Runtime.toBool(global::Reflect.field(_data, "showWing"));
         global::haxe.lang.Runtime.callField(this.MainMc, "main_php_out", 290016193, new global::Array<object>(new object[]{global::haxe.Json.stringify(msg)}));
     }
 
@@ -247,6 +248,14 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(node, "GameContainer"))
         {
             HxGameContainer.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "SoulChange"))
+        {
+            HxSoul.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "Artifact"))
+        {
+            HxArtifact.instance().event_in(_v);
         }
     }
 
@@ -498,6 +507,14 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GET_POINT_HERO) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_START_POINT_HERO) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_CHANGE_POINT_HERO) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_POINT_HERO_REWARD) ))
         {
             HxPointHero.instance().D_State(serverData, global::haxe.lang.Runtime.eq(code, HxMessageCode.U_POINT_HERO_REWARD));
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GET_SOUL) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_SOUL_CHANGE) ))
+        {
+            HxSoul.instance().D_Soul(serverData, global::haxe.lang.Runtime.eq(code, HxMessageCode.U_SOUL_CHANGE));
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GET_ARTIFACT) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_ARTIFACT_UPGRADE) ))
+        {
+            HxArtifact.instance().D_Artifact(serverData);
         }
     }
 }

@@ -136,4 +136,12 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_CHANGE_POINT_HERO = "7203";
 
     public static string U_POINT_HERO_REWARD = "7204";
+
+    public static string D_GET_SOUL = "5501";
+
+    public static string U_SOUL_CHANGE = "5502";
+
+    public static string D_GET_ARTIFACT = "7101";
+
+    public static string U_ARTIFACT_UPGRADE = "7102";
 }

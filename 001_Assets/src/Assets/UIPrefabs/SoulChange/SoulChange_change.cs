@@ -37,7 +37,7 @@ public class SoulChangeInit : MonoBehaviour
         NotificationCenter.DefaultCenter().AddObserver(this, "On_HxSoulChangeInit");
     }
 
-    public virtual void On_HxSoulChangeShowHide(Notification e)
+    public virtual void On_HxSoulChangeInit(Notification e)
     {
         object data = Reflect.field(e.data, "EventThingsName");
         if (RuntimeServices.EqualityOperator(data, "Init"))
