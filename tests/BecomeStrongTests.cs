@@ -17,7 +17,7 @@ public class BecomeStrongTests
         string file = Path.GetTempFileName();
         File.WriteAllText(file, answers.ToJsonString());
         string o = Play.RunWith(file, Play.ToServerList.Then("click Server_List_Page(Clone)/List/Server_0", "wait 4",
-            "click Game/Menu_Down/DownBtns2/Game_menu_down2_Maze", "wait 1", "click Maze(Clone)/Maze_Game/Play_Btn", "wait 5",
+            "click Game/Menu_H/Game_menu_h_ExpandSystem", "wait 1", "click Game/Menu_Down/DownBtns2/Game_menu_down2_Maze", "wait 1", "click Maze(Clone)/Maze_Game/Play_Btn", "wait 5",
             "click Maze(Clone)/Maze_Break/Break_Btn", "wait 14", "click Fight/ModleAll/Fight_Fail(Clone)/FailurePage/BecomeStrong_Btn", "wait 1", "screen",
             "click " + W + "Functions/Function_3", "screen", "click " + W + "Functions/Function_3/Goto_Btn", "wait 1", "screen"));
         string[] s = o.Split("scene: Main");

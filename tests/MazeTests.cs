@@ -11,7 +11,7 @@ public class MazeTests
     [Fact]
     public void TheDiceWalkToAMonsterWhoseBreakPageFightsItOrHides()
     {
-        string o = Play.Run(Play.ToServerList.Then("click Server_List_Page(Clone)/List/Server_0", "wait 4", Icon, "wait 1", "screen",
+        string o = Play.Run(Play.ToServerList.Then("click Server_List_Page(Clone)/List/Server_0", "wait 4", "click Game/Menu_H/Game_menu_h_ExpandSystem", "wait 1", Icon, "wait 1", "screen",
             Roll, "wait 0.5", Roll, "wait 5", "screen", "click " + W + "Maze_Break/Cancel_Btn", "wait 1", Roll, "wait 5", "screen",
             "click " + W + "Close_Btn", "wait 1", "screen", Icon, "wait 1", Roll, "wait 5", "click " + W + "Maze_Break/Break_Btn", "wait 2", "screen"));
         string[] s = o.Split("scene: Main");

@@ -162,4 +162,11 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_GEM_SELL = "3204";
 
     public static string U_GEM_WASH = "5001";
+    public static string D_GET_SOUL = "5501";
+
+    public static string U_SOUL_CHANGE = "5502";
+
+    public static string D_GET_ARTIFACT = "7101";
+
+    public static string U_ARTIFACT_UPGRADE = "7102";
 }
