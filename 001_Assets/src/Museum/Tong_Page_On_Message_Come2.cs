@@ -128,7 +128,7 @@ public class Tong_Page_On_Message_Come2 : MonoBehaviour
 
     private void set_map(object chapter_info)
     {
-        UnityScript.Lang.Array gates = (UnityScript.Lang.Array)chapter_info;
+        global::Array gates = (global::Array)chapter_info;
         int count = HxArray.getLength(gates);
         for (int index = 0; index < count; index++)
         {
@@ -139,7 +139,7 @@ public class Tong_Page_On_Message_Come2 : MonoBehaviour
 
     private void set_lock_map(object chapter_info)
     {
-        UnityScript.Lang.Array gates = (UnityScript.Lang.Array)chapter_info;
+        global::Array gates = (global::Array)chapter_info;
         int count = HxArray.getLength(gates);
         for (int index = 0; index < count; index++)
         {

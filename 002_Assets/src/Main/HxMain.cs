@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxGatherHero.instance(), HxBuyHero.instance(), HxSuppress.instance(), HxLimitActivity.instance(), HxZodia.instance(), HxAnswer.instance(), HxFighter.instance(), HxPointHero.instance(), HxGameContainer.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxGatherHero.instance(), HxBuyHero.instance(), HxSuppress.instance(), HxLimitActivity.instance(), HxZodia.instance(), HxAnswer.instance(), HxFighter.instance(), HxPointHero.instance(), HxGameContainer.instance(), HxFoundGang.instance(), HxGangPanel.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -248,6 +248,14 @@ public class HxMain : haxe.lang.HxObject
         {
             HxGameContainer.instance().event_in(_v);
         }
+        else if (global::haxe.lang.Runtime.eq(node, "Gang"))
+        {
+            HxFoundGang.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "TongPanel"))
+        {
+            HxGangPanel.instance().event_in(_v);
+        }
     }
 
     // Local data goes back to the class that asked for it (the Mark of the request); an enemy group's row to HxEnemyManager.getEnemyGroup.
@@ -277,6 +285,10 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(mark, "SenceDialogue"))
         {
             HxSenceDialogue.instance().DataReady(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(mark, "gang"))
+        {
+            HxGangPanel.instance().DataReady(_v);
         }
         else
         {
@@ -498,6 +510,14 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GET_POINT_HERO) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_START_POINT_HERO) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_CHANGE_POINT_HERO) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_POINT_HERO_REWARD) ))
         {
             HxPointHero.instance().D_State(serverData, global::haxe.lang.Runtime.eq(code, HxMessageCode.U_POINT_HERO_REWARD));
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GANG_LIST) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GANG_APPLY) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GANG_CREATE) ))
+        {
+            HxFoundGang.instance().D_Answer(code, serverData);
+        }
+        else if (( global::Std.@string(code).Length == 4 && global::Std.@string(code).CompareTo("1111") >= 0 && global::Std.@string(code).CompareTo("1157") <= 0 ))
+        {
+            HxGangPanel.instance().D_Answer(code, serverData); // the gang page's codes, 1111 to 1157
         }
     }
 }

@@ -136,4 +136,54 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_CHANGE_POINT_HERO = "7203";
 
     public static string U_POINT_HERO_REWARD = "7204";
+
+    public static string D_GANG_LIST = "1101";
+
+    public static string U_GANG_APPLY = "1102";
+
+    public static string U_GANG_CREATE = "1103";
+
+    public static string D_GANG_INFO = "1111";
+
+    public static string U_GANG_KICK = "1112";
+
+    public static string U_GANG_LEADER = "1113";
+
+    public static string U_GANG_LEAVE = "1114";
+
+    public static string U_GANG_DELETE = "1115";
+
+    public static string U_GANG_NOTICE = "1116";
+
+    public static string U_GANG_SALARY = "1117";
+
+    public static string U_GANG_INVITE = "1118";
+
+    public static string U_GANG_APPLY_CLEAR = "1119";
+
+    public static string D_GANG_DYNAMIC = "1121";
+
+    public static string U_GANG_APPLY_DEAL = "1122";
+
+    public static string D_GANG_WEIMING = "1131";
+
+    public static string U_GANG_WEIMING_ACTIVE = "1132";
+
+    public static string D_GANG_WUHON = "1141";
+
+    public static string U_GANG_WUHON_STRENGTHEN = "1142";
+
+    public static string D_GANG_DOJO = "1151";
+
+    public static string U_DOJO_LVUP = "1152";
+
+    public static string U_DOJO_GENERAL = "1153";
+
+    public static string U_DOJO_HELP = "1154";
+
+    public static string U_DOJO_REQUIRE_HELP = "1155";
+
+    public static string U_DOJO_REFUSE_HELP = "1156";
+
+    public static string U_DOJO_FIGHT = "1157";
 }

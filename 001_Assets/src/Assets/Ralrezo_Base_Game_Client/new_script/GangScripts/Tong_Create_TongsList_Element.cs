@@ -30,7 +30,7 @@ public class Tong_Create_TongsList_Element : MonoBehaviour
 	
 	// Use this for initialization
 	public virtual void  Awake (){
-		NotificationCenter.DefaultCenter().AddObserver(this, "On_HxOn_HxJoinGuildScene");
+		NotificationCenter.DefaultCenter().AddObserver(this, "On_HxJoinGuildScene");
 		NotificationCenter.DefaultCenter().AddObserver(this, "tong_page_AutoFixCamera_set");
 		
 		GreenMaterial = ((Common_Param_function)GameObject.Find("Common").GetComponent(typeof(Common_Param_function))).get_text_color("Green") ;
@@ -271,7 +271,7 @@ public class Tong_Create_TongsList_Element : MonoBehaviour
 		}
 	}
 	
-	public virtual void  On_HxOn_HxJoinGuildScene (Notification e){
+	public virtual void  On_HxJoinGuildScene (Notification e){
 		string EventThingsName = (string)Reflect.field(e.data , "EventThingsName") ;
 		switch(EventThingsName)
 		{
