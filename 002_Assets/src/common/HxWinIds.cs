@@ -122,4 +122,5 @@ public class HxWinIds : haxe.lang.HxObject
     public static int WIN_Chat = 46;
 
     public static int WIN_GemSuccinct = 50;
+    public static int WIN_Tong_Invite = 48;
 }
