@@ -110,8 +110,8 @@ public class BlackShop_Init : MonoBehaviour
 
                 btnSureClick_s.EventThingsName = "GoldRefresh";
 
-                btnSureClick_s.ParentLayer = 2;
-                btnCannalClick_s.ParentLayer = 2;
+                btnSureClick_s.ParentLayer = 1;
+                btnCannalClick_s.ParentLayer = 1;
 
                 break;
 

@@ -136,4 +136,48 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_CHANGE_POINT_HERO = "7203";
 
     public static string U_POINT_HERO_REWARD = "7204";
+
+    public static string D_BLACK_SHOP = "0501";
+
+    public static string D_BLACK_SHOP_SHIPS = "0502";
+
+    public static string U_BLACK_SHOP_OPEN = "0503";
+
+    public static string U_BLACK_SHOP_MANAGE = "0504";
+
+    public static string U_BLACK_SHOP_SPEED = "0505";
+
+    public static string U_BLACK_SHOP_GAIN = "0506";
+
+    public static string U_BLACK_SHOP_ROB = "0507";
+
+    public static string U_BLACK_SHOP_REFRESH = "0508";
+
+    public static string D_GRIP = "3801";
+
+    public static string D_GRIP_SERVANTS = "3802";
+
+    public static string U_GRIP_RECEIVE = "3803";
+
+    public static string U_GRIP_RELEASE = "3804";
+
+    public static string U_GRIP_PRESS = "3805";
+
+    public static string U_GRIP_BY_NAME = "3806";
+
+    public static string D_GRIP_SEARCH = "3807";
+
+    public static string U_GRIP_DEKARON = "3808";
+
+    public static string D_GRIP_HELPS = "3809";
+
+    public static string D_GRIP_SAVES = "3810";
+
+    public static string U_GRIP_HELP = "3811";
+
+    public static string U_GRIP_SAVE = "3812";
+
+    public static string U_GRIP_REVOLT = "3813";
+
+    public static string U_GRIP_CAGE = "3814";
 }

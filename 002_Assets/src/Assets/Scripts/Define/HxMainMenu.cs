@@ -744,6 +744,16 @@ public class HxMainMenu : haxe.lang.HxObject {
                     ;
                 }
                  else if ((Runtime.eq(eventFrom, "UIGrip"))) {
+                    if (HxMainMenu.CheckOpen(HxMainMenu.TYPE_CHICKEN, default(haxe.lang.Null<bool>), default(haxe.lang.Null<int>))) {
+                        if (HxMainMenu.slaveOpen) {
+                            HxGripServant.instance().initGrip(false, new haxe.lang.Null<bool>(true, true));
+                        }
+                         else {
+                            HxMessageManager.Notice(HxTEXT.OneString(41), default(object));
+                        }
+                        ;
+                    }
+                    ;
                     HxNewGuide.instance().listenerGuide(HxGuideCondition.PARAMS_CUSTOM, HxGuideCondition.PARAMS_NEXT);
                 }
                  else if ((Runtime.eq(eventFrom, "UIGemPanel"))) {
