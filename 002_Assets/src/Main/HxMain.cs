@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxGatherHero.instance(), HxBuyHero.instance(), HxSuppress.instance(), HxLimitActivity.instance(), HxZodia.instance(), HxAnswer.instance(), HxFighter.instance(), HxPointHero.instance(), HxGameContainer.instance(), HxDrugSoulAndHeart.instance(), HxTianMing.instance(), HxMaze.instance(), HxBecomeStrong.instance(), HxGemPanel.instance(), HxGemSuccinct.instance(), HxCheckEquip.instance(), HxSoul.instance(), HxArtifact.instance(), HxFoundGang.instance(), HxGangPanel.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxGatherHero.instance(), HxBuyHero.instance(), HxSuppress.instance(), HxLimitActivity.instance(), HxZodia.instance(), HxAnswer.instance(), HxFighter.instance(), HxPointHero.instance(), HxGameContainer.instance(), HxDrugSoulAndHeart.instance(), HxTianMing.instance(), HxMaze.instance(), HxBecomeStrong.instance(), HxGemPanel.instance(), HxGemSuccinct.instance(), HxCheckEquip.instance(), HxSoul.instance(), HxArtifact.instance(), HxFoundGang.instance(), HxGangPanel.instance(), HxBlackShop.instance(), HxGripServant.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -296,6 +296,14 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(node, "TongPanel"))
         {
             HxGangPanel.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "BlackShop"))
+        {
+            HxBlackShop.instance().event_in(_v);
+        }
+        else if (( global::haxe.lang.Runtime.eq(node, "Grip") || global::haxe.lang.Runtime.eq(node, "GripServant") ))
+        {
+            HxGripServant.instance().event_in(_v);
         }
     }
 
@@ -607,6 +615,14 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::Std.@string(code).Length == 4 && global::Std.@string(code).CompareTo("1111") >= 0 && global::Std.@string(code).CompareTo("1157") <= 0 ))
         {
             HxGangPanel.instance().D_Answer(code, serverData); // the gang page's codes, 1111 to 1157
+        }
+        else if (global::Std.@string(code).StartsWith("050"))
+        {
+            HxBlackShop.instance().D_BlackShop(data);      // 0501 to 0508
+        }
+        else if (global::Std.@string(code).StartsWith("38"))
+        {
+            HxGripServant.instance().D_Grip(data);         // 3801 to 3814
         }
     }
 }
