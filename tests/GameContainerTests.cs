@@ -4,7 +4,8 @@ using Xunit;
 
 // The game container (Game_Container_* in the main scene, HxGameContainer): a role's row (the ranking's) shows it
 // at the row with the role's {Id, Name, WindId, POS} (on_HxGameContainerAccept, what the ranking's logic sends for
-// its row); a click beside it hides it (on_HxGameContainerHide); Chat hides it and opens the chat page (window 46).
+// its row); a click beside it hides it (on_HxGameContainerHide); Chat hides it and opens the chat page (window 46)
+// for a private talk with the role.
 [Collection("InGame")]
 public class GameContainerTests
 {
@@ -41,7 +42,9 @@ public class GameContainerTests
         Assert.Contains("window: ChatPage(Clone)", s);
         Assert.Equal(1000, GameObject.Find("Ranking(Clone)").transform.position.x);   // the row's window steps aside
         Assert.DoesNotContain("Exception", s);
-        Object.DestroyImmediate(GameObject.Find("ChatPage(Clone)"));
+        Player.Do("click ChatPage(Clone)/Close_Btn");                                    // the chat closes back to the row's window
+        Player.Do("wait 1");
+        Assert.Equal(0, GameObject.Find("Ranking(Clone)").transform.position.x);
         Object.DestroyImmediate(GameObject.Find("Ranking(Clone)"));
         ClickLayer.NowClickLayer = 0;
     }

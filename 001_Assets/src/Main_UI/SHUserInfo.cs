@@ -26,4 +26,5 @@ public static string SERVER_LINK = string.Empty;
 public static int SERVER_PORT;
 public static string ServerListCode = "1000";
 public static string CreateRoleCode = "1001";
+public static bool IsOnlyChat; //聊天页：只看玩家的聊天（不看系统消息）
 }

@@ -2,8 +2,8 @@ using System;
 using haxe.lang;
 
 // The game container: the menu that a role's row opens (the ranking's, the fire fighting's, the world boss's, with the
-// role's {Id, Name, WindId, POS}); its ViewEquip opens the role's equipment (window 31) and its Chat the chat page
-// (window 46), their screens coming in later issues; either, or a click beside it (Hide), hides it.
+// role's {Id, Name, WindId, POS}); its ViewEquip opens the role's equipment (window 31, its screen coming in a later issue)
+// and its Chat a private talk with the role (the chat, back to the row's window on closing); either, or a click beside it (Hide), hides it.
 public class HxGameContainer : haxe.lang.HxObject
 {
     public HxGameContainer()
@@ -35,11 +35,15 @@ public class HxGameContainer : haxe.lang.HxObject
     {
         object name = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
         global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxGameContainerHide", "GameContainer", "click", null, "Hide"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
-        if (( global::haxe.lang.Runtime.eq(name, "ViewEquip") || global::haxe.lang.Runtime.eq(name, "Chat") ))
+        object param = global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true);
+        if (global::haxe.lang.Runtime.eq(name, "ViewEquip"))
         {
-            int win = ( (global::haxe.lang.Runtime.eq(name, "ViewEquip")) ? (HxWinIds.WIN_CheckEquip) : (HxWinIds.WIN_Chat) );
-            object args = new haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (win) )}));
+            object args = new haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (HxWinIds.WIN_CheckEquip) )}));
             HxCreate.Create(args, default(haxe.lang.Null<bool>));
+        }
+        else if (global::haxe.lang.Runtime.eq(name, "Chat"))
+        {
+            HxChat.instance().privateTalk(global::Std.@string(global::Reflect.field(param, "Name")), global::haxe.lang.Runtime.toInt(global::Reflect.field(param, "WindId")));
         }
     }
 

@@ -136,4 +136,10 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_CHANGE_POINT_HERO = "7203";
 
     public static string U_POINT_HERO_REWARD = "7204";
+
+    public static string D_CHAT_LIST = "4601";
+
+    public static string U_CHAT_SEND = "4602";
+
+    public static string D_CHAT_FIND_PLAYER = "4603";
 }

@@ -25,6 +25,7 @@ public class Chat_Page_On_Message_Come : MonoBehaviour
 		NotificationCenter.DefaultCenter().AddObserver(this,"chat_page_on_message_come");
 		NotificationCenter.DefaultCenter().AddObserver(this,"get_chat_page_gameobject");
         NotificationCenter.DefaultCenter().AddObserver(this, "chat_page_set_return_window_id");
+        NotificationCenter.DefaultCenter().AddObserver(this, "on_HxChat"); //逻辑层 HxChat 的消息
 		color_text_main = ChatText.GetComponent<Color_Text_Bmp_Main>();
 	}
 
@@ -37,6 +38,8 @@ public class Chat_Page_On_Message_Come : MonoBehaviour
         Reflect.setField(info, "EventParam", null);
         NotificationCenter.DefaultCenter().PostNotification(this, "main_on_event", info);
     }
+
+    public  virtual 	void 	on_HxChat (Notification e) { chat_page_on_message_come(e); }
 
     public  virtual 	void 	chat_page_on_message_come (Notification e) {
         DynamicObject recieve_info = e.data as DynamicObject;
