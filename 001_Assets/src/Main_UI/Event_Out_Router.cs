@@ -15,6 +15,7 @@ public virtual void Awake(){
 public virtual void on_event_out(Notification e){
   if(RuntimeServices.EqualityOperator(Reflect.field(e.data, "EventNode"), "Main_Scence_Init")) NotificationCenter.DefaultCenter().PostNotification(this, "main_scence_on_init_msg_come", e.data);
   else if(RuntimeServices.EqualityOperator(Reflect.field(e.data, "EventNode"), "MainSenceCamera")) NotificationCenter.DefaultCenter().PostNotification(this, "on_switch_cam", e.data); //MainTask 按 on_switch_cam 监听
+  else if(RuntimeServices.EqualityOperator(Reflect.field(e.data, "EventNode"), "TongPanel")) NotificationCenter.DefaultCenter().PostNotification(this, "on_tong_page_message_come", e.data); //联盟页按 EventFrom 分给各页
   else
   NotificationCenter.DefaultCenter().PostNotification(this, RuntimeServices.op_Addition("on_", Reflect.field(e.data, "EventFrom")), e.data);
   NotificationCenter.DefaultCenter().PostNotification(this, RuntimeServices.op_Addition("On_", Reflect.field(e.data, "EventFrom")), e.data); //new_pvp 的窗口（Insurgency 等）按 "On_" + EventFrom 监听

@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxGatherHero.instance(), HxBuyHero.instance(), HxSuppress.instance(), HxLimitActivity.instance(), HxZodia.instance(), HxAnswer.instance(), HxFighter.instance(), HxPointHero.instance(), HxGameContainer.instance(), HxChat.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxGatherHero.instance(), HxBuyHero.instance(), HxSuppress.instance(), HxLimitActivity.instance(), HxZodia.instance(), HxAnswer.instance(), HxFighter.instance(), HxPointHero.instance(), HxGameContainer.instance(), HxChat.instance(), HxGangEscort.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -99,6 +99,11 @@ public class HxMain : haxe.lang.HxObject
     public virtual void event_in(object _v)
     {
         object node = global::haxe.lang.Runtime.getField(_v, "EventNode", 434762524, true);
+        if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventFrom", 346197636, true), "UIGangEscort"))
+        {
+            HxGangEscort.instance().event_in(_v); // the escort's screens: the guild page's tab (TongPanel), its window (GangEscort) and accounts (GangEscortEnd)
+        }
+
         if (( global::haxe.lang.Runtime.eq(node, "Menu") || global::haxe.lang.Runtime.eq(node, "GameMenu") ))
         {
             HxMainMenu.instance().event_in(_v);
@@ -514,6 +519,10 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_CHAT_FIND_PLAYER))
         {
             HxChat.instance().D_Find(serverData);
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_ESCORT_INFO) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_ESCORT_JOIN) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_ESCORT_HIT) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_ESCORT_FIGHT) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_ESCORT_CLEAR) || global::haxe.lang.Runtime.eq(code, HxMessageCode.D_ESCORT_ACCOUNT) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_ESCORT_DOUBLE) ))
+        {
+            HxGangEscort.instance().D_Answer(code, serverData);
         }
     }
 }

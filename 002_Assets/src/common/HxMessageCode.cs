@@ -142,4 +142,18 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_CHAT_SEND = "4602";
 
     public static string D_CHAT_FIND_PLAYER = "4603";
+
+    public static string D_ESCORT_INFO = "6202";
+
+    public static string U_ESCORT_JOIN = "6203";
+
+    public static string U_ESCORT_HIT = "6204";
+
+    public static string U_ESCORT_FIGHT = "6205";
+
+    public static string U_ESCORT_CLEAR = "6206";
+
+    public static string D_ESCORT_ACCOUNT = "6801";
+
+    public static string U_ESCORT_DOUBLE = "6802";
 }

@@ -118,4 +118,8 @@ public class HxWinIds : haxe.lang.HxObject
     public static int WIN_CheckEquip = 31;
 
     public static int WIN_Chat = 46;
+
+    public static int WIN_ChargeDart = 62;
+
+    public static int WIN_EscortCarEnd = 68;
 }

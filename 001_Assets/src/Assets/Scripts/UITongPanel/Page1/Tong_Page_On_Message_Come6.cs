@@ -44,6 +44,7 @@ public class Tong_Page_On_Message_Come6 : MonoBehaviour
 			var _dataMsg = Reflect.field(_data, "EventParam");
 			BroadcastMessage("tong_escort_carstatus_init_set", _dataMsg);
 		}
+		else if ( RuntimeServices.EqualityOperator(_thingsName, "EscortList")) BroadcastMessage("tong_escort_list_init", Reflect.field(_data, "EventParam")); //运输的信息列表
 		else if ( RuntimeServices.EqualityOperator(_thingsName, "Countdown"))
 		{
 			_dataStr = (string)RuntimeServices.Coerce(Reflect.field(_data, "EventParam"), typeof(string));
