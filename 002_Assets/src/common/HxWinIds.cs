@@ -123,4 +123,7 @@ public class HxWinIds : haxe.lang.HxObject
 
     public static int WIN_GemSuccinct = 50;
     public static int WIN_Tong_Invite = 48;
+    public static int WIN_ChargeDart = 62;
+
+    public static int WIN_EscortCarEnd = 68;
 }
