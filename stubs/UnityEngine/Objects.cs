@@ -45,6 +45,8 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool activeSelf_ = true, awoken, keep, placeholder;
         internal System.Text.Json.JsonElement? view;
+        internal GameObject asset; // a prefab's own scripts, once asked for (Engine.Asset)
+        internal bool prefab;
         public int layer;
         public string tag = "Untagged";
         public Transform transform { get; }
@@ -74,6 +76,7 @@ namespace UnityEngine
         {
             var c = components.FirstOrDefault(x => t.IsInstanceOfType(x) && !x.destroyed);
             if (c == null && placeholder && !t.IsAbstract && t != typeof(MonoBehaviour)) c = AddComponent(t);
+            if (c == null && prefab) c = Engine.Asset(this).GetComponent(t);
             return c;
         }
         public Component GetComponent(string type) { var t = Engine.TypeByName(type); return t == null ? null : GetComponent(t); }

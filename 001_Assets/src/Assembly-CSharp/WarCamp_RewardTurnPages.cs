@@ -57,7 +57,7 @@ public class WarCamp_RewardTurnPages : MonoBehaviour
 			warCamp_RewardItem.localPosition = new Vector3(spacing * (float)i, 0f, 0.1f);
 			change_all_child_shader(warCamp_RewardItem);
 		}
-		Drag component = (Drag)(object)gameObject.GetComponent("Drag");
+		DragBox component = (DragBox)(object)gameObject.GetComponent("DragBox");
 		component.initPages(totalPages, currentPage);
 	}
 

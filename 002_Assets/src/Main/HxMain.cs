@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxGatherHero.instance(), HxBuyHero.instance(), HxSuppress.instance(), HxLimitActivity.instance(), HxZodia.instance(), HxAnswer.instance(), HxFighter.instance(), HxPointHero.instance(), HxGameContainer.instance(), HxDrugSoulAndHeart.instance(), HxTianMing.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxGatherHero.instance(), HxBuyHero.instance(), HxSuppress.instance(), HxLimitActivity.instance(), HxZodia.instance(), HxAnswer.instance(), HxFighter.instance(), HxPointHero.instance(), HxGameContainer.instance(), HxDrugSoulAndHeart.instance(), HxTianMing.instance(), HxFireFighting.instance(), HxNewFaction.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -255,6 +255,14 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(node, "TianMing"))
         {
             HxTianMing.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "FireFighting"))
+        {
+            HxFireFighting.instance().event_in(_v);
+        }
+        else if (( global::haxe.lang.Runtime.eq(node, "SelectWarCamp") || global::haxe.lang.Runtime.eq(node, "WarCamp") ))
+        {
+            HxNewFaction.instance().event_in(_v);
         }
     }
 
@@ -518,6 +526,34 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_TIANMING) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_TIANMING_UP) ))
         {
             HxTianMing.instance().D_Info(serverData);
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_FIRE_INFO) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_FIRE_RECEIVE) ))
+        {
+            HxFireFighting.instance().D_Info(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_FIRE_REPORT))
+        {
+            HxFireFighting.instance().D_Report(serverData);
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.U_FIRE_DEKARON) || global::haxe.lang.Runtime.eq(code, HxMessageCode.D_FIRE_VIEW) ))
+        {
+            HxFireFighting.instance().D_Fight(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_CHOOSE_CAMP))
+        {
+            HxNewFaction.instance().D_Choose(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_WAR_CAMP))
+        {
+            HxNewFaction.instance().D_Info(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_WAR_CAMP_ATTACK))
+        {
+            HxNewFaction.instance().D_Fight(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_WAR_CAMP_QUIT))
+        {
+            HxNewFaction.instance().D_Quit(serverData);
         }
     }
 }

@@ -146,4 +146,22 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string D_TIANMING = "6004";
 
     public static string U_TIANMING_UP = "6005";
+
+    public static string D_FIRE_INFO = "0601";
+
+    public static string D_FIRE_REPORT = "0602";
+
+    public static string U_FIRE_DEKARON = "0603";
+
+    public static string D_FIRE_VIEW = "0604";
+
+    public static string U_FIRE_RECEIVE = "0605";
+
+    public static string U_CHOOSE_CAMP = "1801";
+
+    public static string D_WAR_CAMP = "1802";
+
+    public static string U_WAR_CAMP_ATTACK = "1803";
+
+    public static string U_WAR_CAMP_QUIT = "1804";
 }

@@ -25,7 +25,7 @@ public class FireFighting_prefabPersonPanel_Init : MonoBehaviour
 
     public FireFighting_prefabPersonPanel_Init()
     {
-        this.PosArr = (UnityScript.Lang.Array)(System.Array)new int[]{784, 2, 821, 2, 859, 2};
+        this.PosArr = new UnityScript.Lang.Array(784, 2, 821, 2, 859, 2);
         this.TitleArr = new System.Collections.ArrayList();
     }
 
