@@ -126,4 +126,5 @@ public class HxWinIds : haxe.lang.HxObject
     public static int WIN_ChargeDart = 62;
 
     public static int WIN_EscortCarEnd = 68;
+    public static int WIN_WarCamp = 18;
 }
