@@ -42,6 +42,10 @@ public class SoulChangeTests
 
         s = Do("drag " + W + "SoulChange_head_slip -100", "wait 0.5", "screen");                             // a slip to the left: the next soul
         Assert.Contains(W + "SoulChange_left_contents/SoulChange_left_PersonName_text: 刘备", s);
+        s = Do("click " + W + "SoulChange_wing_Btn", "wait 0.5", "screen");                                  // the wing hidden: its tick off
+        Assert.DoesNotContain(W + "SoulChange_wing_hook: √", s);
+        s = Do("click " + W + "SoulChange_wing_Btn", "wait 0.5", "screen");
+        Assert.Contains(W + "SoulChange_wing_hook: √", s);
         s = Do("click " + W + "Explain_Btn", "wait 0.5", "screen");
         Assert.Contains(W + "SoulChange_Explain/Close_Btn: 关闭", s);
         s = Do("click " + W + "SoulChange_Explain/Close_Btn", "wait 0.5", "click " + W + "Close_Btn", "wait 0.5", "click Game/Menu_H/Game_menu_h_ExpandSystem", "wait 1", "screen");

@@ -73,6 +73,14 @@ public class HxSoul : haxe.lang.HxObject
         {
             this.send(HxMessageCode.U_SOUL_CHANGE, ( "{\"index\":" + this.shown ) + "}");
         }
+        else if (global::haxe.lang.Runtime.eq(name, "ShowWingBox"))
+        {
+            this.showWing = !this.showWing;
+            object param = new haxe.lang.DynamicObject();
+            global::Reflect.setField(param, "ShowWing", this.showWing);
+            global::Reflect.setField(param, "WingTexturename", null);
+            this.eventOut("HxSoulChangeInit", "ShowWing", param);
+        }
     }
 
     // The answer of 5501 and 5502: the state; the window shows the role's soul, or after a change the soul changed.
