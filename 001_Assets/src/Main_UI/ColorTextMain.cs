@@ -18,6 +18,11 @@ public bool TextChangeDynamic; //文字会在运行中更换
 //文字高度：行数 × 字号
 public float FontTotalHeight => (text.Split('\n').Length) * size;
 
+//开始时画出面板上设好的 Text
+public virtual void Start(){
+  if(text == string.Empty && !string.IsNullOrEmpty(Text)) change_text(Text);
+}
+
 //为 true 时，文字生成后通知同一物体上的脚本生成点击背景（on_color_text_create_complete）
 public virtual void set_if_create_link_back(bool _create){
   if_create_link_back = _create;

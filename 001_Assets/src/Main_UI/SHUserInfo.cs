@@ -26,4 +26,5 @@ public static string SERVER_LINK = string.Empty;
 public static int SERVER_PORT;
 public static string ServerListCode = "1000";
 public static string CreateRoleCode = "1001";
+public static string AppServerType = string.Empty; //跨服战请求的 app（游戏服务端的类型）
 }

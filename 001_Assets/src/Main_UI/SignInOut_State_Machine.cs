@@ -24,6 +24,13 @@ public static string GetIDFA(){ return Bonjour.getIDFA(); }
 public static string GetMacAddress(){ return Bonjour.get_mac_address(); }
 public static string get_device_string(){ return Bonjour.get_device_string(); }
 
+//请求签名：按键名顺序拼成 k=v&k=v（盐接在最后一个值后），转义、大写后取 md5（同登录的 sig）
+public static string make_sign(string[] keys, string[] values){
+  string[] pairs = new string[keys.Length];
+  for(int i = 0; i < keys.Length; i++) pairs[i] = keys[i] + "=" + values[i];
+  return md5CS.Md5Sum(WWW.EscapeURL(string.Join("&", pairs)).ToUpper());
+}
+
 public virtual void Awake(){
   NotificationCenter.DefaultCenter().AddObserver(this, "player_has_login_check");
   NotificationCenter.DefaultCenter().AddObserver(this, "self_platform_set_params_done");

@@ -82,6 +82,13 @@ public class HxActivity : haxe.lang.HxObject
             return ;
         }
 
+        if (( id == HxWinIds.WIN_BossBattle ))
+        {
+            this.activityOut(3, null);
+            HxBossBattle.instance().MenuOpen();
+            return ;
+        }
+
         string from = ( (id == HxWinIds.WIN_Daily) ? ("UIMenuDaily") : ( (id == HxWinIds.WIN_GameLevels) ? ("UIGameLevels") : ( (id == HxWinIds.WIN_Zodia) ? ("UIZodia") : (null) ) ) );
         if (( from == null ))
         {

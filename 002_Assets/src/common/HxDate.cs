@@ -13,6 +13,13 @@ public class HxDate : haxe.lang.HxObject
         return d.ToString("yyyy-MM-dd", global::System.Globalization.CultureInfo.InvariantCulture);
     }
 
+    // A server timestamp as its time in UTC+8 in the given format (the ghostdom's last downers).
+    public static string time_to_string_format_e8(double t, string format)
+    {
+        global::System.DateTime d = global::System.DateTime.UnixEpoch.AddSeconds(( t + 28800 ));
+        return d.ToString(format, global::System.Globalization.CultureInfo.InvariantCulture);
+    }
+
     // Now, in milliseconds since 1970 (UTC): the time the game started plus the engine's running time.
     public static double timestamp_utc => ( HxDate.started + ( UnityEngine.Time.time * 1000 ) );
 

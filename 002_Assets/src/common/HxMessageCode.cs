@@ -148,4 +148,10 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string D_TIANMING = "6004";
 
     public static string U_TIANMING_UP = "6005";
+
+    public static string D_BOSS_BATTLE = "3301";
+
+    public static string U_BOSS_CHALLENGE = "3302";
+
+    public static string U_BOSS_SPEED_UP = "3303";
 }

@@ -153,6 +153,17 @@ public class HxRoleUser : haxe.lang.HxObject
         return this.fightPower;
     }
 
+    // The copper (贝里) the role has.
+    public virtual int getcopper()
+    {
+        return this.money;
+    }
+
+    public static string getUserId()
+    {
+        return HxRoleUser.instance().userId;
+    }
+
     public virtual int getgold()
     {
         return this.gold;

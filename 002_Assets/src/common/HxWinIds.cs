@@ -120,4 +120,6 @@ public class HxWinIds : haxe.lang.HxObject
     public static int WIN_CheckEquip = 31;
 
     public static int WIN_Chat = 46;
+
+    public static int WIN_BossBattle = 33;
 }

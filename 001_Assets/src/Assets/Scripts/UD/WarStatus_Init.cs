@@ -115,7 +115,7 @@ public class WarStatus_Init : MonoBehaviour
                     this.csw_data.Item_Button_Statu(check_left_btn, check_left_btn.Find("WarStatus_Check_Left_BtnTf"), false);// 确保按钮状态是一致的
                     this.csw_data.Item_Button_Statu(check_right_btn, check_right_btn.Find("WarStatus_Check_Right_BtnTf"), false);// 确保按钮状态是一致的
 
-                    fightNum = HxArray.getLength((System.Array)Boo.Lang.Runtime.RuntimeServices.Coerce(ids, typeof(System.Array)));
+                    fightNum = HxArray.getLength((Array)Boo.Lang.Runtime.RuntimeServices.Coerce(ids, typeof(Array)));
                 }
                 else if (!Boo.Lang.Runtime.RuntimeServices.ToBool(guessdetail)) // 可以竞猜//
                 {
@@ -142,8 +142,8 @@ public class WarStatus_Init : MonoBehaviour
                 for (int i = 0; i <fightNum; i++)
                 {
                     CrossServerWar_Click_Event cswce_js = (CrossServerWar_Click_Event)check_btn_T[i].GetComponent(typeof(CrossServerWar_Click_Event));
-                    cswce_js.checkFightID = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(HxArray.getChildByIndex((System.Array)Boo.Lang.Runtime.RuntimeServices.Coerce(ids, typeof(System.Array)), i));
-                    bar.set_win_tag(i, HxArray.getChildByIndex((System.Array)Boo.Lang.Runtime.RuntimeServices.Coerce(twoWin, typeof(System.Array)), i) + string.Empty);
+                    cswce_js.checkFightID = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(HxArray.getChildByIndex((Array)Boo.Lang.Runtime.RuntimeServices.Coerce(ids, typeof(Array)), i));
+                    bar.set_win_tag(i, HxArray.getChildByIndex((Array)Boo.Lang.Runtime.RuntimeServices.Coerce(twoWin, typeof(Array)), i) + string.Empty);
 
                 } 
 
