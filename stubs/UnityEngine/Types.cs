@@ -230,7 +230,7 @@ namespace UnityEngine
     public class AnimationClip : Object { public float length; internal Vector3? end; }
 
     // Clips are blank placeholders of a length (0 unless a view gives one); Play starts one by name. A view's
-    // clips (of its Animation) may move their object: playing one leaves it where the clip ends ("pos").
+    // clips (of its Animation) may move their object: playing one leaves it where the clip ends ("pos"), from the end of the frame.
     public class Animation : Behaviour
     {
         readonly Dictionary<string, float> lengths = new Dictionary<string, float>();
@@ -252,7 +252,7 @@ namespace UnityEngine
         public bool Play(string n)
         {
             Playing = n; EndsAt = Time.time + lengths.GetValueOrDefault(n);
-            if (ends.TryGetValue(n, out var p)) transform.localPosition = p;
+            if (ends.TryGetValue(n, out var p)) Engine.clipEnds[transform] = p;
             return true;
         }
         public void Stop() => Playing = null;

@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxGatherHero.instance(), HxBuyHero.instance(), HxSuppress.instance(), HxLimitActivity.instance(), HxZodia.instance(), HxAnswer.instance(), HxFighter.instance(), HxPointHero.instance(), HxGameContainer.instance(), HxDrugSoulAndHeart.instance(), HxTianMing.instance(), HxBossBattle.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxGatherHero.instance(), HxBuyHero.instance(), HxSuppress.instance(), HxLimitActivity.instance(), HxZodia.instance(), HxAnswer.instance(), HxFighter.instance(), HxPointHero.instance(), HxGameContainer.instance(), HxDrugSoulAndHeart.instance(), HxTianMing.instance(), HxBossBattle.instance(), HxGhostlands.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -259,6 +259,10 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(node, "BossBattle"))
         {
             HxBossBattle.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "Ghostlands"))
+        {
+            HxGhostlands.instance().event_in(_v);
         }
     }
 
@@ -530,6 +534,18 @@ public class HxMain : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_BOSS_BATTLE) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_BOSS_CHALLENGE) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_BOSS_SPEED_UP) ))
         {
             HxBossBattle.instance().D_Info(serverData);
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GHOSTLANDS) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GHOSTLANDS_CHAPTER) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GHOSTLANDS_BUY) ))
+        {
+            HxGhostlands.instance().D_State(serverData, ( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GHOSTLANDS) ) ? ("Init") : (( global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GHOSTLANDS_CHAPTER) ) ? ("TurnPage") : ("BuyCount")));
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GHOSTLANDS_ENTER))
+        {
+            HxGhostlands.instance().D_Enter(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GHOSTLANDS_RANK))
+        {
+            HxGhostlands.instance().D_Rank(serverData);
         }
     }
 }

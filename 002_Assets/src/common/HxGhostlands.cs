@@ -1,7 +1,12 @@
 using System;
 using haxe.lang;
 
-// The ghost lands: the main menu opens their window.
+// The ghost lands (鬼域, window 73, view Ghostlands; its scripts send EventNode Ghostlands): the main menu opens their window,
+// the game server tells the state (7301: {inprogress, totalStarLv, leftenterCount, leftbuyCount, buyCost, rank, starReward,
+// chapter, rewardVo, passInfos: eight maps {passId, name, state: LOCK, OPEN, INPROGRESS or PASSED, maxStarLv}}), as the window
+// reads it. TurnPage turns the layer (7302), Enter enters a map (7303; a locked one or no entry left: a tip): the window
+// closes and the main scene becomes the map's scene (the GhostlandScene screens: its stars, the last downers, the rewards,
+// the node to fight); Ranking (7304), BuyCountTips / BuyCount buy an entry for diamonds (7305); Hide closes the window.
 public class HxGhostlands : haxe.lang.HxObject
 {
     public HxGhostlands()
@@ -27,6 +32,11 @@ public class HxGhostlands : haxe.lang.HxObject
 
     public static HxGhostlands m_instance;
 
+    public object root;
+
+    // The window's state: 7301's content, its layer and counts as they change.
+    public object state;
+
     public virtual void ghostlandInit()
     {
         object args = new haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (HxWinIds.WIN_Ghostlands) )}));
@@ -35,5 +45,150 @@ public class HxGhostlands : haxe.lang.HxObject
 
     public virtual void UICreated(object Mark)
     {
+        this.state = null;
+        HxStore.send(HxMessageCode.D_GHOSTLANDS, "{}");
+    }
+
+    public virtual void event_in(object _v)
+    {
+        object name = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
+        object param = global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true);
+        if (global::haxe.lang.Runtime.eq(name, "Hide"))
+        {
+            this.state = null;
+            this.eventOut("HxGhostlandsShowClose", "Hide", null);
+        }
+        else if (( this.state == null ))
+        {
+            return ;
+        }
+        else if (global::haxe.lang.Runtime.eq(name, "TurnPage"))
+        {
+            HxStore.send(HxMessageCode.U_GHOSTLANDS_CHAPTER, ( "{\"chapter\":" + ( global::haxe.lang.Runtime.toInt(global::Reflect.field(this.state, "chapter")) + global::haxe.lang.Runtime.toInt(param) ) ) + "}");
+        }
+        else if (global::haxe.lang.Runtime.eq(name, "Enter"))
+        {
+            this.enter(global::Std.@string(param));
+        }
+        else if (global::haxe.lang.Runtime.eq(name, "Ranking"))
+        {
+            HxStore.send(HxMessageCode.D_GHOSTLANDS_RANK, "{}");
+        }
+        else if (global::haxe.lang.Runtime.eq(name, "BuyCountTips"))
+        {
+            if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(this.state, "leftbuyCount")) <= 0 ))
+            {
+                HxMessageManager.Notice(HxTEXT.OneString(7304), null);
+                return ;
+            }
+
+            this.eventOut("HxGhostlands_Init", "BuyCountTips", HxTEXT.OneString(7303).Replace("$X$", global::Std.@string(global::Reflect.field(this.state, "buyCost"))));
+        }
+        else if (global::haxe.lang.Runtime.eq(name, "BuyCount"))
+        {
+            if (( HxRoleUser.instance().getgold() < global::haxe.lang.Runtime.toInt(global::Reflect.field(this.state, "buyCost")) ))
+            {
+                HxMessageManager.Notice(HxTEXT.OneString(385), null);
+                return ;
+            }
+
+            HxStore.send(HxMessageCode.U_GHOSTLANDS_BUY, "{}");
+        }
+    }
+
+    // A map of the shown layer: a locked one, or an entry that would cost one when none is left, shows its tip.
+    public virtual void enter(string passId)
+    {
+        global::Array passes = ((global::Array) (global::Reflect.field(this.state, "passInfos")) );
+        for (int i = 0; i < passes.length; i++)
+        {
+            if (( global::Std.@string(global::Reflect.field(passes[i], "passId")) == passId ))
+            {
+                string s = global::Std.@string(global::Reflect.field(passes[i], "state"));
+                if (( ( ( s != "OPEN" ) && ( s != "PASSED" ) ) && ( s != "INPROGRESS" ) ))
+                {
+                    HxMessageManager.Notice(HxTEXT.OneString(7301), null);
+                }
+                else if (( ( s != "INPROGRESS" ) && ( global::haxe.lang.Runtime.toInt(global::Reflect.field(this.state, "leftenterCount")) <= 0 ) ))
+                {
+                    HxMessageManager.Notice(HxTEXT.OneString(7302), null);
+                }
+                else
+                {
+                    HxStore.send(HxMessageCode.U_GHOSTLANDS_ENTER, ( "{\"passId\":\"" + passId ) + "\"}");
+                }
+
+                return ;
+            }
+        }
+    }
+
+    // 7301 the window's Init and Show; 7302 a layer (TurnPage); 7305 the counts (BuyCount) with the purse.
+    public virtual void D_State(object _v, string thingsName)
+    {
+        if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "code")) != 0 ))
+        {
+            return ;
+        }
+
+        object content = global::Reflect.field(_v, "content");
+        if (( this.state == null ))
+        {
+            this.state = content;
+        }
+        else
+        {
+            global::Array<object> fields = global::Reflect.fields(content);
+            for (int i = 0; i < fields.length; i++)
+            {
+                global::Reflect.setField(this.state, global::haxe.lang.Runtime.toString(fields[i]), global::Reflect.field(content, global::haxe.lang.Runtime.toString(fields[i])));
+            }
+        }
+
+        if (global::Reflect.hasField(content, "purse"))
+        {
+            HxRoleUser.instance().refreshPurse(global::Reflect.field(content, "purse"));
+        }
+
+        this.eventOut("HxGhostlands_Init", thingsName, this.state);
+        if (( thingsName == "Init" ))
+        {
+            this.eventOut("HxGhostlandsShowClose", "Show", null);
+        }
+    }
+
+    public virtual void D_Rank(object _v)
+    {
+        if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "code")) == 0 ))
+        {
+            this.eventOut("HxGhostlands_Init", "Ranking", global::Reflect.field(_v, "content"));
+        }
+    }
+
+    // 7303: the window closes and the map's scene shows: its stars and the left-top panel (RefreshStar), its title and
+    // downers (Init), the node to fight (CurrentNode).
+    public virtual void D_Enter(object _v)
+    {
+        if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "code")) != 0 ))
+        {
+            return ;
+        }
+
+        object content = global::Reflect.field(_v, "content");
+        this.state = null;
+        this.eventOut("HxGhostlandsShowClose", "Hide", null);
+        this.sceneOut("RefreshStar", content);
+        this.sceneOut("Init", content);
+        this.sceneOut("CurrentNode", global::haxe.lang.Runtime.toInt(global::Reflect.field(content, "node")));
+    }
+
+    public virtual void eventOut(string from, string thingsName, object param)
+    {
+        global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{from, "Ghostlands", "click", param, thingsName}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
+    }
+
+    public virtual void sceneOut(string thingsName, object param)
+    {
+        global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxGhostScence_Init_Init", "GhostlandScene", "click", param, thingsName}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
     }
 }

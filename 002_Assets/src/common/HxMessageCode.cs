@@ -154,4 +154,14 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_BOSS_CHALLENGE = "3302";
 
     public static string U_BOSS_SPEED_UP = "3303";
+
+    public static string D_GHOSTLANDS = "7301";
+
+    public static string U_GHOSTLANDS_CHAPTER = "7302";
+
+    public static string U_GHOSTLANDS_ENTER = "7303";
+
+    public static string D_GHOSTLANDS_RANK = "7304";
+
+    public static string U_GHOSTLANDS_BUY = "7305";
 }
