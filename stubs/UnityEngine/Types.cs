@@ -230,7 +230,8 @@ namespace UnityEngine
     public class AnimationClip : Object { public float length; internal Vector3? end; }
 
     // Clips are blank placeholders of a length (0 unless a view gives one); Play starts one by name. A view's
-    // clips (of its Animation) may move their object: playing one leaves it where the clip ends ("pos"), from the end of the frame.
+    // clips (of its Animation) may move their object: playing one leaves it where the clip ends ("pos"), one of a
+    // length from the frame's animation step on (objects parented to it in the same frame move with it).
     public class Animation : Behaviour
     {
         readonly Dictionary<string, float> lengths = new Dictionary<string, float>();
@@ -252,7 +253,9 @@ namespace UnityEngine
         public bool Play(string n)
         {
             Playing = n; EndsAt = Time.time + lengths.GetValueOrDefault(n);
-            if (ends.TryGetValue(n, out var p)) Engine.clipEnds[transform] = p;
+            if (!ends.TryGetValue(n, out var p)) return true;
+            Engine.sampled.Remove(this); // a clip of a length moves its object when the frame's animations are sampled, as in Unity
+            if (lengths.GetValueOrDefault(n) > 0) Engine.sampled[this] = p; else transform.localPosition = p;
             return true;
         }
         public void Stop() => Playing = null;

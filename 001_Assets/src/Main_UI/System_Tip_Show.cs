@@ -18,10 +18,16 @@ public virtual void Awake(){
   NotificationCenter.DefaultCenter().AddObserver(this, "reconnect_server_show_tip");
   NotificationCenter.DefaultCenter().AddObserver(this, "reconnect_server_show_tip_by_text");
   NotificationCenter.DefaultCenter().AddObserver(this, "system_show_loading");
+  NotificationCenter.DefaultCenter().AddObserver(this, "on_HxNoticeCommon");
 }
 
 public virtual void system_tip_show_text(Notification e){
   show_text((string)e.data);
+}
+
+//窗口自己发的提示（on_event_out，EventFrom HxNoticeCommon，文字在 EventParam）
+public virtual void on_HxNoticeCommon(Notification e){
+  show_text((string)Reflect.field(e.data, "EventParam"));
 }
 
 private void show_text(string _text){

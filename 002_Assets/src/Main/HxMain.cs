@@ -264,6 +264,10 @@ public class HxMain : haxe.lang.HxObject
         {
             HxGhostlands.instance().event_in(_v);
         }
+        else if (global::haxe.lang.Runtime.eq(node, "ManageUI"))
+        {
+            HxManageUI.instance().event_in(_v);
+        }
     }
 
     // Local data goes back to the class that asked for it (the Mark of the request); an enemy group's row to HxEnemyManager.getEnemyGroup.

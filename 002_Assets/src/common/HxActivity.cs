@@ -89,7 +89,7 @@ public class HxActivity : haxe.lang.HxObject
             return ;
         }
 
-        string from = ( (id == HxWinIds.WIN_Daily) ? ("UIMenuDaily") : ( (id == HxWinIds.WIN_GameLevels) ? ("UIGameLevels") : ( (id == HxWinIds.WIN_Zodia) ? ("UIZodia") : (null) ) ) );
+        string from = ( (id == HxWinIds.WIN_Daily) ? ("UIMenuDaily") : ( (id == HxWinIds.WIN_GameLevels) ? ("UIGameLevels") : ( (id == HxWinIds.WIN_Zodia) ? ("UIZodia") : ( (id == HxWinIds.WIN_CrossWar) ? ("UICrossWar") : (null) ) ) ) );
         if (( from == null ))
         {
             return ;

@@ -7,6 +7,7 @@ using haxe.lang;
 // reads it. TurnPage turns the layer (7302), Enter enters a map (7303; a locked one or no entry left: a tip): the window
 // closes and the main scene becomes the map's scene (the GhostlandScene screens: its stars, the last downers, the rewards,
 // the node to fight); Ranking (7304), BuyCountTips / BuyCount buy an entry for diamonds (7305); Hide closes the window.
+// The pages' own closings (CannelEnter, GhostdomRankHide) need nothing of the logic.
 public class HxGhostlands : haxe.lang.HxObject
 {
     public HxGhostlands()

@@ -107,7 +107,11 @@ public class HxRoleUser : haxe.lang.HxObject
     // The purse of a server answer: what the role has left after paying.
     public virtual void refreshPurse(object purse)
     {
-        this.gold = global::haxe.lang.Runtime.toInt(global::Reflect.field(purse, "gold"));
+        if (global::Reflect.hasField(purse, "gold"))
+        {
+            this.gold = global::haxe.lang.Runtime.toInt(global::Reflect.field(purse, "gold"));
+        }
+
         if (global::Reflect.hasField(purse, "money"))
         {
             this.money = global::haxe.lang.Runtime.toInt(global::Reflect.field(purse, "money"));

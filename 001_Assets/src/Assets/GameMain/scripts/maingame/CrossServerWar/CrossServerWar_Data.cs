@@ -231,9 +231,9 @@ public class CrossServerWar_Data : MonoBehaviour {
         else showNoticeMsg(dealCode(_code));
     }
     public virtual IEnumerator main_php_in(Notification e) {
-        if (!Equals(Reflect.field(e.data, "EventFrom"), "SocketIn")) yield break;
-        if (!Equals(Reflect.field(e.data, "EventNode"), "PhpIn")) yield break;
-        string _d_str = (string) Reflect.field(e.data, "EventParam");
+        if (!(e.data is string) && !Equals(Reflect.field(e.data, "EventFrom"), "SocketIn")) yield break;
+        if (!(e.data is string) && !Equals(Reflect.field(e.data, "EventNode"), "PhpIn")) yield break;
+        string _d_str = e.data as string ?? (string) Reflect.field(e.data, "EventParam");
         object _parsed = haxe.Json.parse(_d_str);
         haxe.lang.DynamicObject _d_obj = ((haxe.lang.DynamicObject) (_parsed));
         int _code;
