@@ -27,4 +27,5 @@ public static int SERVER_PORT;
 public static string ServerListCode = "1000";
 public static string CreateRoleCode = "1001";
 public static bool IsOnlyChat; //聊天页：只看玩家的聊天（不看系统消息）
+public static string AppServerType = string.Empty; //跨服战请求的 app（游戏服务端的类型）
 }

@@ -298,4 +298,20 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string U_WAR_CAMP_ATTACK = "1803";
 
     public static string U_WAR_CAMP_QUIT = "1804";
+
+    public static string D_BOSS_BATTLE = "3301";
+
+    public static string U_BOSS_CHALLENGE = "3302";
+
+    public static string U_BOSS_SPEED_UP = "3303";
+
+    public static string D_GHOSTLANDS = "7301";
+
+    public static string U_GHOSTLANDS_CHAPTER = "7302";
+
+    public static string U_GHOSTLANDS_ENTER = "7303";
+
+    public static string D_GHOSTLANDS_RANK = "7304";
+
+    public static string U_GHOSTLANDS_BUY = "7305";
 }
