@@ -90,6 +90,7 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object m) => Engine.Log.Add(m?.ToString());
+        public static bool isDebugBuild => false;
     }
 
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }

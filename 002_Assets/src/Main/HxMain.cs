@@ -34,7 +34,7 @@ public class HxMain : haxe.lang.HxObject
     // Every logic class gets MainMc as its root; those whose instance() doesn't init them are inited here.
     public virtual void init()
     {
-        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxGatherHero.instance(), HxBuyHero.instance(), HxSuppress.instance(), HxLimitActivity.instance(), HxZodia.instance(), HxAnswer.instance(), HxFighter.instance(), HxPointHero.instance(), HxGameContainer.instance(), HxDrugSoulAndHeart.instance(), HxTianMing.instance(), HxMaze.instance(), HxBecomeStrong.instance(), HxGemPanel.instance(), HxGemSuccinct.instance(), HxCheckEquip.instance(), HxSoul.instance(), HxArtifact.instance(), HxFoundGang.instance(), HxGangPanel.instance(), HxBlackShop.instance(), HxGripServant.instance(), HxChat.instance(), HxGangEscort.instance(), HxFireFighting.instance(), HxNewFaction.instance(), HxBossBattle.instance(), HxGhostlands.instance()});
+        global::Array<object> modules = new global::Array<object>(new object[]{HxDataManager.instance(), HxMessageManager.instance(), HxCreate.instance(), HxMainMenu.instance(), HxMission.instance(), HxSweep.instance(), HxStrengthen.instance(), HxMainPromptBean.instance(), HxBagControl.instance(), HxWorldMap.instance(), HxAgainstInfo.instance(), HxHangUp.instance(), HxDuplicate.instance(), HxActivity.instance(), HxRoleUser.instance(), HxCharge.instance(), HxSenceDialogue.instance(), HxPointGift.instance(), HxTurnTable.instance(), HxSystemConfigure.instance(), HxPeopleProperty.instance(), HxSobriquet.instance(), HxPersonQualityLvUp.instance(), HxMailPanel.instance(), HxRanking.instance(), HxTattooGo.instance(), HxStore.instance(), HxDiscountShop.instance(), HxOpenActivity.instance(), HxTollgateReward.instance(), HxLineUp.instance(), HxGatherHero.instance(), HxBuyHero.instance(), HxSuppress.instance(), HxLimitActivity.instance(), HxZodia.instance(), HxAnswer.instance(), HxFighter.instance(), HxPointHero.instance(), HxGameContainer.instance(), HxDrugSoulAndHeart.instance(), HxTianMing.instance(), HxMaze.instance(), HxBecomeStrong.instance(), HxGemPanel.instance(), HxGemSuccinct.instance(), HxCheckEquip.instance(), HxSoul.instance(), HxArtifact.instance(), HxFoundGang.instance(), HxGangPanel.instance(), HxBlackShop.instance(), HxGripServant.instance(), HxChat.instance(), HxGangEscort.instance(), HxFireFighting.instance(), HxNewFaction.instance(), HxBossBattle.instance(), HxGhostlands.instance(), HxGangFight.instance()});
         for (int i = 0; i < modules.length; i++)
         {
             global::Reflect.setField(modules[i], "root", this.MainMc);
@@ -333,6 +333,10 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(node, "ManageUI"))
         {
             HxManageUI.instance().event_in(_v);
+        }
+        else if (global::haxe.lang.Runtime.eq(node, "GangFight"))
+        {
+            HxGangFight.instance().event_in(_v);
         }
     }
 
@@ -712,6 +716,10 @@ public class HxMain : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GHOSTLANDS_RANK))
         {
             HxGhostlands.instance().D_Rank(serverData);
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GANG_FIGHT) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GANG_FIGHT_ATTACK) ))
+        {
+            HxGangFight.instance().D_Answer(code, serverData);
         }
     }
 }

@@ -89,6 +89,13 @@ public class HxActivity : haxe.lang.HxObject
             return ;
         }
 
+        if (( id == HxWinIds.WIN_GangFight ))
+        {
+            this.activityOut(3, null);
+            HxGangFight.instance().MenuOpen();
+            return ;
+        }
+
         string from = ( (id == HxWinIds.WIN_Daily) ? ("UIMenuDaily") : ( (id == HxWinIds.WIN_GameLevels) ? ("UIGameLevels") : ( (id == HxWinIds.WIN_Zodia) ? ("UIZodia") : ( (id == HxWinIds.WIN_CrossWar) ? ("UICrossWar") : (null) ) ) ) );
         if (( from == null ))
         {

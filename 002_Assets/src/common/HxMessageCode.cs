@@ -314,4 +314,8 @@ public class HxMessageCode : haxe.lang.HxObject
     public static string D_GHOSTLANDS_RANK = "7304";
 
     public static string U_GHOSTLANDS_BUY = "7305";
+
+    public static string D_GANG_FIGHT = "1161";
+
+    public static string U_GANG_FIGHT_ATTACK = "1162";
 }

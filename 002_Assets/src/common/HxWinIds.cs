@@ -128,4 +128,5 @@ public class HxWinIds : haxe.lang.HxObject
     public static int WIN_EscortCarEnd = 68;
     public static int WIN_WarCamp = 18;
     public static int WIN_BossBattle = 33;
+    public static int WIN_GangFight = 69;
 }

@@ -191,6 +191,7 @@ public class BangFightMain : MonoBehaviour
     public virtual IEnumerator Start()
     {
         NotificationCenter.DefaultCenter().AddObserver(this, "on_event_out");
+        if (!Debug.isDebugBuild) yield break; // 调试数据只在调试包里发
         yield return new WaitForSeconds(1f);
         this.show_hide_main_scecne_obj("hide");
         // 调试数据 2014-4-12 改位置改到Start
