@@ -80,6 +80,19 @@ public class HxBagControl : haxe.lang.HxObject
         return Hx_Goods_GoodsParser.GetGoods(protoId);
     }
 
+    // A gain of the server's: the item's good (put in the bag when it has none) gets the amount.
+    public virtual Hx_Goods_Goods gain(object entry)
+    {
+        Hx_Goods_Goods g = ((Hx_Goods_Goods) (this.getGoodByProtoId(global::Std.@string(global::Reflect.field(entry, "protoId")))) );
+        if (( this.goods.indexOf(g, default(haxe.lang.Null<int>)) == -1 ))
+        {
+            this.goods.push(g);
+        }
+
+        g.amount += global::haxe.lang.Runtime.toInt(global::Reflect.field(entry, "amount"));
+        return g;
+    }
+
     // The equips in the bag.
     public static global::Array getEquips()
     {

@@ -65,14 +65,8 @@ public class HxPointGift : haxe.lang.HxObject
         this.gained = new UnityScript.Lang.Array();
         for (int i = 0; i < goods.length; i++)
         {
-            Hx_Goods_Goods g = ((Hx_Goods_Goods) (HxBagControl.instance().getGoodByProtoId(global::Std.@string(global::Reflect.field(goods[i], "protoId")))) );
-            if (( HxBagControl.instance().goods.indexOf(g, default(haxe.lang.Null<int>)) == -1 ))
-            {
-                HxBagControl.instance().goods.push(g);
-            }
-
+            Hx_Goods_Goods g = HxBagControl.instance().gain(goods[i]);
             int amount = global::haxe.lang.Runtime.toInt(global::Reflect.field(goods[i], "amount"));
-            g.amount += amount;
             object one = new haxe.lang.DynamicObject();
             global::Reflect.setField(one, "Name", ( ( "<s:0.042>" + HxConstant.getLabelColorbyIndex(g.getQuality()) ) + g.getName() ) + "x" + global::Std.@string(amount));
             global::Reflect.setField(one, "Point", g.getPoint());

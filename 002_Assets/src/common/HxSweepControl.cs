@@ -146,14 +146,8 @@ public class HxSweepControl : haxe.lang.HxObject
         global::Array<object> result = new global::Array<object>();
         for (int i = 0; i < gained.length; i++)
         {
-            Hx_Goods_Goods g = ((Hx_Goods_Goods) (HxBagControl.instance().getGoodByProtoId(global::Std.@string(global::Reflect.field(gained[i], "protoId")))) );
-            if (( HxBagControl.instance().goods.indexOf(g, default(haxe.lang.Null<int>)) == -1 ))
-            {
-                HxBagControl.instance().goods.push(g);
-            }
-
+            Hx_Goods_Goods g = HxBagControl.instance().gain(gained[i]);
             int amount = global::haxe.lang.Runtime.toInt(global::Reflect.field(gained[i], "amount"));
-            g.amount += amount;
             result.push(this.getGoodsSample(g, amount));
         }
 

@@ -139,13 +139,7 @@ public class HxTollgateReward : haxe.lang.HxObject
             global::Array goods = ((global::Array) (global::Reflect.field(global::Reflect.field(_v, "content"), "goods")) );
             for (int i = 0; ( goods != null ) && ( i < goods.length ); i++)
             {
-                Hx_Goods_Goods g = ((Hx_Goods_Goods) (HxBagControl.instance().getGoodByProtoId(global::Std.@string(global::Reflect.field(goods[i], "protoId")))) );
-                if (( HxBagControl.instance().goods.indexOf(g, default(haxe.lang.Null<int>)) == -1 ))
-                {
-                    HxBagControl.instance().goods.push(g);
-                }
-
-                g.amount += global::haxe.lang.Runtime.toInt(global::Reflect.field(goods[i], "amount"));
+                HxBagControl.instance().gain(goods[i]);
             }
         }
 

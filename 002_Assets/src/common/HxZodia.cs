@@ -58,14 +58,8 @@ public class HxZodia : haxe.lang.HxObject
             string names = "";
             for (int i = 0; ( goods != null ) && ( i < goods.length ); i++)
             {
-                Hx_Goods_Goods g = ((Hx_Goods_Goods) (HxBagControl.instance().getGoodByProtoId(global::Std.@string(global::Reflect.field(goods[i], "protoId")))) );
-                if (( HxBagControl.instance().goods.indexOf(g, default(haxe.lang.Null<int>)) == -1 ))
-                {
-                    HxBagControl.instance().goods.push(g);
-                }
-
+                Hx_Goods_Goods g = HxBagControl.instance().gain(goods[i]);
                 int amount = global::haxe.lang.Runtime.toInt(global::Reflect.field(goods[i], "amount"));
-                g.amount += amount;
                 names = ( ( ( names + (( (( i > 0 )) ? ("，") : ("") )) ) + g.getName() ) + "x" ) + amount;
             }
 
