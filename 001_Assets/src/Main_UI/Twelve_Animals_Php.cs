@@ -25,10 +25,7 @@ public virtual void sendMessage90_3(){
 }
 
 private void send(string code, string data){
-  HxMessage msg = new HxMessage();
-  msg.code = code;
-  msg.serverData = "{\"playerId\":\"" + HxRoleUser.instance().userId + "\"" + data + "}";
-  HxMessageManager.instance().sendMessage(msg.gcontent());
+  HxMessageManager.send(code, "{\"playerId\":\"" + HxRoleUser.instance().userId + "\"" + data + "}");
 }
 
 public virtual void main_php_in(Notification e){

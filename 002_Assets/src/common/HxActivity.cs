@@ -55,7 +55,7 @@ public class HxActivity : haxe.lang.HxObject
     public virtual void UICreated(object Mark)
     {
         this.activityOut(2, null);
-        HxStore.send(HxMessageCode.D_ACTIVITY_LIST, "{}");
+        HxMessageManager.send(HxMessageCode.D_ACTIVITY_LIST, "{}");
     }
 
     // The list's screens (Activity_Button, AutoJoinActivity_Button, Activity_Button_Close): Join {the activity's id}, Hide.

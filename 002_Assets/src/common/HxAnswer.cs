@@ -66,10 +66,7 @@ public class HxAnswer : haxe.lang.HxObject
 
     public virtual void send(string code, string data)
     {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = ( ( "{\"playerId\":\"" + HxRoleUser.instance().userId ) + "\"" ) + data + "}";
-        HxMessageManager.instance().sendMessage(msg.gcontent());
+        HxMessageManager.send(code, ( ( "{\"playerId\":\"" + HxRoleUser.instance().userId ) + "\"" ) + data + "}");
     }
 
     // The answer of 2801 or 2802: the result of the choice answered (2802), then the question in the window, or the window closed.

@@ -55,7 +55,7 @@ public class HxArtifact : haxe.lang.HxObject
         this.state = null;
         this.buy = false;
         this.eventOut("HxArtifactShowClose", "Show", null);
-        this.send(HxMessageCode.D_GET_ARTIFACT, "{}");
+        HxMessageManager.send(HxMessageCode.D_GET_ARTIFACT, "{}");
     }
 
     public virtual void event_in(object _v)
@@ -95,7 +95,7 @@ public class HxArtifact : haxe.lang.HxObject
             }
 
             string auto = ( (global::haxe.lang.Runtime.eq(name, "AutoUpgrade")) ? ("true") : ("false") );
-            this.send(HxMessageCode.U_ARTIFACT_UPGRADE, ( ( ( "{\"auto\":" + auto ) + ",\"buy\":" ) + ( (this.buy) ? ("true") : ("false") ) ) + "}");
+            HxMessageManager.send(HxMessageCode.U_ARTIFACT_UPGRADE, ( ( ( "{\"auto\":" + auto ) + ",\"buy\":" ) + ( (this.buy) ? ("true") : ("false") ) ) + "}");
         }
     }
 
@@ -136,14 +136,6 @@ public class HxArtifact : haxe.lang.HxObject
         global::Reflect.setField(info, "Desc", global::Reflect.field(this.state, "desc"));
         global::Reflect.setField(info, "MaxMagicValue", global::Reflect.field(this.state, "maxMagic"));
         this.eventOut("HxArtifact_Init", "Init", info);
-    }
-
-    public virtual void send(string code, string data)
-    {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = data;
-        HxMessageManager.instance().sendMessage(msg.gcontent());
     }
 
     public virtual void eventOut(string from, string thingsName, object param)

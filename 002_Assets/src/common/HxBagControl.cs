@@ -36,10 +36,7 @@ public class HxBagControl : haxe.lang.HxObject
     // Asks the game server for the bag (after login); the answer comes to D_GetBag.
     public virtual void sendCodeGetBag()
     {
-        HxMessage msg = new HxMessage();
-        msg.code = HxMessageCode.D_GET_BAG;
-        msg.serverData = ("{ \"playerId\":\"" + HxRoleUser.instance().userId) + "\"}";
-        HxMessageManager.instance().sendMessage(msg.gcontent());
+        HxMessageManager.send(HxMessageCode.D_GET_BAG, ("{ \"playerId\":\"" + HxRoleUser.instance().userId) + "\"}");
     }
 
     // The bag answer: content is the list of the goods held ({id, protoId, amount, strenthLevel, goldLevel}).
@@ -495,10 +492,7 @@ public class HxBagControl : haxe.lang.HxObject
 
     public virtual void send(string code, object data)
     {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = global::haxe.Json.stringify(data);
-        HxMessageManager.instance().sendMessage(msg.gcontent());
+        HxMessageManager.send(code, global::haxe.Json.stringify(data));
     }
 
     public virtual void eventOut(string from, string node, object param, string thingsName)

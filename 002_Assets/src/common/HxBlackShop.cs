@@ -51,7 +51,7 @@ public class HxBlackShop : haxe.lang.HxObject
     public virtual void UICreated(object Mark)
     {
         this.eventOut("HxBlackShopShowClose", "Show", null);
-        HxStore.send(HxMessageCode.D_BLACK_SHOP, "{}");
+        HxMessageManager.send(HxMessageCode.D_BLACK_SHOP, "{}");
     }
 
     public virtual void event_in(object _v)
@@ -60,11 +60,11 @@ public class HxBlackShop : haxe.lang.HxObject
         object param = global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true);
         if (global::haxe.lang.Runtime.eq(name, "Industry"))
         {
-            HxStore.send(HxMessageCode.D_BLACK_SHOP, "{}");
+            HxMessageManager.send(HxMessageCode.D_BLACK_SHOP, "{}");
         }
         else if (global::haxe.lang.Runtime.eq(name, "Plunder"))
         {
-            HxStore.send(HxMessageCode.D_BLACK_SHOP_SHIPS, "{}");
+            HxMessageManager.send(HxMessageCode.D_BLACK_SHOP_SHIPS, "{}");
         }
         else if (global::haxe.lang.Runtime.eq(name, "Open"))
         {
@@ -75,11 +75,11 @@ public class HxBlackShop : haxe.lang.HxObject
                 return ;
             }
 
-            HxStore.send(HxMessageCode.U_BLACK_SHOP_OPEN, this.idData(param));
+            HxMessageManager.send(HxMessageCode.U_BLACK_SHOP_OPEN, this.idData(param));
         }
         else if (global::haxe.lang.Runtime.eq(name, "Management"))
         {
-            HxStore.send(HxMessageCode.U_BLACK_SHOP_MANAGE, this.idData(param));
+            HxMessageManager.send(HxMessageCode.U_BLACK_SHOP_MANAGE, this.idData(param));
         }
         else if (global::haxe.lang.Runtime.eq(name, "UpSpeedTip"))
         {
@@ -90,12 +90,12 @@ public class HxBlackShop : haxe.lang.HxObject
         {
             if (this.enoughGold(global::Reflect.field(this.store(this.speedId), "speedPrice")))
             {
-                HxStore.send(HxMessageCode.U_BLACK_SHOP_SPEED, this.idData(this.speedId));
+                HxMessageManager.send(HxMessageCode.U_BLACK_SHOP_SPEED, this.idData(this.speedId));
             }
         }
         else if (global::haxe.lang.Runtime.eq(name, "Gain"))
         {
-            HxStore.send(HxMessageCode.U_BLACK_SHOP_GAIN, this.idData(param));
+            HxMessageManager.send(HxMessageCode.U_BLACK_SHOP_GAIN, this.idData(param));
         }
         else if (global::haxe.lang.Runtime.eq(name, "PlunderOther"))
         {
@@ -106,11 +106,11 @@ public class HxBlackShop : haxe.lang.HxObject
             }
 
             this.robNum = global::Reflect.field(param, "num");
-            HxStore.send(HxMessageCode.U_BLACK_SHOP_ROB, this.idData(global::Reflect.field(param, "id")));
+            HxMessageManager.send(HxMessageCode.U_BLACK_SHOP_ROB, this.idData(global::Reflect.field(param, "id")));
         }
         else if (global::haxe.lang.Runtime.eq(name, "Refresh"))
         {
-            HxStore.send(HxMessageCode.U_BLACK_SHOP_REFRESH, "{\"gold\":false}");
+            HxMessageManager.send(HxMessageCode.U_BLACK_SHOP_REFRESH, "{\"gold\":false}");
         }
         else if (global::haxe.lang.Runtime.eq(name, "GoldRefreshTip"))
         {
@@ -120,7 +120,7 @@ public class HxBlackShop : haxe.lang.HxObject
         {
             if (this.enoughGold(global::Reflect.field(this.ships, "refreshPrice")))
             {
-                HxStore.send(HxMessageCode.U_BLACK_SHOP_REFRESH, "{\"gold\":true}");
+                HxMessageManager.send(HxMessageCode.U_BLACK_SHOP_REFRESH, "{\"gold\":true}");
             }
         }
         else if (global::haxe.lang.Runtime.eq(name, "Hide"))

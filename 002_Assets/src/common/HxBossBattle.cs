@@ -52,7 +52,7 @@ public class HxBossBattle : haxe.lang.HxObject
     public virtual void UICreated(object Mark)
     {
         this.state = null;
-        HxStore.send(HxMessageCode.D_BOSS_BATTLE, "{}");
+        HxMessageManager.send(HxMessageCode.D_BOSS_BATTLE, "{}");
     }
 
     public virtual void event_in(object _v)
@@ -76,7 +76,7 @@ public class HxBossBattle : haxe.lang.HxObject
                 return ;
             }
 
-            HxStore.send(HxMessageCode.U_BOSS_CHALLENGE, "{}");
+            HxMessageManager.send(HxMessageCode.U_BOSS_CHALLENGE, "{}");
         }
         else if (global::haxe.lang.Runtime.eq(name, "SpeedUp"))
         {
@@ -87,7 +87,7 @@ public class HxBossBattle : haxe.lang.HxObject
                 return ;
             }
 
-            HxStore.send(HxMessageCode.U_BOSS_SPEED_UP, "{}");
+            HxMessageManager.send(HxMessageCode.U_BOSS_SPEED_UP, "{}");
         }
     }
 

@@ -49,7 +49,7 @@ public class HxBuyHero : haxe.lang.HxObject
     {
         this.curPage = 1;
         this.eventOut("HxGroupBuyShowClose", "Show", null);
-        HxStore.send(HxMessageCode.D_GROUP_BUY, "{}");
+        HxMessageManager.send(HxMessageCode.D_GROUP_BUY, "{}");
     }
 
     public virtual void event_in(object _v)
@@ -62,7 +62,7 @@ public class HxBuyHero : haxe.lang.HxObject
         }
         else if (( global::haxe.lang.Runtime.eq(name, "Receive") && ( this.curGold > 0 ) ))
         {
-            HxStore.send(HxMessageCode.U_GROUP_BUY_RECEIVE, "{}");
+            HxMessageManager.send(HxMessageCode.U_GROUP_BUY_RECEIVE, "{}");
         }
         else if (( ( global::haxe.lang.Runtime.eq(name, "Buy") || global::haxe.lang.Runtime.eq(name, "Active") ) && ( this.heros != null ) ))
         {
@@ -75,7 +75,7 @@ public class HxBuyHero : haxe.lang.HxObject
                 return ;
             }
 
-            HxStore.send(( (buy) ? (HxMessageCode.U_GROUP_BUY) : (HxMessageCode.U_GROUP_BUY_ACTIVE) ), ( "{\"id\":\"" + global::Std.@string(global::Reflect.field(hero, "SampleId")) ) + "\"}");
+            HxMessageManager.send(( (buy) ? (HxMessageCode.U_GROUP_BUY) : (HxMessageCode.U_GROUP_BUY_ACTIVE) ), ( "{\"id\":\"" + global::Std.@string(global::Reflect.field(hero, "SampleId")) ) + "\"}");
         }
     }
 

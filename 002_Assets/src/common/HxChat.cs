@@ -119,7 +119,7 @@ public class HxChat : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(name, "Send_Chat_Content"))
         {
             this.sending = global::Std.@string(param);
-            this.send(HxMessageCode.U_CHAT_SEND, global::haxe.Json.stringify(HxChat.obj("channel", this.channel, "content", this.sending, "receiver", ( (( this.channel == 4 )) ? (this.receiver) : ("") ))));
+            HxMessageManager.send(HxMessageCode.U_CHAT_SEND, global::haxe.Json.stringify(HxChat.obj("channel", this.channel, "content", this.sending, "receiver", ( (( this.channel == 4 )) ? (this.receiver) : ("") ))));
         }
         else if (global::haxe.lang.Runtime.eq(name, "Get_Private_Chat_Player"))
         {
@@ -130,7 +130,7 @@ public class HxChat : haxe.lang.HxObject
                 return ;
             }
 
-            this.send(HxMessageCode.D_CHAT_FIND_PLAYER, global::haxe.Json.stringify(HxChat.obj("name", this.looking)));
+            HxMessageManager.send(HxMessageCode.D_CHAT_FIND_PLAYER, global::haxe.Json.stringify(HxChat.obj("name", this.looking)));
         }
         else if (global::haxe.lang.Runtime.eq(name, "ShowChatOnly"))
         {
@@ -154,7 +154,7 @@ public class HxChat : haxe.lang.HxObject
 
     public virtual void ask()
     {
-        this.send(HxMessageCode.D_CHAT_LIST, global::haxe.Json.stringify(HxChat.obj("channel", this.channel)));
+        HxMessageManager.send(HxMessageCode.D_CHAT_LIST, global::haxe.Json.stringify(HxChat.obj("channel", this.channel)));
     }
 
     // The channel's messages (4601): those not heard before join the list and show on the chat bar in turn.
@@ -269,14 +269,6 @@ public class HxChat : haxe.lang.HxObject
         }
 
         return o;
-    }
-
-    public virtual void send(string code, string data)
-    {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = data;
-        HxMessageManager.instance().sendMessage(msg.gcontent());
     }
 
     public virtual void eventOut(string thingsName, object param)

@@ -46,7 +46,7 @@ public class HxDiscountShop : haxe.lang.HxObject
     public virtual void UICreated(object Mark)
     {
         this.eventOut("HxDiscountShopShowHide", "show", null);
-        HxStore.send(HxMessageCode.D_DISCOUNT_GOODS, "{}");
+        HxMessageManager.send(HxMessageCode.D_DISCOUNT_GOODS, "{}");
     }
 
     public virtual void event_in(object _v)
@@ -62,7 +62,7 @@ public class HxDiscountShop : haxe.lang.HxObject
             }
             else if (( global::haxe.lang.Runtime.eq(name, "buy") && HxStore.canBuy(global::haxe.lang.Runtime.toInt(param), global::haxe.lang.Runtime.toInt(global::Reflect.field(this.chosen, "newprice")), global::haxe.lang.Runtime.toInt(global::Reflect.field(this.chosen, "num"))) ))
             {
-                HxStore.send(HxMessageCode.U_DISCOUNT_BUY, global::haxe.Json.stringify(HxStore.buying(global::Reflect.field(this.chosen, "id"), param)));
+                HxMessageManager.send(HxMessageCode.U_DISCOUNT_BUY, global::haxe.Json.stringify(HxStore.buying(global::Reflect.field(this.chosen, "id"), param)));
             }
         }
         else if (global::haxe.lang.Runtime.eq(name, "hide"))

@@ -56,12 +56,12 @@ public class HxDrugSoulAndHeart : haxe.lang.HxObject
         if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(Mark, "WinId")) == HxWinIds.WIN_Loyalty ))
         {
             this.eventOut("HxLoyaltyShowClose", "Loyalty", "Show", null);
-            HxDrugSoulAndHeart.send(HxMessageCode.D_DRUG_HEART, "{}");
+            HxMessageManager.send(HxMessageCode.D_DRUG_HEART, "{}");
         }
         else
         {
             this.eventOut("HxDanSoulShowClose", "DanSoul", "Show", null);
-            HxDrugSoulAndHeart.send(HxMessageCode.D_DRUG_SOUL, "{}");
+            HxMessageManager.send(HxMessageCode.D_DRUG_SOUL, "{}");
         }
     }
 
@@ -147,15 +147,7 @@ public class HxDrugSoulAndHeart : haxe.lang.HxObject
             return ;
         }
 
-        HxDrugSoulAndHeart.send(code, ( "{\"num\":" + num ) + "}");
-    }
-
-    public static void send(string code, string data)
-    {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = data;
-        HxMessageManager.instance().sendMessage(msg.gcontent());
+        HxMessageManager.send(code, ( "{\"num\":" + num ) + "}");
     }
 
     public virtual void eventOut(string from, string node, string thingsName, object param)

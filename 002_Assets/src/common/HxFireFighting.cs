@@ -44,7 +44,7 @@ public class HxFireFighting : haxe.lang.HxObject
     public virtual void UICreated(object Mark)
     {
         this.eventOut("HxFireFightingShowClose", "Show", null);
-        HxDrugSoulAndHeart.send(HxMessageCode.D_FIRE_INFO, "{}");
+        HxMessageManager.send(HxMessageCode.D_FIRE_INFO, "{}");
     }
 
     public virtual void event_in(object _v)
@@ -57,15 +57,15 @@ public class HxFireFighting : haxe.lang.HxObject
         }
         else if (global::haxe.lang.Runtime.eq(name, "Fight"))
         {
-            HxDrugSoulAndHeart.send(HxMessageCode.D_FIRE_INFO, "{}");
+            HxMessageManager.send(HxMessageCode.D_FIRE_INFO, "{}");
         }
         else if (global::haxe.lang.Runtime.eq(name, "FightReport"))
         {
-            HxDrugSoulAndHeart.send(HxMessageCode.D_FIRE_REPORT, "{}");
+            HxMessageManager.send(HxMessageCode.D_FIRE_REPORT, "{}");
         }
         else if (global::haxe.lang.Runtime.eq(name, "Receive"))
         {
-            HxDrugSoulAndHeart.send(HxMessageCode.U_FIRE_RECEIVE, "{}");
+            HxMessageManager.send(HxMessageCode.U_FIRE_RECEIVE, "{}");
         }
         else if (( global::haxe.lang.Runtime.eq(name, "Dekaron") && ( this.cool > 0 ) ))
         {
@@ -75,7 +75,7 @@ public class HxFireFighting : haxe.lang.HxObject
         {
             object data = new haxe.lang.DynamicObject();
             global::Reflect.setField(data, ( (global::haxe.lang.Runtime.eq(name, "View")) ? ("url") : ("id") ), param);
-            HxDrugSoulAndHeart.send(( (global::haxe.lang.Runtime.eq(name, "View")) ? (HxMessageCode.D_FIRE_VIEW) : (HxMessageCode.U_FIRE_DEKARON) ), global::haxe.Json.stringify(data));
+            HxMessageManager.send(( (global::haxe.lang.Runtime.eq(name, "View")) ? (HxMessageCode.D_FIRE_VIEW) : (HxMessageCode.U_FIRE_DEKARON) ), global::haxe.Json.stringify(data));
         }
         else if (global::haxe.lang.Runtime.eq(name, "Hide"))
         {

@@ -59,7 +59,7 @@ public class HxGangEscort : haxe.lang.HxObject
                     return ;
                 }
 
-                HxGangEscort.send(HxMessageCode.U_ESCORT_DOUBLE, "{}");
+                HxMessageManager.send(HxMessageCode.U_ESCORT_DOUBLE, "{}");
             }
             else if (( name == "Hide" ))
             {
@@ -72,7 +72,7 @@ public class HxGangEscort : haxe.lang.HxObject
         if (( name == "Show" ))
         {
             this.eventOut("HxGangEscort", "TongPanel", "Show", null);
-            HxGangEscort.send(HxMessageCode.D_ESCORT_INFO, "{}");
+            HxMessageManager.send(HxMessageCode.D_ESCORT_INFO, "{}");
         }
         else if (( this.info == null ))
         {
@@ -90,7 +90,7 @@ public class HxGangEscort : haxe.lang.HxObject
         }
         else if (( name == "JoinCar" ))
         {
-            HxGangEscort.send(HxMessageCode.U_ESCORT_JOIN, "{}");
+            HxMessageManager.send(HxMessageCode.U_ESCORT_JOIN, "{}");
         }
         else if (( name == "Hide" ))
         {
@@ -108,7 +108,7 @@ public class HxGangEscort : haxe.lang.HxObject
                 return ;
             }
 
-            HxGangEscort.send(HxMessageCode.U_ESCORT_HIT, "{}");
+            HxMessageManager.send(HxMessageCode.U_ESCORT_HIT, "{}");
         }
         else if (( name == "Fight" ))
         {
@@ -118,7 +118,7 @@ public class HxGangEscort : haxe.lang.HxObject
                 return ;
             }
 
-            HxGangEscort.send(HxMessageCode.U_ESCORT_FIGHT, global::haxe.Json.stringify(HxChat.obj("id", param)));
+            HxMessageManager.send(HxMessageCode.U_ESCORT_FIGHT, global::haxe.Json.stringify(HxChat.obj("id", param)));
         }
         else if (( name == "Clearup" ))
         {
@@ -128,7 +128,7 @@ public class HxGangEscort : haxe.lang.HxObject
                 return ;
             }
 
-            HxGangEscort.send(HxMessageCode.U_ESCORT_CLEAR, "{}");
+            HxMessageManager.send(HxMessageCode.U_ESCORT_CLEAR, "{}");
         }
     }
 
@@ -236,7 +236,7 @@ public class HxGangEscort : haxe.lang.HxObject
             if (this.inEscort)
             {
                 this.leave();
-                HxGangEscort.send(HxMessageCode.D_ESCORT_ACCOUNT, "{}");
+                HxMessageManager.send(HxMessageCode.D_ESCORT_ACCOUNT, "{}");
             }
         }
     }
@@ -244,14 +244,6 @@ public class HxGangEscort : haxe.lang.HxObject
     public static string clock(int s)
     {
         return ( ( ( ( ( ( s / 3600 ) ).ToString("00") + ":" ) + ( ( ( s / 60 ) % 60 ) ).ToString("00") ) + ":" ) + ( ( s % 60 ) ).ToString("00") );
-    }
-
-    public static void send(string code, string data)
-    {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = data;
-        HxMessageManager.instance().sendMessage(msg.gcontent());
     }
 
     public virtual int num(object o, string key)

@@ -40,7 +40,7 @@ public class HxGangFight : haxe.lang.HxObject
 
     public virtual void MenuOpen()
     {
-        HxGangEscort.send(HxMessageCode.D_GANG_FIGHT, "{}");
+        HxMessageManager.send(HxMessageCode.D_GANG_FIGHT, "{}");
     }
 
     // The fight list's point (GateFightList): Fight {its id}.
@@ -54,7 +54,7 @@ public class HxGangFight : haxe.lang.HxObject
                 return ;
             }
 
-            HxGangEscort.send(HxMessageCode.U_GANG_FIGHT_ATTACK, global::haxe.Json.stringify(HxChat.obj("id", global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true))));
+            HxMessageManager.send(HxMessageCode.U_GANG_FIGHT_ATTACK, global::haxe.Json.stringify(HxChat.obj("id", global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true))));
         }
     }
 

@@ -432,10 +432,7 @@ public class HxGangPanel : haxe.lang.HxObject
     // A message of the gang to the game server, its data the fields given.
     public static void send(string code, object data)
     {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = ( (( data == null )) ? ("{}") : (global::haxe.Json.stringify(data)) );
-        HxMessageManager.instance().sendMessage(msg.gcontent());
+        HxMessageManager.send(code, ( (( data == null )) ? ("{}") : (global::haxe.Json.stringify(data)) ));
     }
 
     // {k1: v1, k2: v2, ...}

@@ -61,7 +61,7 @@ public class HxGatherHero : haxe.lang.HxObject
         }
 
         this.chapter = 0;
-        this.send(HxMessageCode.D_GATHER_HERO, "{}");
+        HxMessageManager.send(HxMessageCode.D_GATHER_HERO, "{}");
     }
 
     public virtual void event_in(object _v)
@@ -130,7 +130,7 @@ public class HxGatherHero : haxe.lang.HxObject
                 return ;
             }
 
-            this.send(HxMessageCode.U_GATHER_BUY_HERO, ( "{\"protoId\":\"" + id ) + "\"}");
+            HxMessageManager.send(HxMessageCode.U_GATHER_BUY_HERO, ( "{\"protoId\":\"" + id ) + "\"}");
         }
         else if (( name == "StarUp" ))
         {
@@ -141,7 +141,7 @@ public class HxGatherHero : haxe.lang.HxObject
             }
 
             this.current = id;
-            this.send(HxMessageCode.U_GATHER_STAR_UP, ( "{\"heroId\":\"" + id ) + "\"}");
+            HxMessageManager.send(HxMessageCode.U_GATHER_STAR_UP, ( "{\"heroId\":\"" + id ) + "\"}");
         }
         else if (( name == "Gather" ))
         {
@@ -227,14 +227,6 @@ public class HxGatherHero : haxe.lang.HxObject
 
         this.eventOut("GatherHero_info", ( (ok) ? (0) : (1) ), "StarUp");
         this.windowOut(this.index());
-    }
-
-    public virtual void send(string code, string data)
-    {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = data;
-        HxMessageManager.instance().sendMessage(msg.gcontent());
     }
 
     public virtual void eventOut(string from, object param, string thingsName)

@@ -62,7 +62,7 @@ public class HxGemPanel : haxe.lang.HxObject
     {
         if (( this.gems == null ))
         {
-            this.send(HxMessageCode.D_GET_GEM, "{}");
+            HxMessageManager.send(HxMessageCode.D_GET_GEM, "{}");
             return ;
         }
 
@@ -142,7 +142,7 @@ public class HxGemPanel : haxe.lang.HxObject
             else if (( ( gem != null ) && !(HxGemPanel.inBag(gem)) ))
             {
                 this.asked = gem;
-                this.send(HxMessageCode.U_GEM_TAKEOFF, ( "{\"gemId\":\"" + global::Std.@string(global::Reflect.field(gem, "id")) ) + "\"}");
+                HxMessageManager.send(HxMessageCode.U_GEM_TAKEOFF, ( "{\"gemId\":\"" + global::Std.@string(global::Reflect.field(gem, "id")) ) + "\"}");
             }
         }
         else if (( name == "SellBtn" ))
@@ -192,7 +192,7 @@ public class HxGemPanel : haxe.lang.HxObject
 
         this.asked = gem;
         this.askedLoc = loc;
-        this.send(HxMessageCode.U_GEM_INLAY, ( ( ( ( ( "{\"gemId\":\"" + global::Std.@string(global::Reflect.field(gem, "id")) ) + "\",\"equipId\":\"" ) + e.id ) + "\",\"loc\":" ) + loc ) + "}");
+        HxMessageManager.send(HxMessageCode.U_GEM_INLAY, ( ( ( ( ( "{\"gemId\":\"" + global::Std.@string(global::Reflect.field(gem, "id")) ) + "\",\"equipId\":\"" ) + e.id ) + "\",\"loc\":" ) + loc ) + "}");
     }
 
     // The first press shows the sell marks; the second sells the chosen gems (none: nothing asked) and hides them.
@@ -218,7 +218,7 @@ public class HxGemPanel : haxe.lang.HxObject
         this.eventOut("HxGemSell", "Hide", null);
         if (( this.selling_ids.length > 0 ))
         {
-            this.send(HxMessageCode.U_GEM_SELL, ( "{\"ids\":" + global::haxe.Json.stringify(this.selling_ids) ) + "}");
+            HxMessageManager.send(HxMessageCode.U_GEM_SELL, ( "{\"ids\":" + global::haxe.Json.stringify(this.selling_ids) ) + "}");
         }
     }
 
@@ -414,14 +414,6 @@ public class HxGemPanel : haxe.lang.HxObject
     public static bool inBag(object gem)
     {
         return ( global::Std.@string(global::Reflect.field(gem, "equipId")) == "" );
-    }
-
-    public virtual void send(string code, string data)
-    {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = data;
-        HxMessageManager.instance().sendMessage(msg.gcontent());
     }
 
     public virtual void eventOut(string from, string thingsName, object param)

@@ -89,10 +89,7 @@ public class HxGemSuccinct : haxe.lang.HxObject
             }
             else
             {
-                HxMessage msg = new HxMessage();
-                msg.code = HxMessageCode.U_GEM_WASH;
-                msg.serverData = ( ( ( ( ( "{\"gemId\":\"" + global::Std.@string(global::Reflect.field(this.gem(), "id")) ) + "\",\"lock\":" ) + this.locked() ) + ",\"useGold\":" ) + ( (this.useGold) ? ("true") : ("false") ) ) + "}";
-                HxMessageManager.instance().sendMessage(msg.gcontent());
+                HxMessageManager.send(HxMessageCode.U_GEM_WASH, ( ( ( ( ( "{\"gemId\":\"" + global::Std.@string(global::Reflect.field(this.gem(), "id")) ) + "\",\"lock\":" ) + this.locked() ) + ",\"useGold\":" ) + ( (this.useGold) ? ("true") : ("false") ) ) + "}");
             }
 
             return ;

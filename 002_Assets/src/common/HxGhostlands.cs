@@ -47,7 +47,7 @@ public class HxGhostlands : haxe.lang.HxObject
     public virtual void UICreated(object Mark)
     {
         this.state = null;
-        HxStore.send(HxMessageCode.D_GHOSTLANDS, "{}");
+        HxMessageManager.send(HxMessageCode.D_GHOSTLANDS, "{}");
     }
 
     public virtual void event_in(object _v)
@@ -65,7 +65,7 @@ public class HxGhostlands : haxe.lang.HxObject
         }
         else if (global::haxe.lang.Runtime.eq(name, "TurnPage"))
         {
-            HxStore.send(HxMessageCode.U_GHOSTLANDS_CHAPTER, ( "{\"chapter\":" + ( global::haxe.lang.Runtime.toInt(global::Reflect.field(this.state, "chapter")) + global::haxe.lang.Runtime.toInt(param) ) ) + "}");
+            HxMessageManager.send(HxMessageCode.U_GHOSTLANDS_CHAPTER, ( "{\"chapter\":" + ( global::haxe.lang.Runtime.toInt(global::Reflect.field(this.state, "chapter")) + global::haxe.lang.Runtime.toInt(param) ) ) + "}");
         }
         else if (global::haxe.lang.Runtime.eq(name, "Enter"))
         {
@@ -73,7 +73,7 @@ public class HxGhostlands : haxe.lang.HxObject
         }
         else if (global::haxe.lang.Runtime.eq(name, "Ranking"))
         {
-            HxStore.send(HxMessageCode.D_GHOSTLANDS_RANK, "{}");
+            HxMessageManager.send(HxMessageCode.D_GHOSTLANDS_RANK, "{}");
         }
         else if (global::haxe.lang.Runtime.eq(name, "BuyCountTips"))
         {
@@ -93,7 +93,7 @@ public class HxGhostlands : haxe.lang.HxObject
                 return ;
             }
 
-            HxStore.send(HxMessageCode.U_GHOSTLANDS_BUY, "{}");
+            HxMessageManager.send(HxMessageCode.U_GHOSTLANDS_BUY, "{}");
         }
     }
 
@@ -116,7 +116,7 @@ public class HxGhostlands : haxe.lang.HxObject
                 }
                 else
                 {
-                    HxStore.send(HxMessageCode.U_GHOSTLANDS_ENTER, ( "{\"passId\":\"" + passId ) + "\"}");
+                    HxMessageManager.send(HxMessageCode.U_GHOSTLANDS_ENTER, ( "{\"passId\":\"" + passId ) + "\"}");
                 }
 
                 return ;

@@ -42,7 +42,7 @@ public class HxGripServant : haxe.lang.HxObject
         }
         else
         {
-            HxStore.send(HxMessageCode.D_GRIP, "{}");
+            HxMessageManager.send(HxMessageCode.D_GRIP, "{}");
         }
     }
 
@@ -57,7 +57,7 @@ public class HxGripServant : haxe.lang.HxObject
     {
         this.from = "Grip";
         this.eventOut("HxGripShowClose", "Show", null);
-        HxStore.send(HxMessageCode.D_GRIP, "{}");
+        HxMessageManager.send(HxMessageCode.D_GRIP, "{}");
     }
 
     public virtual void event_in(object _v)
@@ -73,7 +73,7 @@ public class HxGripServant : haxe.lang.HxObject
 
         if (global::haxe.lang.Runtime.eq(name, "Init"))
         {
-            HxStore.send(HxMessageCode.D_GRIP, "{}");
+            HxMessageManager.send(HxMessageCode.D_GRIP, "{}");
         }
         else if (global::haxe.lang.Runtime.eq(name, "RefreshPressCount"))
         {
@@ -162,8 +162,8 @@ public class HxGripServant : haxe.lang.HxObject
             if (grip)
             {
                 this.eventOut("HxGrip", "Init", init);
-                HxStore.send(HxMessageCode.D_GRIP_SERVANTS, "{}");
-                HxStore.send(HxMessageCode.D_GRIP_SAVES, "{}");
+                HxMessageManager.send(HxMessageCode.D_GRIP_SERVANTS, "{}");
+                HxMessageManager.send(HxMessageCode.D_GRIP_SAVES, "{}");
                 return ;
             }
 
@@ -193,13 +193,13 @@ public class HxGripServant : haxe.lang.HxObject
                 this.eventOut("HxBlackShopSlaversListHide", "HideList", null);
             }
 
-            HxStore.send(HxMessageCode.D_GRIP, "{}");
+            HxMessageManager.send(HxMessageCode.D_GRIP, "{}");
         }
     }
 
     public virtual void send(string code, string key, object value)
     {
-        HxStore.send(code, ( ( ( "{\"" + key ) + "\":" ) + global::Std.@string(value) ) + "}");
+        HxMessageManager.send(code, ( ( ( "{\"" + key ) + "\":" ) + global::Std.@string(value) ) + "}");
     }
 
     public virtual bool enoughGold(int price)

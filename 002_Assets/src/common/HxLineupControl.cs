@@ -194,10 +194,7 @@ public class HxLineupControl : haxe.lang.HxObject
 
         object data = new haxe.lang.DynamicObject();
         global::Reflect.setField(data, "lineup", this.pending);
-        HxMessage msg = new HxMessage();
-        msg.code = HxMessageCode.U_SET_LINEUP;
-        msg.serverData = global::haxe.Json.stringify(data);
-        HxMessageManager.instance().sendMessage(msg.gcontent());
+        HxMessageManager.send(HxMessageCode.U_SET_LINEUP, global::haxe.Json.stringify(data));
     }
 
     // The server has the new places: the heroes take them and the window that asked shows them.

@@ -50,7 +50,7 @@ public class HxMailPanel : haxe.lang.HxObject
     {
         this.type = "All";
         this.eventOut("Show", null);
-        this.send(HxMessageCode.D_GET_MAIL, "{}");
+        HxMessageManager.send(HxMessageCode.D_GET_MAIL, "{}");
     }
 
     public virtual void event_in(object _v)
@@ -76,7 +76,7 @@ public class HxMailPanel : haxe.lang.HxObject
             }
 
             this.reading = index;
-            this.send(HxMessageCode.U_READ_MAIL, ( "{\"id\":\"" + global::Std.@string(global::Reflect.field(mail, "id")) ) + "\"}");
+            HxMessageManager.send(HxMessageCode.U_READ_MAIL, ( "{\"id\":\"" + global::Std.@string(global::Reflect.field(mail, "id")) ) + "\"}");
         }
     }
 
@@ -147,14 +147,6 @@ public class HxMailPanel : haxe.lang.HxObject
         global::Reflect.setField(init, "Type", this.type);
         global::Reflect.setField(init, "Mails", list);
         this.eventOut("Init", init);
-    }
-
-    public virtual void send(string code, string data)
-    {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = data;
-        HxMessageManager.instance().sendMessage(msg.gcontent());
     }
 
     public virtual void eventOut(string thingsName, object param)

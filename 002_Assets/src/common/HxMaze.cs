@@ -54,7 +54,7 @@ public class HxMaze : haxe.lang.HxObject
         this.map = null;
         this.moving = false;
         this.eventOut("HxMazeShowClose", "Show", null);
-        this.send(HxMessageCode.D_MAZE, "{}");
+        HxMessageManager.send(HxMessageCode.D_MAZE, "{}");
     }
 
     public virtual void event_in(object _v)
@@ -89,7 +89,7 @@ public class HxMaze : haxe.lang.HxObject
                 return ;
             }
 
-            this.send(HxMessageCode.U_MAZE_PLAY, "{}");
+            HxMessageManager.send(HxMessageCode.U_MAZE_PLAY, "{}");
         }
         else if (global::haxe.lang.Runtime.eq(name, "PlayEnd"))
         {
@@ -101,11 +101,11 @@ public class HxMaze : haxe.lang.HxObject
         }
         else if (global::haxe.lang.Runtime.eq(name, "RefreshMap"))
         {
-            this.send(HxMessageCode.D_MAZE, "{}");
+            HxMessageManager.send(HxMessageCode.D_MAZE, "{}");
         }
         else if (global::haxe.lang.Runtime.eq(name, "Break"))
         {
-            this.send(HxMessageCode.U_MAZE_FIGHT, ( "{\"point\":" + global::Std.@string(this.current) ) + "}");
+            HxMessageManager.send(HxMessageCode.U_MAZE_FIGHT, ( "{\"point\":" + global::Std.@string(this.current) ) + "}");
         }
     }
 
@@ -163,14 +163,6 @@ public class HxMaze : haxe.lang.HxObject
         this.eventOut("HxMazeShowClose", "Hide", null);
         HxAgainstInfo.instance().node = "Maze";
         HxFighter.instance().Fight(global::Reflect.field(_v, "content"));
-    }
-
-    public virtual void send(string code, string data)
-    {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = data;
-        HxMessageManager.instance().sendMessage(msg.gcontent());
     }
 
     public virtual void eventOut(string from, string thingsName, object param)

@@ -35,6 +35,14 @@ public class HxMessageManager : haxe.lang.HxObject
         global::haxe.lang.Runtime.callField(this.root, "main_php_out", 290016193, new global::Array<object>(new object[]{content}));
     }
 
+    public static void send(string code, string data)
+    {
+        HxMessage msg = new HxMessage();
+        msg.code = code;
+        msg.serverData = data;
+        HxMessageManager.instance().sendMessage(msg.gcontent());
+    }
+
     public static void Notice(string text, object param)
     {
         global::NotificationCenter.DefaultCenter().PostNotification(HxMessageManager.instance(), "system_tip_show_text", text);

@@ -63,7 +63,7 @@ public class HxNewFaction : haxe.lang.HxObject
         {
             this.watch = false;
             this.eventOut("HxWarCampShowClose", "Show", null);
-            HxDrugSoulAndHeart.send(HxMessageCode.D_WAR_CAMP, "{}");
+            HxMessageManager.send(HxMessageCode.D_WAR_CAMP, "{}");
         }
     }
 
@@ -87,7 +87,7 @@ public class HxNewFaction : haxe.lang.HxObject
             }
             else
             {
-                HxDrugSoulAndHeart.send(HxMessageCode.U_CHOOSE_CAMP, ( ( "{\"camp\":" + this.chosen ) + "}" ));
+                HxMessageManager.send(HxMessageCode.U_CHOOSE_CAMP, ( ( "{\"camp\":" + this.chosen ) + "}" ));
             }
         }
         else if (( name == "WatchHero" ))
@@ -118,11 +118,11 @@ public class HxNewFaction : haxe.lang.HxObject
         }
         else if (( name == "AttAdd" ))
         {
-            HxDrugSoulAndHeart.send(HxMessageCode.U_WAR_CAMP_ATTACK, "{}");
+            HxMessageManager.send(HxMessageCode.U_WAR_CAMP_ATTACK, "{}");
         }
         else if (( name == "Quit" ))
         {
-            HxDrugSoulAndHeart.send(HxMessageCode.U_WAR_CAMP_QUIT, "{}");
+            HxMessageManager.send(HxMessageCode.U_WAR_CAMP_QUIT, "{}");
         }
     }
 

@@ -49,7 +49,7 @@ public class HxOpenActivity : haxe.lang.HxObject
     public virtual void UICreated(object Mark)
     {
         this.eventOut("HxServicePacksShowClose", "Show", null);
-        HxStore.send(HxMessageCode.D_OPEN_GIFT, "{}");
+        HxMessageManager.send(HxMessageCode.D_OPEN_GIFT, "{}");
     }
 
     public virtual void event_in(object _v)
@@ -67,7 +67,7 @@ public class HxOpenActivity : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(name, "GainReward"))
         {
             this.gaining = param;
-            HxStore.send(HxMessageCode.U_GAIN_GIFT, ( "{\"id\":\"" + global::Std.@string(param) ) + "\"}");
+            HxMessageManager.send(HxMessageCode.U_GAIN_GIFT, ( "{\"id\":\"" + global::Std.@string(param) ) + "\"}");
         }
         else if (global::haxe.lang.Runtime.eq(name, "CheckVIPInfo"))
         {

@@ -139,10 +139,7 @@ public class HxPeopleProperty : haxe.lang.HxObject
             if (( name == "Commit" ))
             {
                 this.wearing = global::haxe.lang.Runtime.toString(param);
-                HxMessage msg = new HxMessage();
-                msg.code = HxMessageCode.U_WEAR_TITLE;
-                msg.serverData = ( "{\"titles\":\"" + this.wearing ) + "\"}";
-                HxMessageManager.instance().sendMessage(msg.gcontent());
+                HxMessageManager.send(HxMessageCode.U_WEAR_TITLE, ( "{\"titles\":\"" + this.wearing ) + "\"}");
             }
             else if (( name == "Hide" ))
             {
@@ -174,10 +171,7 @@ public class HxPeopleProperty : haxe.lang.HxObject
         }
 
         this.starHero = hero;
-        HxMessage msg = new HxMessage();
-        msg.code = HxMessageCode.U_HERO_STAR_UP;
-        msg.serverData = ( "{\"heroId\":\"" + heroId ) + "\"}";
-        HxMessageManager.instance().sendMessage(msg.gcontent());
+        HxMessageManager.send(HxMessageCode.U_HERO_STAR_UP, ( "{\"heroId\":\"" + heroId ) + "\"}");
     }
 
     // The star-up answer (content: {status: 1 succeeded, 0 failed}): the right plays its effect (0 success, 1

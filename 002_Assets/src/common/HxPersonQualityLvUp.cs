@@ -40,7 +40,7 @@ public class HxPersonQualityLvUp : haxe.lang.HxObject
 
     public virtual void MenuOpen()
     {
-        this.send("{}", HxMessageCode.D_GET_QUALITY);
+        HxMessageManager.send(HxMessageCode.D_GET_QUALITY, "{}");
     }
 
     public virtual void event_in(object _v)
@@ -87,7 +87,7 @@ public class HxPersonQualityLvUp : haxe.lang.HxObject
     // gold: the quality item is bought with diamonds.
     public virtual void upgrade(bool gold)
     {
-        this.send(( ( ( ( "{\"qualification\":" + global::haxe.Json.stringify(global::Reflect.field(this.ticks, "Qualification")) ) + ",\"protection\":" ) + global::haxe.Json.stringify(global::Reflect.field(this.ticks, "Protection")) ) + ",\"gold\":" ) + global::haxe.Json.stringify(gold) + "}", HxMessageCode.U_QUALITY_LVUP);
+        HxMessageManager.send(HxMessageCode.U_QUALITY_LVUP, ( ( ( ( "{\"qualification\":" + global::haxe.Json.stringify(global::Reflect.field(this.ticks, "Qualification")) ) + ",\"protection\":" ) + global::haxe.Json.stringify(global::Reflect.field(this.ticks, "Protection")) ) + ",\"gold\":" ) + global::haxe.Json.stringify(gold) + "}");
     }
 
     // The answer of 5801: the page's info, then the page shows.
@@ -159,14 +159,6 @@ public class HxPersonQualityLvUp : haxe.lang.HxObject
     public virtual Hx_Goods_Goods good(string key)
     {
         return ((Hx_Goods_Goods) (HxBagControl.instance().getGoodByProtoId(global::Std.@string(global::Reflect.field(this.info, key)))) );
-    }
-
-    public virtual void send(string data, string code)
-    {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = data;
-        HxMessageManager.instance().sendMessage(msg.gcontent());
     }
 
     public virtual void eventOut(string from, string thingsName, object param)

@@ -46,10 +46,7 @@ public class HxPointGift : haxe.lang.HxObject
                 return ;
             }
 
-            HxMessage msg = new HxMessage();
-            msg.code = HxMessageCode.U_GET_LEVEL_GIFT;
-            msg.serverData = ( "{\"giftId\":" + global::Std.@string(global::Reflect.field(row, "id")) ) + "}";
-            HxMessageManager.instance().sendMessage(msg.gcontent());
+            HxMessageManager.send(HxMessageCode.U_GET_LEVEL_GIFT, ( "{\"giftId\":" + global::Std.@string(global::Reflect.field(row, "id")) ) + "}");
         }
     }
 

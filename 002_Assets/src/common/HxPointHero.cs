@@ -46,7 +46,7 @@ public class HxPointHero : haxe.lang.HxObject
     public virtual void UICreated(object Mark)
     {
         this.eventOut("HxCheckHeroShowCloseWin", "Show", null);
-        this.send(HxMessageCode.D_GET_POINT_HERO, "{}");
+        HxMessageManager.send(HxMessageCode.D_GET_POINT_HERO, "{}");
     }
 
     public virtual void event_in(object _v)
@@ -68,7 +68,7 @@ public class HxPointHero : haxe.lang.HxObject
                 return ;
             }
 
-            this.send(HxMessageCode.U_START_POINT_HERO, "{}");
+            HxMessageManager.send(HxMessageCode.U_START_POINT_HERO, "{}");
         }
         else if (global::haxe.lang.Runtime.eq(name, "ChangeHero"))
         {
@@ -78,11 +78,11 @@ public class HxPointHero : haxe.lang.HxObject
                 return ;
             }
 
-            this.send(HxMessageCode.U_CHANGE_POINT_HERO, ( "{\"change\":\"" + global::Std.@string(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) ) + "\"}");
+            HxMessageManager.send(HxMessageCode.U_CHANGE_POINT_HERO, ( "{\"change\":\"" + global::Std.@string(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true)) ) + "\"}");
         }
         else if (global::haxe.lang.Runtime.eq(name, "ReceiveReward"))
         {
-            this.send(HxMessageCode.U_POINT_HERO_REWARD, "{}");
+            HxMessageManager.send(HxMessageCode.U_POINT_HERO_REWARD, "{}");
         }
     }
 
@@ -155,14 +155,6 @@ public class HxPointHero : haxe.lang.HxObject
         global::Reflect.setField(one, "RewardCopper", global::Reflect.field(r, "copper"));
         global::Reflect.setField(one, "RewardGeste", global::Reflect.field(r, "geste"));
         return one;
-    }
-
-    public virtual void send(string code, string data)
-    {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = data;
-        HxMessageManager.instance().sendMessage(msg.gcontent());
     }
 
     public virtual void eventOut(string from, string thingsName, object param)

@@ -76,10 +76,7 @@ public class HxRanking : haxe.lang.HxObject
     public virtual void ask(string kind)
     {
         this.select = kind;
-        HxMessage msg = new HxMessage();
-        msg.code = HxMessageCode.D_GET_RANKING;
-        msg.serverData = ((("{ \"playerId\":\"" + HxRoleUser.instance().userId) + "\",\"type\":\"") + kind) + "\"}";
-        HxMessageManager.instance().sendMessage(msg.gcontent());
+        HxMessageManager.send(HxMessageCode.D_GET_RANKING, ((("{ \"playerId\":\"" + HxRoleUser.instance().userId) + "\",\"type\":\"") + kind) + "\"}");
     }
 
     // The answer (content: {title: the five column names, list: the rows}): the window's Init, the role's own row and

@@ -54,7 +54,7 @@ public class HxSobriquet : haxe.lang.HxObject
         this.eventOut("HxSobriquet_ShowClose", "Show", null);
         this.eventOut("HxWingShowClose", "Show", null);
         this.passId = null;
-        this.send(HxMessageCode.D_GET_KNIGHT, "{}");
+        HxMessageManager.send(HxMessageCode.D_GET_KNIGHT, "{}");
     }
 
     public virtual void event_in(object _v)
@@ -73,7 +73,7 @@ public class HxSobriquet : haxe.lang.HxObject
                 return ;
             }
 
-            this.send(HxMessageCode.U_ACTIVE_KNIGHT, ( "{\"id\":\"" + global::Std.@string(param) ) + "\"}");
+            HxMessageManager.send(HxMessageCode.U_ACTIVE_KNIGHT, ( "{\"id\":\"" + global::Std.@string(param) ) + "\"}");
         }
         else if (global::haxe.lang.Runtime.eq(name, "Inherit"))
         {
@@ -99,7 +99,7 @@ public class HxSobriquet : haxe.lang.HxObject
         }
         else if (( global::haxe.lang.Runtime.eq(name, "ComfirmInherit") && ( this.inheritId != null ) ))
         {
-            this.send(HxMessageCode.U_INHERIT_KNIGHT, ( ( "{\"id\":\"" + this.inheritId ) + "\"" ) + ( (this.passId == null) ? ("}") : (( ",\"pass\":\"" + this.passId ) + "\"}") ));
+            HxMessageManager.send(HxMessageCode.U_INHERIT_KNIGHT, ( ( "{\"id\":\"" + this.inheritId ) + "\"" ) + ( (this.passId == null) ? ("}") : (( ",\"pass\":\"" + this.passId ) + "\"}") ));
         }
         else if (global::haxe.lang.Runtime.eq(name, "Wing"))
         {
@@ -125,7 +125,7 @@ public class HxSobriquet : haxe.lang.HxObject
             }
             else
             {
-                this.send(HxMessageCode.U_UPGRADE_KNIGHT, ( ( ( "{\"id\":\"" + global::Std.@string(id) ) + "\",\"exp\":" ) + spend ) + "}");
+                HxMessageManager.send(HxMessageCode.U_UPGRADE_KNIGHT, ( ( ( "{\"id\":\"" + global::Std.@string(id) ) + "\",\"exp\":" ) + spend ) + "}");
             }
         }
         else if (global::haxe.lang.Runtime.eq(name, "ClickName"))
@@ -260,14 +260,6 @@ public class HxSobriquet : haxe.lang.HxObject
         }
 
         return null;
-    }
-
-    public virtual void send(string code, string data)
-    {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = data;
-        HxMessageManager.instance().sendMessage(msg.gcontent());
     }
 
     public virtual void eventOut(string from, string thingsName, object param)

@@ -51,7 +51,7 @@ public class HxSoul : haxe.lang.HxObject
     {
         this.state = null;
         this.eventOut("HxSoulChangeShowHide", "Show", null);
-        this.send(HxMessageCode.D_GET_SOUL, "{}");
+        HxMessageManager.send(HxMessageCode.D_GET_SOUL, "{}");
     }
 
     public virtual void event_in(object _v)
@@ -71,7 +71,7 @@ public class HxSoul : haxe.lang.HxObject
         }
         else if (global::haxe.lang.Runtime.eq(name, "SoulChange"))
         {
-            this.send(HxMessageCode.U_SOUL_CHANGE, ( "{\"index\":" + this.shown ) + "}");
+            HxMessageManager.send(HxMessageCode.U_SOUL_CHANGE, ( "{\"index\":" + this.shown ) + "}");
         }
         else if (global::haxe.lang.Runtime.eq(name, "ShowWingBox"))
         {
@@ -126,14 +126,6 @@ public class HxSoul : haxe.lang.HxObject
         global::Reflect.setField(init, "WingTexturename", global::Reflect.field(this.state, "wing"));
         global::Reflect.setField(init, "ShowWingBox", this.showWing);
         this.eventOut("HxSoulChangeInit", "Init", init);
-    }
-
-    public virtual void send(string code, string data)
-    {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = data;
-        HxMessageManager.instance().sendMessage(msg.gcontent());
     }
 
     // A frame later (event_out_asyn): the slip's message goes on to the other heads, which the new index must not reach.

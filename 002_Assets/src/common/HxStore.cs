@@ -47,7 +47,7 @@ public class HxStore : haxe.lang.HxObject
     public virtual void UICreated(object Mark)
     {
         this.eventOut("HxMarketShowClose", "Show", null);
-        HxStore.send(HxMessageCode.D_STORE_GOODS, "{}");
+        HxMessageManager.send(HxMessageCode.D_STORE_GOODS, "{}");
     }
 
     public virtual void event_in(object _v)
@@ -67,7 +67,7 @@ public class HxStore : haxe.lang.HxObject
             }
             else if (( global::haxe.lang.Runtime.eq(name, "Buy") && HxStore.canBuy(global::haxe.lang.Runtime.toInt(param), global::haxe.lang.Runtime.toInt(global::Reflect.field(this.chosen, "IteamPrice")), -1) ))
             {
-                HxStore.send(HxMessageCode.U_STORE_BUY, global::haxe.Json.stringify(HxStore.buying(global::Reflect.field(this.chosen, "Id"), param)));
+                HxMessageManager.send(HxMessageCode.U_STORE_BUY, global::haxe.Json.stringify(HxStore.buying(global::Reflect.field(this.chosen, "Id"), param)));
             }
         }
         else if (global::haxe.lang.Runtime.eq(name, "Hide"))
@@ -205,14 +205,6 @@ public class HxStore : haxe.lang.HxObject
     public static string content(Hx_Goods_Goods g)
     {
         return ((((("<s:0.05>" + HxConstant.getLabelColorbyIndex(g.getQuality())) + g.getName()) + "<n>") + HxChat.WHITE) + global::Std.@string(global::Reflect.field(g.proto, "des")));
-    }
-
-    public static void send(string code, string data)
-    {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = data;
-        HxMessageManager.instance().sendMessage(msg.gcontent());
     }
 
     public virtual void eventOut(string from, string thingsName, object param)

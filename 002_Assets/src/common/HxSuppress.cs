@@ -43,7 +43,7 @@ public class HxSuppress : haxe.lang.HxObject
     public virtual void UICreated(object Mark)
     {
         this.eventOut("HxSuppressShowClose", "Show", null);
-        HxStore.send(HxMessageCode.D_SUPPRESS, "{}");
+        HxMessageManager.send(HxMessageCode.D_SUPPRESS, "{}");
     }
 
     public virtual void event_in(object _v)
@@ -62,7 +62,7 @@ public class HxSuppress : haxe.lang.HxObject
             this.eventOut("HxSuppressTipShowClose", "Hide", null);
             if (global::haxe.lang.Runtime.eq(name, "Sure"))
             {
-                HxStore.send(HxMessageCode.U_SUPPRESS_AUTO, "{}");
+                HxMessageManager.send(HxMessageCode.U_SUPPRESS_AUTO, "{}");
             }
         }
     }

@@ -51,10 +51,7 @@ public class HxSweepControl : haxe.lang.HxObject
     // Asks the game server for the cool-down as the window opens; the answer comes to D_SweepTime.
     public virtual void initSweepCD()
     {
-        HxMessage msg = new HxMessage();
-        msg.code = HxMessageCode.D_GET_SWEEP_TIME;
-        msg.serverData = ("{ \"playerId\":\"" + HxRoleUser.instance().userId) + "\"}";
-        HxMessageManager.instance().sendMessage(msg.gcontent());
+        HxMessageManager.send(HxMessageCode.D_GET_SWEEP_TIME, ("{ \"playerId\":\"" + HxRoleUser.instance().userId) + "\"}");
     }
 
     // The cool-down answer (content: the ms left): the window gets the list of its type and the cool-down, and shows.
@@ -124,10 +121,7 @@ public class HxSweepControl : haxe.lang.HxObject
         param = ( (( shown == null )) ? (param) : (global::Reflect.field(shown[0], "Id")) );
         HxLoading.Register(HxLoading.Sweep, default(haxe.lang.Null<bool>));
         this.sweepId = global::Std.@string(param);
-        HxMessage msg = new HxMessage();
-        msg.code = HxMessageCode.U_SWEEP;
-        msg.serverData = ((("{ \"protoId\":\"" + this.sweepId) + "\",\"times\":") + global::Std.@string(times)) + "}";
-        HxMessageManager.instance().sendMessage(msg.gcontent());
+        HxMessageManager.send(HxMessageCode.U_SWEEP, ((("{ \"protoId\":\"" + this.sweepId) + "\",\"times\":") + global::Std.@string(times)) + "}");
     }
 
     // The sweep answer (content: {goods: [{protoId, amount}] gained, time: the cool-down in ms}): the goods go to the

@@ -94,18 +94,18 @@ public class HxSystemConfigure : haxe.lang.HxObject
             int num = global::haxe.lang.Runtime.toInt(global::Reflect.field(param, "PackageNum"));
             if (this.canPay(( HxSystemConfigure.HP_PRICES[packageType] * num )))
             {
-                this.send(HxMessageCode.U_BUY_HP, ( ( ( "{\"type\":" + global::Std.@string(packageType) ) + ",\"num\":" ) + global::Std.@string(num) ) + "}");
+                HxMessageManager.send(HxMessageCode.U_BUY_HP, ( ( ( "{\"type\":" + global::Std.@string(packageType) ) + ",\"num\":" ) + global::Std.@string(num) ) + "}");
             }
         }
         else if (( ( name == "InitStamina" ) || ( name == "InitHealth" ) ))
         {
-            this.send(( (( name == "InitStamina" )) ? (HxMessageCode.D_STAMINA_INFO) : (HxMessageCode.D_HEALTH_INFO) ), "{}");
+            HxMessageManager.send(( (( name == "InitStamina" )) ? (HxMessageCode.D_STAMINA_INFO) : (HxMessageCode.D_HEALTH_INFO) ), "{}");
         }
         else if (( ( name == "BuyStamina" ) || ( name == "BuyHealth" ) ))
         {
             if (this.canPay(global::haxe.lang.Runtime.toInt(global::Reflect.field(global::Reflect.field(this.buyInfo, name.Substring(3)), "price"))))
             {
-                this.send(( (( name == "BuyStamina" )) ? (HxMessageCode.U_BUY_STAMINA) : (HxMessageCode.U_BUY_HEALTH) ), "{}");
+                HxMessageManager.send(( (( name == "BuyStamina" )) ? (HxMessageCode.U_BUY_STAMINA) : (HxMessageCode.U_BUY_HEALTH) ), "{}");
             }
         }
     }
@@ -120,14 +120,6 @@ public class HxSystemConfigure : haxe.lang.HxObject
         }
 
         return true;
-    }
-
-    public virtual void send(string code, string data)
-    {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = data;
-        HxMessageManager.instance().sendMessage(msg.gcontent());
     }
 
     // A buy info answer (content: {price, amount, timesLeft}) for Stamina or Health: its page says what the diamonds buy.

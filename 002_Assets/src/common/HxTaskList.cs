@@ -142,10 +142,7 @@ public class HxTaskList : haxe.lang.HxObject
     public virtual void finishTask(string id)
     {
         this.finishId = id;
-        HxMessage msg = new HxMessage();
-        msg.code = HxMessageCode.TASK_FINISH;
-        msg.serverData = ( "{\"taskId\":\"" + id ) + "\"}";
-        HxMessageManager.instance().sendMessage(msg.gcontent());
+        HxMessageManager.send(HxMessageCode.TASK_FINISH, ( "{\"taskId\":\"" + id ) + "\"}");
     }
 
     // The reward is given: its tip; the daily window or the mission list shows the tasks left; an
@@ -229,10 +226,7 @@ public class HxTaskList : haxe.lang.HxObject
             return ;
         }
 
-        HxMessage msg = new HxMessage();
-        msg.code = HxMessageCode.TASK_DAILY_COMPLETE;
-        msg.serverData = ( "{\"taskId\":\"" + id ) + "\"}";
-        HxMessageManager.instance().sendMessage(msg.gcontent());
+        HxMessageManager.send(HxMessageCode.TASK_DAILY_COMPLETE, ( "{\"taskId\":\"" + id ) + "\"}");
     }
 
     // The daily task is complete ({gold: the gold left, tasks, daily}): the daily window shows it.

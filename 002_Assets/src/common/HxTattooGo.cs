@@ -59,7 +59,7 @@ public class HxTattooGo : haxe.lang.HxObject
     public virtual void UICreated(object Mark)
     {
         this.got = null;
-        this.send(HxMessageCode.D_TATTOO, "{}");
+        HxMessageManager.send(HxMessageCode.D_TATTOO, "{}");
         this.eventOut("HxTattooTurnShowClose", "Tattoo", "Show", null);
     }
 
@@ -107,7 +107,7 @@ public class HxTattooGo : haxe.lang.HxObject
                 return ;
             }
 
-            this.send(HxMessageCode.U_TATTOO_TURN, ( "{\"count\":" + count ) + "}");
+            HxMessageManager.send(HxMessageCode.U_TATTOO_TURN, ( "{\"count\":" + count ) + "}");
         }
         else if (( name == "TurnEnd" ))
         {
@@ -223,7 +223,7 @@ public class HxTattooGo : haxe.lang.HxObject
             }
             else if (( ( this.chosen != null ) && ( this.chosen.length > 0 ) ))
             {
-                this.send(HxMessageCode.U_TATTOO_CHANGE, ( "{\"ids\":\"" + this.chosen.@join("|") ) + "\"}");
+                HxMessageManager.send(HxMessageCode.U_TATTOO_CHANGE, ( "{\"ids\":\"" + this.chosen.@join("|") ) + "\"}");
             }
 
             if (!global::haxe.lang.Runtime.toBool(param))
@@ -256,7 +256,7 @@ public class HxTattooGo : haxe.lang.HxObject
                     return ;
                 }
 
-                this.send(HxMessageCode.U_TATTOO_BUY, ( ( ( ( ( "{\"id\":\"" + global::Std.@string(global::Reflect.field(item, "protoId")) ) + "\",\"num\":" ) + num ) + ",\"tag\":\"" ) + this.tag ) + "\"}");
+                HxMessageManager.send(HxMessageCode.U_TATTOO_BUY, ( ( ( ( ( "{\"id\":\"" + global::Std.@string(global::Reflect.field(item, "protoId")) ) + "\",\"num\":" ) + num ) + ",\"tag\":\"" ) + this.tag ) + "\"}");
             }
             else
             {
@@ -479,14 +479,6 @@ public class HxTattooGo : haxe.lang.HxObject
     public virtual int points()
     {
         return global::haxe.lang.Runtime.toInt(global::Reflect.field(global::Reflect.field(this.state, "points"), this.tag));
-    }
-
-    public virtual void send(string code, string data)
-    {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = data;
-        HxMessageManager.instance().sendMessage(msg.gcontent());
     }
 
     public virtual void eventOut(string from, string node, string thingsName, object param)

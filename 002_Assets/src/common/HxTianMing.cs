@@ -39,7 +39,7 @@ public class HxTianMing : haxe.lang.HxObject
     public virtual void UICreated(object Mark)
     {
         this.eventOut("HxTianMing_ShowClose", "Show", null);
-        HxDrugSoulAndHeart.send(HxMessageCode.D_TIANMING, "{}");
+        HxMessageManager.send(HxMessageCode.D_TIANMING, "{}");
     }
 
     public virtual void event_in(object _v)

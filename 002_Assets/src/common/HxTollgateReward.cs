@@ -47,7 +47,7 @@ public class HxTollgateReward : haxe.lang.HxObject
 
     public virtual void UICreated(object Mark)
     {
-        this.send(HxMessageCode.D_GET_TOLLGATE_REWARD, "{}");
+        HxMessageManager.send(HxMessageCode.D_GET_TOLLGATE_REWARD, "{}");
     }
 
     // The window's buttons (EventFrom UIGameLevelsReward, EventParam the reward's index).
@@ -73,7 +73,7 @@ public class HxTollgateReward : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(name, "Receive"))
         {
             this.receiving = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true));
-            this.send(HxMessageCode.U_GET_TOLLGATE_REWARD, ( ( ( "{\"areaId\":" + this.areaId ) + ",\"index\":" ) + this.receiving ) + "}");
+            HxMessageManager.send(HxMessageCode.U_GET_TOLLGATE_REWARD, ( ( ( "{\"areaId\":" + this.areaId ) + ",\"index\":" ) + this.receiving ) + "}");
         }
     }
 
@@ -144,14 +144,6 @@ public class HxTollgateReward : haxe.lang.HxObject
         }
 
         this.eventOut("HxGameLevelsRewardt_Init", ok, "ReciveReward");
-    }
-
-    public virtual void send(string code, string data)
-    {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = data;
-        HxMessageManager.instance().sendMessage(msg.gcontent());
     }
 
     public virtual void eventOut(string from, object param, string thingsName)

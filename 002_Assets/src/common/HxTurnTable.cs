@@ -71,10 +71,7 @@ public class HxTurnTable : haxe.lang.HxObject
 
     public virtual void send(string code)
     {
-        HxMessage msg = new HxMessage();
-        msg.code = code;
-        msg.serverData = ("{ \"playerId\":\"" + HxRoleUser.instance().userId) + "\"}";
-        HxMessageManager.instance().sendMessage(msg.gcontent());
+        HxMessageManager.send(code, ("{ \"playerId\":\"" + HxRoleUser.instance().userId) + "\"}");
     }
 
     // A table's state (VIP: {count: the free turns, items: [{protoId, amount}], logs}; diamonds: {leftCount: the turns left,
