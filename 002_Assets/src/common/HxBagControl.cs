@@ -90,6 +90,19 @@ public class HxBagControl : haxe.lang.HxObject
         return g;
     }
 
+    // The server's gains put in the bag; their names and amounts as a notice lists them (名x1，名x2).
+    public virtual string gainAll(global::Array goods)
+    {
+        string names = "";
+        for (int i = 0; ( goods != null ) && ( i < goods.length ); i++)
+        {
+            Hx_Goods_Goods g = this.gain(goods[i]);
+            names = ( ( ( names + (( (( i > 0 )) ? ("，") : ("") )) ) + g.getName() ) + "x" ) + global::haxe.lang.Runtime.toInt(global::Reflect.field(goods[i], "amount"));
+        }
+
+        return names;
+    }
+
     // The equips in the bag.
     public static global::Array getEquips()
     {

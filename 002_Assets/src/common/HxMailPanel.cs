@@ -103,13 +103,7 @@ public class HxMailPanel : haxe.lang.HxObject
         object mail = this.mails[this.reading];
         global::Reflect.setField(mail, "read", true);
         global::Array goods = ((global::Array) (global::Reflect.field(global::Reflect.field(_v, "content"), "goods")) );
-        string names = "";
-        for (int i = 0; ( goods != null ) && ( i < goods.length ); i++)
-        {
-            Hx_Goods_Goods g = HxBagControl.instance().gain(goods[i]);
-            int amount = global::haxe.lang.Runtime.toInt(global::Reflect.field(goods[i], "amount"));
-            names = ( ( ( names + (( (( i > 0 )) ? ("，") : ("") )) ) + g.getName() ) + "x" ) + amount;
-        }
+        string names = HxBagControl.instance().gainAll(goods);
 
         object reset = new haxe.lang.DynamicObject();
         global::Reflect.setField(reset, "Index", this.reading);

@@ -55,13 +55,7 @@ public class HxZodia : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(name, "Reward"))
         {
             global::Array goods = ((global::Array) (global::Reflect.field(param, "goods")) );
-            string names = "";
-            for (int i = 0; ( goods != null ) && ( i < goods.length ); i++)
-            {
-                Hx_Goods_Goods g = HxBagControl.instance().gain(goods[i]);
-                int amount = global::haxe.lang.Runtime.toInt(global::Reflect.field(goods[i], "amount"));
-                names = ( ( ( names + (( (( i > 0 )) ? ("，") : ("") )) ) + g.getName() ) + "x" ) + amount;
-            }
+            string names = HxBagControl.instance().gainAll(goods);
 
             if (( names != "" ))
             {
