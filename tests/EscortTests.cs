@@ -27,7 +27,7 @@ public class EscortTests
     {
         const string L = "Tong_Invite_Window(Clone)/Tong_Initiation/Tong_Create/";
         Do("click Game/Menu_V/Game_menu_v_Tong", "wait 1");
-        if (GameObject.Find(L + "Create_Btn") != null) Do("click " + L + "Random_Btn", "click " + L + "Copper", "click " + L + "Create_Btn", "wait 1");
+        if (GameObject.Find(L + "Create_Btn") != null) Do("click " + L + "Name_Box", "type 蜀汉", "click " + L + "Copper", "click " + L + "Create_Btn", "wait 1");
         var show = InGame.Obj("EventFrom", "HxTongPanel", "EventNode", "TongPanel", "EventThingsName", "Show", "EventParam", "Tong");
         NotificationCenter.DefaultCenter().PostNotification(null, "on_tong_page_message_come", show);
     }

@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 using Xunit;
 
 // The guild (联盟, HxFoundGang / HxGangPanel): the menu icon Game_menu_v_Tong opens the list of guilds (1101, window 48
-// Tong_Invite_Window) for one in no guild: applying and taking it back (1102), founding with a typed or random name (1103;
+// Tong_Invite_Window) for one in no guild: applying and taking it back (1102), founding with a typed name (1103;
 // an empty name: its tip). The guild's page (1111, window 11 Tong_Page): members, a member's menu, kicking with its ask
 // page, handing over the leadership and leaving; the dojo (1151 to 1157); the soul balls (1141, 1142) and the prestige (1131, 1132).
 public class GuildTests
@@ -10,7 +10,7 @@ public class GuildTests
     const string L = "Tong_Invite_Window(Clone)/Tong_Initiation/";
     const string M = "Tong_Page(Clone)/Tong_Main_Page/";
     static readonly string[] ToList = Play.ToServerList.Then("click Server_List_Page(Clone)/List/Server_0", "wait 4", "click Game/Menu_V/Game_menu_v_Tong", "wait 1");
-    static readonly string[] InPage = ToList.Then("click " + L + "Tong_Create/Random_Btn", "click " + L + "Tong_Create/Copper", "click " + L + "Tong_Create/Create_Btn", "wait 1");
+    static readonly string[] InPage = ToList.Then("click " + L + "Tong_Create/Name_Box", "type 蜀汉", "click " + L + "Tong_Create/Copper", "click " + L + "Tong_Create/Create_Btn", "wait 1");
 
     [Fact]
     public void TheListApplyingAndFoundingWithATypedName()
