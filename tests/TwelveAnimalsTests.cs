@@ -23,7 +23,8 @@ public class TwelveAnimalsTests
             "click UIPropDescripbe/Des_Instruct/Des_instruct_box/Des_instruct_close", "click " + W + "Small_Btn", "wait 3",
             "click " + W + "Explain_Btn", "screen", "click " + W + "Twelve_Animals_Explain/Close_Btn",
             "click " + W + "Must_Win_100_Btn", "click " + W + "Direct_Open_Btn", "screen", "click " + W + "Twelve_Animals_Cost_Gold_Node/Sure_Btn", "wait 1.5", "screen",
-            "click " + W + "Cost_Gold_Btn", "click " + W + "Twelve_Animals_Cost_Gold_Node/Sure_Btn", "wait 0.5", "screen"));
+            "click " + W + "Cost_Gold_Btn", "click " + W + "Twelve_Animals_Cost_Gold_Node/Sure_Btn", "wait 0.5", "screen",
+            "click " + W + "Close_Btn", "wait 1", "click Game/Menu_Up/Game_menu_up_Market", "wait 1", "screen"));
         string[] s = o.Split("scene: Main");
         Assert.Contains(W + "Win_Text: 当前连胜：0 场", s[1]);
         Assert.Contains(W + "Win_Text: 当前连胜：1 场", s[2]);                 // big: right
@@ -37,6 +38,8 @@ public class TwelveAnimalsTests
         Assert.Contains(W + "Win_Text: 当前连胜：4 场", s[5]);
         Assert.Contains("Top_Info/Money_Text: 0", s[5]);
         Assert.Contains("MyMsgObj/Tip: 钻石不足", s[6]);                      // the gold must-win, answered -1
+        Assert.Contains("window: Market(Clone)", s[7]);                       // closed: the main scene's menu answers
+        Assert.DoesNotContain(W, s[7]);
         Assert.Equal(3, Regex.Matches(o, "server: 90_1").Count);
         Assert.DoesNotContain("Exception", o);
     }

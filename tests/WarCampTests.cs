@@ -40,6 +40,11 @@ public class WarCampTests
         var row = game.Out.Got.Last(d => Equals(Reflect.field(d, "EventFrom"), "HxGameContainerAccept"));
         Assert.Equal("吕布", Reflect.field(Reflect.field(row, "EventParam"), "Name"));        // the high levels' first
         Player.Do("click Game_Container_Root/Game_Container");
+        Player.Do("click " + W + "Heroic1");
+        Player.Do("click Game_Container_Root/Game_Container_button/Chat_Btn");
+        Player.Do("wait 1");
+        Player.Do("click ChatPage(Clone)/Close_Btn");
+        Assert.Contains(W + "WarCamp_Bottom/Quit_Btn", Player.Do("wait 1") + Player.Do("screen")); // the chat closes back to the camp war
 
         ClickLayer.NowClickLayer = 1;
         Assert.Contains("MyMsgObj/Tip: 阵营战攻击胜利", Player.Do("click " + W + "WarCamp_Bottom/Att_Btn") + Player.Do("wait 0.5") + Player.Do("screen"));

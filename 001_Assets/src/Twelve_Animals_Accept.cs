@@ -61,6 +61,8 @@ public class Twelve_Animals_Accept : MonoBehaviour
 				
 			case "Hide":
 			{
+				ClickLayer.NowClickLayer = 0;
+				Destroy(gameObject);
 				break;
 			}
 				

@@ -43,7 +43,7 @@ public class HxZodia : haxe.lang.HxObject
     }
 
     // The window's events (EventNode Zodia): Purse, Reward ({goods: [{protoId, amount}]}), Prompt (Gold, Money, FiveOpen),
-    // CheckInfo (a prize's protoId).
+    // CheckInfo (a prize's protoId), Hide (its Close_Btn).
     public virtual void event_in(object _v)
     {
         object name = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
@@ -69,6 +69,10 @@ public class HxZodia : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(name, "CheckInfo"))
         {
             HxDes.CreateTips(HxBagControl.instance().getGoodByProtoId(global::Std.@string(param)), default(haxe.lang.Null<int>), "Zodia");
+        }
+        else if (global::haxe.lang.Runtime.eq(name, "Hide"))
+        {
+            global::haxe.lang.Runtime.callField(this.root, "event_out", 55820969, new global::Array<object>(new object[]{new haxe.lang.DynamicObject(new global::Array<int>(new int[]{346197636, 434762524, 501799892, 811699763, 1171064394}), new global::Array<object>(new object[]{"HxAcceptTwelveAnimals", "Zodia", "click", null, "Hide"}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}))}));
         }
     }
 }
