@@ -5,7 +5,7 @@ using Xunit;
 // The game container (Game_Container_* in the main scene, HxGameContainer): a role's row (the ranking's) shows it
 // at the row with the role's {Id, Name, WindId, POS} (on_HxGameContainerAccept, what the ranking's logic sends for
 // its row); a click beside it hides it (on_HxGameContainerHide); Chat hides it and opens the chat page (window 46)
-// for a private talk with the role.
+// for a private talk with the role; ViewEquip the role's equipment (HxCheckEquip, window 31).
 [Collection("InGame")]
 public class GameContainerTests
 {
@@ -43,6 +43,14 @@ public class GameContainerTests
         Assert.Equal(1000, GameObject.Find("Ranking(Clone)").transform.position.x);   // the row's window steps aside
         Assert.DoesNotContain("Exception", s);
         Player.Do("click ChatPage(Clone)/Close_Btn");                                    // the chat closes back to the row's window
+        Player.Do("wait 1");
+        Assert.Equal(0, GameObject.Find("Ranking(Clone)").transform.position.x);
+
+        Show();                                                                          // ViewEquip: the role's heroes (1302), closing back to the row's window
+        s = Player.Do("click " + C + "Game_Container_button/ViewEquip_Btn") + Player.Do("wait 1") + Player.Do("screen");
+        Assert.Contains("Check_equip(Clone)/Game_People_Common(Clone)/People_Property_Head_1/People_Property_Name: 张飞", s);
+        Assert.Contains("Game_people_center_Property(Clone)/Gem_Tip_Text: 攻击+45 暴击+6", s);
+        Player.Do("click Check_equip(Clone)/Close_Btn");
         Player.Do("wait 1");
         Assert.Equal(0, GameObject.Find("Ranking(Clone)").transform.position.x);
         Object.DestroyImmediate(GameObject.Find("Ranking(Clone)"));

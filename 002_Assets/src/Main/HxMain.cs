@@ -513,6 +513,10 @@ public class HxMain : haxe.lang.HxObject
         {
             HxRanking.instance().D_Ranking(serverData);
         }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.D_ROLE_EQUIP))
+        {
+            HxCheckEquip.instance().D_Role(serverData);
+        }
         else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_TATTOO) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_TATTOO_TURN) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_TATTOO_BUY) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_TATTOO_CHANGE) ))
         {
             HxTattooGo.instance().D_Tattoo(serverData, code);

@@ -2,7 +2,7 @@ using System;
 using haxe.lang;
 
 // The game container: the menu that a role's row opens (the ranking's, the fire fighting's, the world boss's, with the
-// role's {Id, Name, WindId, POS}); its ViewEquip opens the role's equipment (window 31, its screen coming in a later issue)
+// role's {Id, Name, WindId, POS}); its ViewEquip opens the role's equipment (window 31, HxCheckEquip)
 // and its Chat a private talk with the role (the chat, back to the row's window on closing); either, or a click beside it (Hide), hides it.
 public class HxGameContainer : haxe.lang.HxObject
 {
@@ -38,8 +38,7 @@ public class HxGameContainer : haxe.lang.HxObject
         object param = global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true);
         if (global::haxe.lang.Runtime.eq(name, "ViewEquip"))
         {
-            object args = new haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (HxWinIds.WIN_CheckEquip) )}));
-            HxCreate.Create(args, default(haxe.lang.Null<bool>));
+            HxCheckEquip.instance().look(param);
         }
         else if (global::haxe.lang.Runtime.eq(name, "Chat"))
         {

@@ -147,7 +147,7 @@ public class HxGangPanel : haxe.lang.HxObject
         }
         else if (( name == "MemberInfo" ))
         {
-            HxCreate.Create(new haxe.lang.DynamicObject(new global::Array<int>(new int[]{3955238}), new global::Array<object>(new object[]{this}), new global::Array<int>(new int[]{1570215671}), new global::Array<double>(new double[]{((double) (HxWinIds.WIN_CheckEquip) )})), default(haxe.lang.Null<bool>));
+            HxCheckEquip.instance().look(param);
         }
         else if (( name == "KickOut" ))
         {

@@ -151,7 +151,7 @@ public class HxGemPanel : haxe.lang.HxObject
         }
         else if (( name == "CheckEquipInfo" ))
         {
-            HxCheckEquip.instance().open(this.heros, this.hero);
+            HxCheckEquip.instance().open(this.heros, this.hero, this.gems, HxPeopleProperty.instance().heroTitleList);
         }
         else if (( ( name == "Succinct" ) || ( name == "Hide" ) ))
         {

@@ -79,6 +79,9 @@ public class HxMessageCode : haxe.lang.HxObject
 
     public static string U_READ_MAIL = "2502";
     public static string D_GET_RANKING = "1301";
+
+    public static string D_ROLE_EQUIP = "1302";
+
     public static string D_TATTOO = "1401";
 
     public static string U_TATTOO_TURN = "1402";

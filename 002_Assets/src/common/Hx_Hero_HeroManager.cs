@@ -43,6 +43,12 @@ public class Hx_Hero_HeroManager : haxe.lang.HxObject
     // One of the server's heroes ({protoId, level, star, lineupPos, strengthenPro, equips}) joins the role's.
     public virtual void addHero(object row)
     {
+        this.heros.push(Hx_Hero_HeroManager.heroOf(row));
+    }
+
+    // A server's hero, the role's or another role's (the check-equip window's).
+    public static Hx_Hero_Hero heroOf(object row)
+    {
         Hx_Hero_HeroModel model = new Hx_Hero_HeroModel();
         model.prototypeId = global::haxe.lang.Runtime.toString(global::Reflect.field(row, "protoId"));
         model.so = HxDataManager.instance().getHeroSO(model.prototypeId);
@@ -57,7 +63,7 @@ public class Hx_Hero_HeroManager : haxe.lang.HxObject
             model.equips[equip.Epart()] = equip;
         }
 
-        this.heros.push(new Hx_Hero_Hero(model));
+        return new Hx_Hero_Hero(model);
     }
 
     public virtual Hx_Hero_Hero getRoleHero()
