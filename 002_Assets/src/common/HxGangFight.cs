@@ -4,7 +4,8 @@ using haxe.lang;
 // The gang fight (联盟战, 宝多岛争夺战; the main scene's BangFightMain reads EventNode GangFight): the activity list's row
 // opens it; its state (1161: {side, tong, state, time, wall {MaxHp, NowHp, CurrentWall}, list, attacker, defender, end})
 // turns the main scene into the fight (init), the standby page (state 3), the count down, the walls' hp, the fleets and the
-// fight list; a point of the list attacked (1162: {battle, wall, end}) plays its fight, then the walls' hp; an end shows the end page.
+// fight list; a point of the list attacked (1162: {battle, wall, end}) plays its fight (BangFightMain hears on_fight_over false,
+// then true), then the walls' hp; an end shows the end page.
 // While its panel is open (openPanel 2) the main scene camera is left as it is.
 public class HxGangFight : haxe.lang.HxObject
 {
@@ -86,9 +87,19 @@ public class HxGangFight : haxe.lang.HxObject
         }
         else
         {
+            global::NotificationCenter.DefaultCenter().PostNotification(this, "on_fight_over", false);
+            HxManageUI.instance().fight = HxChat.obj("Own", this, "Mark", content);
             HxFighter.instance().Fight(global::Reflect.field(content, "battle"));
+            return ;
         }
 
+        this.FightEnd(content, 1);
+    }
+
+    // The state, or an attack's answer once its fight has played (HxManageUI.fightEnd): the walls' hp; an end shows the end page.
+    public virtual void FightEnd(object content, int type)
+    {
+        global::NotificationCenter.DefaultCenter().PostNotification(this, "on_fight_over", true);
         this.eventOut("refreshWallHp", global::Reflect.field(content, "wall"));
         if (( global::Reflect.field(content, "end") != null ))
         {
