@@ -115,6 +115,10 @@ public class StrengthHeroArrayTests
             Engine.Run(10);                                                                   // the gate's fight (FightTests), won and closed
             Assert.Contains("Fight/ModleAll/Fight_Win(Clone)/Exp_Text: 80", string.Join("\n", Engine.Screen()));
             Player.Do("click Fight/ModleAll/Fight_Win(Clone)/Close_Btn");
+            Engine.Run(0.5f);
+            Assert.Contains("GatherBuyHero(Clone)/GatherBuyHero/Hero_Text_Title: 强化成功", string.Join("\n", Engine.Screen()));   // won: strengthened
+            Player.Do("click GatherBuyHero(Clone)/GatherBuyHero/Sure_Btn");
+            Engine.Run(0.5f);
         }
         UnityEngine.Object.DestroyImmediate(GameObject.Find("GatherHero(Clone)"));
         ClickLayer.NowClickLayer = 0;

@@ -45,6 +45,8 @@ public class FightTests
         Assert.Contains(F + "people_soldier(Clone)/2d people info/Name: 黄巾头目", s[1]);     // replayed from its start
         Assert.DoesNotContain("Fight_Win(Clone)", s[1]);
         Assert.Contains(Gate + "虎牢关", s[2]);                                                // 汜水关 passed: the next gate
+        Assert.Contains("Top_Info/Money_Text: 400", s[2]);                                     // the win's rewards gained: 300 贝里,
+        Assert.Contains("Exp_Bar/Exp_text: 420/1000", s[2]);                                   // 120 experience
         Assert.DoesNotContain("Exception", o);
 
         var answers = JsonNode.Parse(File.ReadAllText(Path.Combine(Path.GetDirectoryName(Play.PlayerDll), "server.json")));

@@ -53,8 +53,8 @@ public class GatherHeroTests
         string o = Play.Run(InWindow("click " + Item + "#2/GatherHero_HeadMap", Btn(3), "wait 1", "screen",
             "click " + Buy + "Sure_Btn", "wait 1", "screen", Btn(1), "wait 1", "click " + B + "Hero_Head", "wait 1", "screen",
             "click " + B + "Enemy_Info_Page/Close_Btn", "wait 1", "click " + B + "Start_Battle_Btn", "wait 1", "screen",
-            "wait 3", "click Fight/ModleAll/Fight_Skip_Btn(Clone)", "wait 2", "click Fight/ModleAll/Fight_Win(Clone)/Close_Btn", "wait 1",
-            "click " + W + "Close_Btn", "wait 1", "screen"));
+            "wait 3", "click Fight/ModleAll/Fight_Skip_Btn(Clone)", "wait 2", "click Fight/ModleAll/Fight_Win(Clone)/Close_Btn", "wait 1", "screen",
+            "click " + Buy + "Sure_Btn", "wait 1", "click " + W + "Close_Btn", "wait 1", "screen"));
         var s = o.Split("scene: Main").Skip(1).ToArray();
         Assert.Contains(Buy + "ColorFont: 你需要200声望才能将【刘备】入伙成友", s[0]);
         Assert.Contains("server: 0302", o);
@@ -66,7 +66,9 @@ public class GatherHeroTests
         Assert.Contains("server: 0303", o);                                                                   // its answer: the fight
         Assert.DoesNotContain("window: Gather_Hero_Battle_Array", s[3]);
         Assert.Contains(W + "Title: 聚义", s[3]);
-        Assert.DoesNotContain("window: GatherHero", s[4]);
+        Assert.Contains(Buy + "Hero_Text_Title: 参悟成功", s[4]);                                     // won: 刘备 gathered
+        Assert.Contains(Info + "GatherHero_HeroInfo_Btn_1/GatherHero_Pages_1_text: 已参悟", s[4]);
+        Assert.DoesNotContain("window: GatherHero", s[5]);
         Assert.DoesNotContain("Exception", o);
     }
 

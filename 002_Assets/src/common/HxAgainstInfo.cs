@@ -188,6 +188,9 @@ public class HxAgainstInfo : haxe.lang.HxObject
         HxMessageManager.instance().sendMessage(msg.gcontent());
     }
 
+    // The window whose start the fight being played answers (null: a fight that none of them started).
+    public string fightNode;
+
     // The fight's answer: the window closes and the fight starts with its data (the fight scene's data_ready).
     public virtual void D_Fight(object _v)
     {
@@ -197,7 +200,20 @@ public class HxAgainstInfo : haxe.lang.HxObject
         }
 
         this.eventOut(this.from(), this.node, null, "Hide");
+        this.fightNode = this.node;
         HxFighter.instance().Fight(global::Reflect.field(_v, "content"));
+    }
+
+    // The fight closed (HxFighter.close, after the task scene's battle_finish has passed a won gate's): a won
+    // gathering or strengthen fight joins its hero back in the gather hero window.
+    public virtual void fightEnd()
+    {
+        if (( HxFighter.instance().win && ( ( this.fightNode == "GatherHero" ) || ( this.fightNode == "StrengthHero" ) ) ))
+        {
+            HxGatherHero.instance().FightWon(this.fightNode == "StrengthHero");
+        }
+
+        this.fightNode = null;
     }
 
     public virtual void eventOut(string from, string node, object param, string thingsName)

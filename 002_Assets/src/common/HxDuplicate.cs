@@ -87,7 +87,7 @@ public class HxDuplicate : haxe.lang.HxObject
                 this.DialogueDone();
             }
         }
-        else if (( global::haxe.lang.Runtime.eq(thingsName, "battle_finish") && HxFighter.instance().win && ( HxAgainstInfo.instance().node == "Battle_Array_Before_Battle_Prepare" ) ))
+        else if (( global::haxe.lang.Runtime.eq(thingsName, "battle_finish") && HxFighter.instance().win && ( HxAgainstInfo.instance().fightNode == "Battle_Array_Before_Battle_Prepare" ) ))
         {
             this.passGate();
         }

@@ -61,6 +61,26 @@ public class HxFighter : haxe.lang.HxObject
         this.battle = content;
         this.win = global::haxe.lang.Runtime.toBool(global::Reflect.field(content, "win"));
         this.waiting = 0.5;
+        if (this.win)
+        {
+            this.gain(content);
+        }
+    }
+
+    // A win's rewards: the experience to the experience bar, the money and gold to the role's purse, its level (a
+    // {level} in the answer) and the goods to the bag.
+    public virtual void gain(object content)
+    {
+        global::Array currency = ((global::Array) (global::Reflect.field(content, "currency")) );
+        HxHangUp hang = HxHangUp.instance();
+        hang.nowExp += global::haxe.lang.Runtime.toInt(currency[0]);
+        hang.refreshExpTimer(new haxe.lang.DynamicObject(new global::Array<int>(new int[]{}), new global::Array<object>(new object[]{}), new global::Array<int>(new int[]{1037620740, 1927244921}), new global::Array<double>(new double[]{hang.nowExp, hang.maxExp})));
+        object purse = new haxe.lang.DynamicObject();
+        global::Reflect.setField(purse, "money", ( HxRoleUser.instance().getcopper() + global::haxe.lang.Runtime.toInt(currency[1]) ));
+        global::Reflect.setField(purse, "gold", ( HxRoleUser.instance().getgold() + global::haxe.lang.Runtime.toInt(currency[2]) ));
+        HxRoleUser.instance().refreshPurse(purse);
+        HxRoleUser.instance().refreshLevel(content);
+        HxBagControl.instance().gainAll(((global::Array) (global::Reflect.field(content, "items")) ));
     }
 
     // Seconds until the fight scene gets its data_ready.
@@ -295,6 +315,7 @@ public class HxFighter : haxe.lang.HxObject
         this.eventOut(null, "Hide");
         this.battle = null;
         HxManageUI.instance().fightEnd(( winId != null ));
+        HxAgainstInfo.instance().fightEnd();
         if (global::haxe.lang.Runtime.eq(winId, HxWinIds.WIN_GatherHero))
         {
             HxGatherHero.instance().MenuOpen(default(haxe.lang.Null<int>), default(haxe.lang.Null<int>));

@@ -51,12 +51,19 @@ public class HxGatherHero : haxe.lang.HxObject
         HxCreate.Create(args, default(haxe.lang.Null<bool>));
     }
 
-    // The battle array: the hero's enemies (HxEnemyManager -> HxAgainstInfo, its Init and Show); the window: the server's heroes.
+    // The battle array: the hero's enemies (HxEnemyManager -> HxAgainstInfo, its Init and Show); the success page: its
+    // Init and Show, the window's effect and heads; the window: the server's heroes.
     public virtual void UICreated(object Mark)
     {
         if (global::haxe.lang.Runtime.eq(global::Reflect.field(Mark, "WinId"), HxWinIds.WIN_GatherHeroBattleArray))
         {
             HxEnemyManager.instance().getPoint(2, this.fightHero);
+            return ;
+        }
+
+        if (global::haxe.lang.Runtime.eq(global::Reflect.field(Mark, "WinId"), HxWinIds.WIN_GatherSuccess))
+        {
+            this.successOut();
             return ;
         }
 
@@ -227,6 +234,59 @@ public class HxGatherHero : haxe.lang.HxObject
 
         this.eventOut("GatherHero_info", ( (ok) ? (0) : (1) ), "StarUp");
         this.windowOut(this.index());
+    }
+
+    // The success page's kind: a strengthen fight's (强化), else a gathering fight's (参悟).
+    public bool strength;
+
+    // A won fight of a hero's battle array (HxAgainstInfo.fightEnd): the hero is gathered (参悟), or the strengthen
+    // heroes' array's hero gains a strengthen level (强化); the success page (GatherBuyHero, window 37) shows it.
+    public virtual void FightWon(bool strength)
+    {
+        this.strength = strength;
+        if (strength)
+        {
+            ((Hx_Hero_HeroModel) (HxEnemyManager.instance().heroSO) ).strengthenPro++;
+        }
+        else
+        {
+            HxGatherHeroControl.instance().gathers.push(this.fightHero);
+        }
+
+        this.open(HxWinIds.WIN_GatherSuccess);
+    }
+
+    // The window shows its heroes again and plays its effect; the success page's Init (参悟成功: the role's new title,
+    // what gathering the hero gives now and at three stars; 强化成功: the hero's strengthen level and effect) and Show.
+    public virtual void successOut()
+    {
+        object info = new haxe.lang.DynamicObject();
+        if (this.strength)
+        {
+            Hx_Hero_HeroModel model = ((Hx_Hero_HeroModel) (HxEnemyManager.instance().heroSO) );
+            global::Reflect.setField(info, "HeadMap", global::haxe.Json.parse(global::haxe.lang.Runtime.toString(global::Reflect.field(model.so, "point"))));
+            global::Reflect.setField(info, "StrengthenLevel", model.strengthenPro);
+            global::Reflect.setField(info, "Quality", HxConstant.getEColorbyIndex(model.getQuality()));
+            global::Reflect.setField(info, "Name", model.getNickName());
+            global::Reflect.setField(info, "StrengthenAttr", ( HxTEXT.OneString(824) + global::Std.@string(( model.strengthenPro * 10 )) ) + "%");
+        }
+        else
+        {
+            object sample = HxDataManager.instance().getHeroSO(this.fightHero);
+            global::Reflect.setField(info, "HeadMap", global::haxe.Json.parse(global::haxe.lang.Runtime.toString(global::Reflect.field(sample, "point"))));
+            global::Reflect.setField(info, "Quality", HxConstant.getEColorbyIndex(global::haxe.lang.Runtime.toInt(global::Reflect.field(sample, "quality"))));
+            global::Reflect.setField(info, "Name", HxRoleUser.getNickName());
+            global::Reflect.setField(info, "NickName", global::Reflect.field(sample, "nickName"));
+            global::Reflect.setField(info, "AddType", HxTEXT.OneString(new int[]{0, 818, 819, 817, 820}[global::haxe.lang.Runtime.toInt(global::Reflect.field(sample, "gatherType"))]));
+            global::Reflect.setField(info, "AddAttr", HxGatherHeroControl.instance().gatherAdd(sample, HxGatherHeroControl.instance().status(sample)));
+            global::Reflect.setField(info, "AddAttrMax", HxGatherHeroControl.instance().gatherAdd(sample, 3));
+        }
+
+        this.windowOut(this.index());
+        this.eventOut("GatherHero_info", null, "OwnShow");
+        this.eventOut("GatherHero_info", null, ( (this.strength) ? ("StrengthSuccess") : ("GatherSuccess") ));
+        this.eventOut("GatherSuccess_Init", info, ( (this.strength) ? ("StrengthInit") : ("Init") ));
+        this.eventOut("ShowCloseBuyWindow", null, "Show");
     }
 
     public virtual void eventOut(string from, object param, string thingsName)

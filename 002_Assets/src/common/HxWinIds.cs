@@ -117,6 +117,8 @@ public class HxWinIds : haxe.lang.HxObject
     public static int WIN_StrengthHero = 59;
 
     public static int WIN_GatherHeroBattleArray = 13;
+
+    public static int WIN_GatherSuccess = 37;
     public static int WIN_CheckEquip = 31;
 
     public static int WIN_Chat = 46;
