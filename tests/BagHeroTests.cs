@@ -13,7 +13,8 @@ public class BagHeroTests
             "click Game/Menu_V/Game_menu_v_Bag", "wait 1", "screen",
             "click Bag(Clone)/Game_People_Common(Clone)/People_Property_Head_1", "screen",
             "click " + Center + "Equip_3", "screen",
-            "click UIPropDescripbe/Des_Instruct/Des_instruct_box/Des_instruct_close", "click Bag(Clone)/Close_Btn", "wait 1", "screen"));
+            "click UIPropDescripbe/Des_Instruct/Des_instruct_box/Des_instruct_close", "drag " + Center + "Equip_3 7", "wait 1", "screen",
+            "click Bag(Clone)/Close_Btn", "wait 1", "screen"));
         string[] s = o.Split("scene: Main");
         Assert.Contains(Center + "People_Property_Center_name: 赵云", s[1]);
         Assert.Contains(Center + "Equip_1/Level_Text: +3", s[1]);
@@ -22,8 +23,9 @@ public class BagHeroTests
         Assert.Contains(Center + "Equip_3/Level_Text: +5", s[2]);
         Assert.DoesNotContain(Center + "Equip_1/Level_Text", s[2]);
         Assert.Contains("Des_instruct_equip_drug_tips: 皮甲", s[3]);
-        Assert.DoesNotContain("Game_people_center(Clone)", s[4]);
-        Assert.DoesNotContain("Game_People_Common(Clone)", s[4]);
+        Assert.Contains("Bag_frame_Prop27/Bag_frame_right_frame_button/Level_Text: +5", s[4]);   // dragged to the bag (4205)
+        Assert.DoesNotContain("Game_people_center(Clone)", s[5]);
+        Assert.DoesNotContain("Game_People_Common(Clone)", s[5]);
         Assert.DoesNotContain("Exception", o);
     }
 }

@@ -18,7 +18,7 @@ public class BagTests
             Pop + "pill_num_plus_btn", Pop + "pill_num_reduction_btn", "screen", Pop + "use_btn", "wait 1", "screen",
             "click Bag(Clone)/Bag_frame_sell_button", Slot + "23" + Button, "click Bag(Clone)/Bag_frame_sell_sure_button", "wait 1", "screen",
             "click Bag(Clone)/Bag_frame_reel_button", "wait 1", Reel + "Condition_0/Bag_Reel_Prop_button", Reel + "Bag_Reel_gold_button", "screen",
-            Reel + "Close_Btn", "wait 1", "click Bag(Clone)/Close_Btn", "wait 1", "screen"));
+            Reel + "Bag_Reel_Btn", "wait 1", "screen", Reel + "Close_Btn", "wait 1", "click Bag(Clone)/Close_Btn", "wait 1", "screen"));
         string[] s = o.Split("scene: Main");
         Assert.Contains("Bag_frame_Prop20" + Button + "/Level_Text: +3", s[1]);
         Assert.Contains("Bag_frame_Prop24" + Button + ": 5", s[1]);
@@ -31,7 +31,8 @@ public class BagTests
         Assert.Contains("Bag_frame_Prop23" + Button + ": 3", s[4]);
         Assert.Contains("Bag_Reel(Clone)/Bag_Reel/Reel_2/Num_Text: 2/1", s[5]);          // the scroll chosen
         Assert.Contains("Bag_Reel(Clone)/Bag_Reel/Reel_1/Level_Text: +3", s[5]);          // with diamonds: all of +3
-        Assert.DoesNotContain("Bag(Clone)", s[6]);
+        Assert.Contains("Bag_frame_Prop21" + Button + "/Level_Text: +3", s[6]);           // passed on (4204) to the leather armour
+        Assert.DoesNotContain("Bag(Clone)", s[7]);
         Assert.DoesNotContain("Exception", o);
     }
 

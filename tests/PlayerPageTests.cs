@@ -21,6 +21,7 @@ public class PlayerPageTests
         string[] s = o.Split("scene: Main");
         Assert.Contains(W + "Player_Detail_Info/Name_Text: 赵云", s[1]);
         Assert.Contains(W + "Player_Detail_Info/Quality_Text: 紫色", s[1]);
+        Assert.Contains(W + "Player_Detail_Info/Profession_Text: 肉盾", s[1]);
         Assert.Contains(W + "Player_Detail_Info/Hp_Text: 900/1000", s[1]);
         Assert.Contains(W + "Player_Detail_Info/Exp_Text: 300/1000", s[1]);
         Assert.Contains(W + "Buy_Hp_Page/Big_Package_Price: 100", s[2]);   // two big packages of 50

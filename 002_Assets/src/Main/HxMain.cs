@@ -481,6 +481,14 @@ public class HxMain : haxe.lang.HxObject
         {
             HxBagControl.instance().D_SellGoods(serverData);
         }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_REEL_EQUIP))
+        {
+            HxBagControl.instance().D_Reel(serverData);
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_TAKEOFF_EQUIP))
+        {
+            HxBagControl.instance().D_TakeOff(serverData);
+        }
         else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_HERO_STAR_UP))
         {
             HxPeopleProperty.instance().D_StarUp(serverData);

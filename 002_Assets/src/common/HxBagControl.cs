@@ -259,7 +259,7 @@ public class HxBagControl : haxe.lang.HxObject
     }
 
     // The bag's buttons (EventNode Bag), the use pop-up's (UIUse), the reels' (EventNode BagReel), a hero's head (EventNode
-    // BagFrame, Left_click) and a slot of the centre (Center_Click).
+    // BagFrame, Left_click) and a slot of the centre (Center_Click; Center_Drag: dragged to the bag's side, it comes off).
     public virtual void event_in(object _v)
     {
         object mark = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
@@ -362,6 +362,14 @@ public class HxBagControl : haxe.lang.HxObject
             Hx_Hero_Hero hero = ((Hx_Hero_Hero) (this.heros[( this.selectedIndex - 1 )]) );
             HxDes.CreateTips(hero.hmodel.getEquipById(global::Std.@string(global::Reflect.field(param, "Id"))), new haxe.lang.Null<int>(global::haxe.lang.Runtime.toInt(global::Reflect.field(param, "Index")), true), "Center");
         }
+        else if (global::haxe.lang.Runtime.eq(mark, "Center_Drag"))
+        {
+            this.takenOff = ((Hx_Hero_Hero) (this.heros[( this.selectedIndex - 1 )]) ).hmodel.getEquipById(global::Std.@string(global::Reflect.field(param, "Id")));
+            object data = new haxe.lang.DynamicObject();
+            global::Reflect.setField(data, "playerId", HxRoleUser.instance().userId);
+            global::Reflect.setField(data, "id", this.takenOff.id);
+            this.send(HxMessageCode.U_TAKEOFF_EQUIP, data);
+        }
         else if (global::haxe.lang.Runtime.eq(mark, "Hide"))
         {
             this.selling = false;
@@ -421,6 +429,24 @@ public class HxBagControl : haxe.lang.HxObject
         HxRoleUser.instance().refreshPurse(global::Reflect.field(global::Reflect.field(_v, "content"), "purse"));
         this.selling = false;
         this.eventOut("HxSell", "Bag", null, "Hide");
+        this.goodsInit();
+    }
+
+    // The equip dragged off the centre, until the take-off answer.
+    public Hx_Equip takenOff;
+
+    // The take-off answer: the equip leaves its hero for the bag.
+    public virtual void D_TakeOff(object _v)
+    {
+        if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "code")) != 0 ))
+        {
+            return ;
+        }
+
+        Hx_Hero_Hero hero = ((Hx_Hero_Hero) (this.heros[( this.selectedIndex - 1 )]) );
+        hero.hmodel.equips[this.takenOff.Epart()] = null;
+        this.goods.push(this.takenOff);
+        this.eventOut("HxBagFrameAccept", "Bag", HxBagControl.equipsSample(hero), "EquipInit");
         this.goodsInit();
     }
 
@@ -484,7 +510,8 @@ public class HxBagControl : haxe.lang.HxObject
         this.eventOut("HxBagReelAccept", "BagReel", param, "Init");
     }
 
-    // Watch: a reel's good shows its description; SelectScroll: a scroll goes to the third reel; Hide closes.
+    // Watch: a reel's good shows its description; SelectScroll: a scroll goes to the third reel; Reel (param: the
+    // diamonds' tick) asks the server to pass the first reel's level to the second; Hide closes.
     public virtual void reelIn(object mark, object param)
     {
         if (global::haxe.lang.Runtime.eq(mark, "Watch"))
@@ -496,11 +523,63 @@ public class HxBagControl : haxe.lang.HxObject
             this.scroll = this.getGoodByProtoId("it:80100" + global::Std.@string(( global::haxe.lang.Runtime.toInt(param) + 1 )));
             this.reelInit();
         }
+        else if (global::haxe.lang.Runtime.eq(mark, "Reel"))
+        {
+            global::Array<object> reel = this.reelGoods();
+            if (( ( reel[1] == null ) || ( reel[2] == null ) || ( ((Hx_Goods_Goods) (reel[2]) ).amount < 1 ) ))
+            {
+                HxMessageManager.Notice(HxTEXT.OneString(2303), null);
+                return ;
+            }
+
+            this.reelGold = global::haxe.lang.Runtime.toBool(param);
+            if (( this.reelGold && ( HxRoleUser.instance().money < ( ((Hx_Equip) (reel[0]) ).strenthLevel * 10 ) ) ))
+            {
+                HxMessageManager.Notice(HxTEXT.OneString(3601), null);
+                return ;
+            }
+
+            object data = new haxe.lang.DynamicObject();
+            global::Reflect.setField(data, "playerId", HxRoleUser.instance().userId);
+            global::Reflect.setField(data, "from", ((Hx_Equip) (reel[0]) ).id);
+            global::Reflect.setField(data, "to", ((Hx_Equip) (reel[1]) ).id);
+            global::Reflect.setField(data, "scroll", ((Hx_Goods_Goods) (reel[2]) ).id);
+            global::Reflect.setField(data, "gold", this.reelGold);
+            this.send(HxMessageCode.U_REEL_EQUIP, data);
+        }
         else if (global::haxe.lang.Runtime.eq(mark, "Hide"))
         {
             this.scroll = null;
             this.eventOut("HxBagReelAccept", "BagReel", null, "Hide");
         }
+    }
+
+    // The diamonds' tick of the reel asked, until its answer.
+    public bool reelGold;
+
+    // The reel answer (content: {purse}): the second reel gets the first one's level (half of it without diamonds), the
+    // first none; the scroll used leaves the bag; the reels show again.
+    public virtual void D_Reel(object _v)
+    {
+        if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "code")) != 0 ))
+        {
+            return ;
+        }
+
+        global::Array<object> reel = this.reelGoods();
+        ((Hx_Equip) (reel[1]) ).strenthLevel = ( (this.reelGold) ? (((Hx_Equip) (reel[0]) ).strenthLevel) : (( ((Hx_Equip) (reel[0]) ).strenthLevel / 2 )) );
+        ((Hx_Equip) (reel[0]) ).strenthLevel = 0;
+        Hx_Goods_Goods g = ((Hx_Goods_Goods) (reel[2]) );
+        g.amount--;
+        if (( g.amount <= 0 ))
+        {
+            this.goods.remove(g);
+            this.scroll = null;
+        }
+
+        HxRoleUser.instance().refreshPurse(global::Reflect.field(global::Reflect.field(_v, "content"), "purse"));
+        this.reelInit();
+        this.goodsInit();
     }
 
     public virtual void send(string code, object data)

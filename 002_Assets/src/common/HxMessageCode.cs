@@ -59,6 +59,10 @@ public class HxMessageCode : haxe.lang.HxObject
 
     public static string U_SELL_GOODS = "4203";
 
+    public static string U_REEL_EQUIP = "4204";
+
+    public static string U_TAKEOFF_EQUIP = "4205";
+
     public static string U_HERO_STAR_UP = "4501";
 
     public static string U_WEAR_TITLE = "4502";
