@@ -12,10 +12,11 @@ public class ChatTests
     [Fact]
     public void OpenLinkNameMenuPrivateTalkSendChannelChatOnlyAndClose()
     {
-        string o = Play.Run(Open.Then("screen", "click System_Notice/Text1/Text/link",
+        string o = Play.Run(Open.Then("screen",
             "click " + C + "Chat_List/link#2", "click Chat_Click_Menu/Private_Talk_Btn", "wait 0.5",
             "click " + C + "Chat_Input", "type 三弟", "click " + C + "Send_Btn", "screen",
-            "click " + C + "Chat_Btn_World", "click " + C + "OnlyChat_Btn", "screen", "click " + C + "Close_Btn", "wait 1", "screen"));
+            "click " + C + "Chat_Btn_World", "click " + C + "OnlyChat_Btn", "screen", "click " + C + "Close_Btn", "wait 1", "screen",
+            "click System_Notice/Text1/Text/link"));                                  // on the bare main scene's layer
         string[] s = o.Split("scene: Main");
         Assert.Contains(C + "Chat_List/link: [关羽]", s[1]);
         Assert.Contains(C + "Chat_List/null: 新版本已上线，", s[1]);

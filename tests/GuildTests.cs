@@ -84,7 +84,8 @@ public class GuildTests
         string o = Play.Run(InPage.Then("click " + M + "Tab_3", "wait 1", "click " + S + "Tong_Soul/Ball_1/Ball_Back", "screen", "click " + S + "Ball_Info/Close_Btn",
             "click " + S + "Tong_Soul/Gold_Btn", "screen", "click " + S + "Strengthen_Window/Strengthen_Btn", "wait 1", "screen",
             "click " + M + "Tab_2", "wait 1", "click " + W + "GameLevels/GameLevels_Small_Back/Left_Btn", "wait 1", "click " + W + "GameLevels/Small_Map/Weiming_Map(Clone)#1/Building", "screen",
-            "click " + W + "Weiming_Info/Shield", "click " + W + "GameLevels/Small_Map/Weiming_Map(Clone)#2/flag", "wait 1", "screen", "click " + W + "GameLevels/seaMap/Lock_Chapter", "screen"));
+            "click " + W + "Weiming_Info/Shield", "click " + W + "GameLevels/Small_Map/Weiming_Map(Clone)#2/flag", "wait 1", "screen", "click " + W + "GameLevels/seaMap/Lock_Chapter", "screen",
+            "click " + M + "RightTop/Close_Btn", "wait 1", "click Game/Gang_Addition", "screen"));
         string[] s = o.Split("scene: Main");
         Assert.Contains(S + "Ball_Info/Addtion_Value: 攻击+3%", s[1]);
         Assert.Contains(S + "Tong_Soul/Total_Soul: 1500", s[1]);
@@ -95,6 +96,7 @@ public class GuildTests
         Assert.Contains(W + "Weiming_Info/Text: 桃园", s[4]);
         Assert.Contains("MyMsgObj/Tip: 联盟旗帜已激活", s[5]);
         Assert.Contains("MyMsgObj/Tip: 您需要先解锁该关卡才能激活联盟旗帜!", s[6]);
+        Assert.Contains("Game/Gang_Addition_Tips/Gang_info_tips: 攻击+4%", s[7]);          // the main scene's guild icons came with the guild's info
         Assert.DoesNotContain("Exception", o);
     }
 }

@@ -11,13 +11,15 @@ public class LevelGiftTests
     public void ReachedGiftIsGainedFromTheServerAndItsButtonFliesTheGoodsAway()
     {
         string o = Play.Run(InMain.Then("click Game/Menu_Info/Game_Gift_Pic_1", "wait 1", "screen",
-            "click " + Win + "/Game_Point_Gift_child/Sure_Btn", "wait 3", "screen"));
+            "click " + Win + "/Game_Point_Gift_child/Sure_Btn", "wait 3", "screen", "click Game/Menu_Info/Game_Gift_Pic_1", "wait 0.5", "screen"));
         string[] s = o.Split("scene: Main");
         Assert.Contains("server: 6201", s[0]);
         Assert.Contains("window: " + Win, s[1]);
         Assert.Contains(Win + "/Game_Point_Gift_child/Gift_0/Game_Point_Gift_text: 青铜剑碎片x2", s[1]);
         Assert.Contains(Win + "/Game_Point_Gift_child/Gift_1/Game_Point_Gift_text: 星石x1", s[1]);
         Assert.DoesNotContain(Win, s[2]);
+        Assert.Contains("MyMsgObj/Tip: 该礼包已领取", s[3]);                               // gained once: asked again, nothing sent
+        Assert.DoesNotContain("server: 6201", s[2]);
         Assert.DoesNotContain("Exception", o);
     }
 

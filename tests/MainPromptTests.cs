@@ -27,6 +27,8 @@ public class MainPromptTests
         }
         Assert.Equal("", Reflect.field(Reflect.field(box, "Strengthen"), "Time"));  // no cool-down
         Assert.Equal("未开启", Reflect.field(Reflect.field(box, "Duel"), "Time"));
+        // the five state-time icons (the online gift's among them) are in the menu, so the box fills their time bars
+        Assert.Equal("未开启", GameObject.Find("Game/Menu_V/Game_menu_v_FireFighting/Time_Bar/Text").GetComponent<TextMesh>().text);
     }
 
     [Fact]

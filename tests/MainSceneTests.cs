@@ -13,7 +13,7 @@ public class MainSceneTests
     [Fact]
     public void TopInfoAndExpBarShowTheRoleAndFollowItsPurse()
     {
-        string o = Play.Run(InMain.Then("screen", "click Game/Menu_Down/DownBtns/Game_menu_down_Daily", "wait 1",
+        string o = Play.Run(InMain.Then("click Game/Game_Drug_pc_1", "screen", "click Game/Menu_Down/DownBtns/Game_menu_down_Daily", "wait 1",
             "click " + List + "Daily_cut_item1/Daily_left_info_Get_Praise_Btn", "wait 0.5", "screen",
             "click " + List + "Daily_cut_item0/Daily_left_info_One_Key_Btn",
             "click " + Daily + "/DailyTask_onekey_tip/DailyTask_onekey_tip_sure", "wait 0.5", "screen"));
@@ -23,6 +23,7 @@ public class MainSceneTests
         Assert.Contains("Top_Info/Money_Text: 100", s[1]);
         Assert.Contains("Top_Info/Exploit_Text: 300", s[1]);
         Assert.Contains("Exp_Bar/Exp_text: 300/1000", s[1]);
+        Assert.Contains("MyMsgObj/Tip: 攻击提升10% 剩余时间：00:29:", s[1]);   // the role's drug buff (3002), after its prop buff (3001)
         Assert.Contains("Top_Info/Exploit_Text: 350", s[2]); // the daily reward's reputation
         Assert.Contains("Top_Info/Gold_Text: 480", s[3]);    // 20 gold paid for the quick complete
         Assert.DoesNotContain("Exception", o);

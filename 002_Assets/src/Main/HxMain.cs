@@ -59,6 +59,8 @@ public class HxMain : haxe.lang.HxObject
             Hx_Hero_HeroManager.instance().setHeros((global::Array) global::Reflect.field(this.role, "heros"));
             HxBagControl.instance().sendCodeGetBag();
             HxTaskList.instance().getTaskList();
+            HxMainMenu.instance().SendCodePropsInit();
+            HxMainMenu.instance().SendCodeDrugBuffInit();
             HxMainMenu.instance().DataReady(null);
             HxMainMenu.instance().pushMenu(4, "");
             HxMainMenu.instance().flashButton();

@@ -151,9 +151,16 @@ public class HxDataManager : haxe.lang.HxObject
         this.load(evt, "sh_skill", "id", ids);
     }
 
+    // The goods of those ids (each an {id}).
     public virtual void loadGoodByIds(object evt, global::Array ids, haxe.lang.Null<bool> isSample)
     {
-        this.load(evt, "sh_item", "id", ids);
+        global::Array<object> goodIds = new global::Array<object>();
+        for (int i = 0; i < ids.length; i++)
+        {
+            goodIds.push(global::Reflect.field(ids[i], "id"));
+        }
+
+        this.load(evt, "sh_item", "id", goodIds);
     }
 
     public virtual void loadDrugByIds(object evt, global::Array ids)

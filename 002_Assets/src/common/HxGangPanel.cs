@@ -355,6 +355,8 @@ public class HxGangPanel : haxe.lang.HxObject
         if (( c == HxMessageCode.D_GANG_INFO ))
         {
             this.eventOut("HxTongInfo", "Show", null);
+            HxMainMenu.instance().mainGangBuffOut(6, null);
+            HxMainMenu.instance().mainGangBuffOut(7, null);
         }
         else if (( c == HxMessageCode.D_GANG_DYNAMIC ))
         {

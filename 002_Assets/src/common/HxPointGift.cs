@@ -34,11 +34,22 @@ public class HxPointGift : haxe.lang.HxObject
     // The window's list (the screen reads a UnityScript array): {Name, Point, Type (2: into the bag)}.
     public UnityScript.Lang.Array gained;
 
+    // The gift asked for (its row's id), and the gifts gained (their window's button done): each is gained once.
+    public object giftId;
+
+    public global::Array<object> done = new global::Array<object>();
+
     public virtual void event_in(object _v)
     {
         if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "ClickPic"))
         {
             object row = HxDataManager.instance().getRow("sh_levelgift", "id", global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true));
+            if (( HxArraySort.GetArrayIndex(this.done, global::Reflect.field(row, "id"), null) != -1 ))
+            {
+                HxMessageManager.Notice(HxTEXT.OneString(2202), null);
+                return ;
+            }
+
             int level = global::haxe.lang.Runtime.toInt(global::Reflect.field(row, "level"));
             if (( HxRoleUser.instance().getLevel() < level ))
             {
@@ -46,7 +57,12 @@ public class HxPointGift : haxe.lang.HxObject
                 return ;
             }
 
-            HxMessageManager.send(HxMessageCode.U_GET_LEVEL_GIFT, ( "{\"giftId\":" + global::Std.@string(global::Reflect.field(row, "id")) ) + "}");
+            this.giftId = global::Reflect.field(row, "id");
+            HxMessageManager.send(HxMessageCode.U_GET_LEVEL_GIFT, ( "{\"giftId\":" + global::Std.@string(this.giftId) ) + "}");
+        }
+        else if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Done"))
+        {
+            this.done.push(this.giftId);
         }
     }
 

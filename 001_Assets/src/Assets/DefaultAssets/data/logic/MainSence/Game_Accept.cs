@@ -57,7 +57,7 @@ public class Game_Accept : MonoBehaviour
 		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxBuffDrug");
 		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxGangPrestige");
 		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxGangAddition");
-		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxHxGangMainTips");
+		NotificationCenter.DefaultCenter().AddObserver(this, "on_HxGangMainTips");
 	}
 	
 	public virtual void Start()
@@ -158,7 +158,7 @@ public class Game_Accept : MonoBehaviour
 		}
 	}
 
-	public virtual void on_HxHxGangMainTips(Notification e)
+	public virtual void on_HxGangMainTips(Notification e)
 	{
 		object obj = Reflect.field(e.data, "EventThingsName");
 		if (Runtime.EqualityOperator(obj, "Show"))
