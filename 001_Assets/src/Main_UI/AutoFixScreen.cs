@@ -8,8 +8,9 @@ public class AutoFixScreen : MonoBehaviour
 public Camera cam;
 public bool isAutoLocation = true;
 
-//不再按屏幕自动定位
+//不再按屏幕自动定位：就此定在屏幕上
 public virtual void set_location_autoIsFalse(){
   isAutoLocation = false;
+  transform.localPosition = new Vector3(0, 0, transform.localPosition.z);
 }
 }

@@ -326,7 +326,7 @@ public class HxMain : haxe.lang.HxObject
         {
             HxBossBattle.instance().event_in(_v);
         }
-        else if (global::haxe.lang.Runtime.eq(node, "Ghostlands"))
+        else if (( global::haxe.lang.Runtime.eq(node, "Ghostlands") || global::haxe.lang.Runtime.eq(node, "GhostlandScene") ))
         {
             HxGhostlands.instance().event_in(_v);
         }
@@ -705,9 +705,17 @@ public class HxMain : haxe.lang.HxObject
         {
             HxBossBattle.instance().D_Info(serverData);
         }
-        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GHOSTLANDS) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GHOSTLANDS_CHAPTER) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GHOSTLANDS_BUY) ))
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GHOSTLANDS) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GHOSTLANDS_CHAPTER) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GHOSTLANDS_BUY) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GHOSTLANDS_REFRESH) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GHOSTLANDS_FIVE_STAR) ))
         {
-            HxGhostlands.instance().D_State(serverData, ( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GHOSTLANDS) ) ? ("Init") : (( global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GHOSTLANDS_CHAPTER) ) ? ("TurnPage") : ("BuyCount")));
+            HxGhostlands.instance().D_State(serverData, ( global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GHOSTLANDS) ) ? ("Init") : (( global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GHOSTLANDS_CHAPTER) ) ? ("TurnPage") : (( global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GHOSTLANDS_BUY) ) ? ("BuyCount") : ("RefreshStar"))));
+        }
+        else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GHOSTLANDS_FIGHT))
+        {
+            HxGhostlands.instance().D_Fight(serverData);
+        }
+        else if (( global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GHOSTLANDS_LAYER_REWARD) || global::haxe.lang.Runtime.eq(code, HxMessageCode.D_GHOSTLANDS_STAR_REWARD) || global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GHOSTLANDS_STAR_REWARD) ))
+        {
+            HxGhostlands.instance().D_Reward(serverData, ( global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GHOSTLANDS_LAYER_REWARD) ) ? ("ReceiveLayerReward") : ("RewardList"));
         }
         else if (global::haxe.lang.Runtime.eq(code, HxMessageCode.U_GHOSTLANDS_ENTER))
         {

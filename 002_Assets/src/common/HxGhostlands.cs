@@ -7,7 +7,13 @@ using haxe.lang;
 // reads it. TurnPage turns the layer (7302), Enter enters a map (7303; a locked one or no entry left: a tip): the window
 // closes and the main scene becomes the map's scene (the GhostlandScene screens: its stars, the last downers, the rewards,
 // the node to fight); Ranking (7304), BuyCountTips / BuyCount buy an entry for diamonds (7305); Hide closes the window.
-// The pages' own closings (CannelEnter, GhostdomRankHide) need nothing of the logic.
+// The layer's reward box tells its goods (LayerRewardTips) or, once reached, gains them (ReceiveLayerReward, 7309); the stars'
+// box lists their rewards (RewardList, 7310), a reached one gained (ReceiveStarReward, 7311).
+// In the scene (EventNode GhostlandScene, its state 7303's content): the tips page asks, then RefreshLevel (7306; free while
+// freeCount lasts) or FiveStar (7307) change the star level for diamonds; Fight (7308) fights the node: its fight plays, the
+// stars and the node follow.
+// The pages' own closings (CannelEnter, GhostdomRankHide, RewardListHide, LayerRewardTipsHide, the scene's Cannel) need
+// nothing of the logic.
 public class HxGhostlands : haxe.lang.HxObject
 {
     public HxGhostlands()
@@ -95,6 +101,59 @@ public class HxGhostlands : haxe.lang.HxObject
 
             HxMessageManager.send(HxMessageCode.U_GHOSTLANDS_BUY, "{}");
         }
+        else if (global::haxe.lang.Runtime.eq(name, "LayerRewardTips"))
+        {
+            global::Array goods = ((global::Array) (global::Reflect.field(global::Reflect.field(this.state, "rewardVo"), "items")) );
+            string names = "";
+            for (int i = 0; i < goods.length; i++)
+            {
+                names = ( ( ( names + (( (( i > 0 )) ? ("，") : ("") )) ) + global::Std.@string(global::Reflect.field(HxDataManager.instance().getItemSO(global::Std.@string(global::Reflect.field(goods[i], "protoId"))), "name")) ) + "x" ) + global::haxe.lang.Runtime.toInt(global::Reflect.field(goods[i], "amount"));
+            }
+
+            this.eventOut("HxGhostlands_Init", "LayerRewardTips", names);
+        }
+        else if (global::haxe.lang.Runtime.eq(name, "ReceiveLayerReward"))
+        {
+            HxMessageManager.send(HxMessageCode.U_GHOSTLANDS_LAYER_REWARD, ( "{\"chapter\":" + global::haxe.lang.Runtime.toInt(global::Reflect.field(this.state, "chapter")) ) + "}");
+        }
+        else if (global::haxe.lang.Runtime.eq(name, "RewardList"))
+        {
+            HxMessageManager.send(HxMessageCode.D_GHOSTLANDS_STAR_REWARD, "{}");
+        }
+        else if (global::haxe.lang.Runtime.eq(name, "ReceiveStarReward"))
+        {
+            HxMessageManager.send(HxMessageCode.U_GHOSTLANDS_STAR_REWARD, ( "{\"id\":\"" + global::Std.@string(param) ) + "\"}");
+        }
+        else if (( global::haxe.lang.Runtime.eq(name, "RefreshLevelTips") || global::haxe.lang.Runtime.eq(name, "FiveStarTips") ))
+        {
+            int cost = this.cost(name);
+            this.sceneOut(global::haxe.lang.Runtime.toString(name), ( (( cost == 0 )) ? (HxTEXT.OneString(7305).Replace("$X$", global::Std.@string(global::Reflect.field(this.state, "freeCount")))) : (HxTEXT.OneString(7306).Replace("$X$", global::Std.@string(cost))) ));
+        }
+        else if (( global::haxe.lang.Runtime.eq(name, "RefreshLevel") || global::haxe.lang.Runtime.eq(name, "FiveStar") ))
+        {
+            if (( HxRoleUser.instance().getgold() < this.cost(name) ))
+            {
+                HxMessageManager.Notice(HxTEXT.OneString(385), null);
+                return ;
+            }
+
+            HxMessageManager.send(( (global::haxe.lang.Runtime.eq(name, "FiveStar")) ? (HxMessageCode.U_GHOSTLANDS_FIVE_STAR) : (HxMessageCode.U_GHOSTLANDS_REFRESH) ), "{}");
+        }
+        else if (global::haxe.lang.Runtime.eq(name, "Fight"))
+        {
+            HxMessageManager.send(HxMessageCode.U_GHOSTLANDS_FIGHT, ( "{\"node\":" + global::haxe.lang.Runtime.toInt(global::Reflect.field(this.state, "node")) ) + "}");
+        }
+    }
+
+    // The scene's diamonds (7303's fiveStarCost, refreshCost) for the five stars, or for a refresh (none while freeCount lasts).
+    public virtual int cost(object name)
+    {
+        if (global::Std.@string(name).StartsWith("FiveStar"))
+        {
+            return global::haxe.lang.Runtime.toInt(global::Reflect.field(this.state, "fiveStarCost"));
+        }
+
+        return ( (( global::haxe.lang.Runtime.toInt(global::Reflect.field(this.state, "freeCount")) > 0 )) ? (0) : (global::haxe.lang.Runtime.toInt(global::Reflect.field(this.state, "refreshCost"))) );
     }
 
     // A map of the shown layer: a locked one, or an entry that would cost one when none is left, shows its tip.
@@ -124,7 +183,8 @@ public class HxGhostlands : haxe.lang.HxObject
         }
     }
 
-    // 7301 the window's Init and Show; 7302 a layer (TurnPage); 7305 the counts (BuyCount) with the purse.
+    // 7301 the window's Init and Show; 7302 a layer (TurnPage); 7305 the counts (BuyCount) with the purse; 7306 / 7307 the
+    // scene's stars and free count (RefreshStar) with the purse.
     public virtual void D_State(object _v, string thingsName)
     {
         if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "code")) != 0 ))
@@ -151,7 +211,15 @@ public class HxGhostlands : haxe.lang.HxObject
             HxRoleUser.instance().refreshPurse(global::Reflect.field(content, "purse"));
         }
 
-        this.eventOut("HxGhostlands_Init", thingsName, this.state);
+        if (( thingsName == "RefreshStar" ))
+        {
+            this.sceneOut(thingsName, this.state);
+        }
+        else
+        {
+            this.eventOut("HxGhostlands_Init", thingsName, this.state);
+        }
+
         if (( thingsName == "Init" ))
         {
             this.eventOut("HxGhostlandsShowClose", "Show", null);
@@ -176,11 +244,44 @@ public class HxGhostlands : haxe.lang.HxObject
         }
 
         object content = global::Reflect.field(_v, "content");
-        this.state = null;
+        this.state = content;
         this.eventOut("HxGhostlandsShowClose", "Hide", null);
         this.sceneOut("RefreshStar", content);
         this.sceneOut("Init", content);
         this.sceneOut("CurrentNode", global::haxe.lang.Runtime.toInt(global::Reflect.field(content, "node")));
+    }
+
+    // 7308: the node's fight plays (as the maze's, no gate passed by it); the scene's stars and its node follow.
+    public virtual void D_Fight(object _v)
+    {
+        if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "code")) != 0 ))
+        {
+            return ;
+        }
+
+        HxAgainstInfo.instance().node = "Ghostlands";
+        HxFighter.instance().Fight(global::Reflect.field(global::Reflect.field(_v, "content"), "battle"));
+        this.D_State(_v, "RefreshStar");
+        this.sceneOut("CurrentNode", global::haxe.lang.Runtime.toInt(global::Reflect.field(this.state, "node")));
+    }
+
+    // 7309 / 7311: the reward's goods go to the bag (their tip), the layer's box empties (ReceiveLayerReward) or the stars'
+    // list shows them gained (RewardList); 7310: the stars' list ({list: [{id, canDraw, hasDraw}]}).
+    public virtual void D_Reward(object _v, string thingsName)
+    {
+        if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "code")) != 0 ))
+        {
+            return ;
+        }
+
+        object content = global::Reflect.field(_v, "content");
+        string names = HxBagControl.instance().gainAll(((global::Array) (global::Reflect.field(content, "goods")) ));
+        if (( names != "" ))
+        {
+            HxMessageManager.Notice(HxTEXT.OneString(3404).Replace("$X$", names), null);
+        }
+
+        this.eventOut("HxGhostlands_Init", thingsName, global::Reflect.field(content, "list"));
     }
 
     public virtual void eventOut(string from, string thingsName, object param)

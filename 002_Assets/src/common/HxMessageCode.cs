@@ -315,6 +315,18 @@ public class HxMessageCode : haxe.lang.HxObject
 
     public static string U_GHOSTLANDS_BUY = "7305";
 
+    public static string U_GHOSTLANDS_REFRESH = "7306";
+
+    public static string U_GHOSTLANDS_FIVE_STAR = "7307";
+
+    public static string U_GHOSTLANDS_FIGHT = "7308";
+
+    public static string U_GHOSTLANDS_LAYER_REWARD = "7309";
+
+    public static string D_GHOSTLANDS_STAR_REWARD = "7310";
+
+    public static string U_GHOSTLANDS_STAR_REWARD = "7311";
+
     public static string D_GANG_FIGHT = "1161";
 
     public static string U_GANG_FIGHT_ATTACK = "1162";
