@@ -45,8 +45,10 @@ public class QualityUpgradeTests
 
         Player.Do("click " + P + "/Close_Btn");
         Engine.Run(0.2f);
-        Assert.Null(GameObject.Find(P));
         Assert.True(Engine.OnScreen(GameObject.Find("People_Property(Clone)/People_Property/People_Property_right/People_Property_right_star_up_btn")));  // the right side is back
+        Player.Do("click People_Property(Clone)/People_Property/People_Property_right/People_Property_Center_Enhance_Qualification");
+        Engine.Run(0.5f);
+        Assert.Equal(0, GameObject.Find(P).transform.localPosition.x);              // it opens again
         HxRoleUser.instance().refreshPurse(InGame.Obj("gold", 500, "money", 100));
         Player.Do("click People_Property(Clone)/People_Property/Close_Btn");
     }

@@ -251,7 +251,7 @@ public class HxGhostlands : haxe.lang.HxObject
         this.sceneOut("CurrentNode", global::haxe.lang.Runtime.toInt(global::Reflect.field(content, "node")));
     }
 
-    // 7308: the node's fight plays (as the maze's, no gate passed by it); the scene's stars and its node follow.
+    // 7308: the node's fight plays (no gate passed by it); the scene's stars and its node follow.
     public virtual void D_Fight(object _v)
     {
         if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "code")) != 0 ))
@@ -259,7 +259,6 @@ public class HxGhostlands : haxe.lang.HxObject
             return ;
         }
 
-        HxAgainstInfo.instance().node = "Ghostlands";
         HxFighter.instance().Fight(global::Reflect.field(global::Reflect.field(_v, "content"), "battle"));
         this.D_State(_v, "RefreshStar");
         this.sceneOut("CurrentNode", global::haxe.lang.Runtime.toInt(global::Reflect.field(this.state, "node")));
