@@ -18,6 +18,12 @@ public class HxConstant : haxe.lang.HxObject
         return global::haxe.lang.Runtime.toString(new global::Array<object>(new object[]{"White", "White", "Green", "Blue", "Purple", "Orange", "Red"})[quality]);
     }
 
+    // The career's name (a hero's getCareer, sh_hero's career).
+    public static string getCareerbyIndex(int career)
+    {
+        return global::haxe.lang.Runtime.toString(new global::Array<object>(new object[]{"", "肉盾", "先锋", "群攻", "贯穿", "致晕", "施毒", "强攻"})[career]);
+    }
+
     // The quality's colour tag in a rich text (<c:rrggbb>).
     public static string getLabelColorbyIndex(int quality)
     {

@@ -173,7 +173,7 @@ public class HxGatherHeroControl : haxe.lang.HxObject
         global::Reflect.setField(d, "HeroStatus", star);
         global::Reflect.setField(d, "SkillCoordinate", global::haxe.Json.parse(global::haxe.lang.Runtime.toString(global::Reflect.field(skill, "point"))));
         global::Reflect.setField(d, "SkillName", global::Reflect.field(skill, "name"));
-        global::Reflect.setField(d, "Occupation", new global::Array<object>(new object[]{"", "肉盾", "先锋", "群攻", "贯穿", "致晕", "施毒", "强攻"})[global::haxe.lang.Runtime.toInt(global::Reflect.field(sample, "career"))]);
+        global::Reflect.setField(d, "Occupation", HxConstant.getCareerbyIndex(global::haxe.lang.Runtime.toInt(global::Reflect.field(sample, "career"))));
         global::Reflect.setField(d, "LifeQuality", global::Reflect.field(sample, "hp"));
         global::Reflect.setField(d, "AttackQuality", global::Reflect.field(sample, "attack"));
         global::Reflect.setField(d, "DefenseQuality", global::Reflect.field(sample, "defense"));

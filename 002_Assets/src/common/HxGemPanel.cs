@@ -279,7 +279,7 @@ public class HxGemPanel : haxe.lang.HxObject
                 global::Reflect.setField(one, "Name", model.getallName());
                 global::Reflect.setField(one, "StrengthenLevel", model.strengthenPro);
                 global::Reflect.setField(one, "Quality", HxConstant.getEColorbyIndex(model.getQuality()));
-                global::Reflect.setField(one, "Career", new global::Array<object>(new object[]{"", "肉盾", "先锋", "群攻", "贯穿", "致晕", "施毒", "强攻"})[global::haxe.lang.Runtime.toInt(model.getCareer())]);
+                global::Reflect.setField(one, "Career", HxConstant.getCareerbyIndex(global::haxe.lang.Runtime.toInt(model.getCareer())));
                 point = global::haxe.Json.parse(global::haxe.lang.Runtime.toString(global::Reflect.field(model.so, "point")));
             }
 

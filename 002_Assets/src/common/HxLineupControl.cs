@@ -117,7 +117,7 @@ public class HxLineupControl : haxe.lang.HxObject
         object info = this.heroSample(model);
         global::Reflect.setField(info, "HeroType", "Me");
         global::Reflect.setField(info, "HeroLevel", "Lv." + global::Std.@string(model.getLevel()));
-        global::Reflect.setField(info, "Profession", new global::Array<object>(new object[]{"", "肉盾", "先锋", "群攻", "贯穿", "致晕", "施毒", "强攻"})[global::haxe.lang.Runtime.toInt(model.getCareer())]);
+        global::Reflect.setField(info, "Profession", HxConstant.getCareerbyIndex(global::haxe.lang.Runtime.toInt(model.getCareer())));
         string[] keys = new string[]{"Hp", "Attack", "Defense", "Speed"};
         string[] attrs = new string[]{"Hp", "Attack", "Armor", "Speed"};
         for (int i = 0; i < keys.Length; i++)

@@ -237,7 +237,7 @@ public class HxPeopleProperty : haxe.lang.HxObject
         global::Reflect.setField(c, "NickName", model.getallName());
         global::Reflect.setField(c, "HeroTitleList", worn);
         global::Reflect.setField(c, "Level", model.getLevel());
-        global::Reflect.setField(c, "Career", new global::Array<object>(new object[]{"", "肉盾", "先锋", "群攻", "贯穿", "致晕", "施毒", "强攻"})[global::haxe.lang.Runtime.toInt(model.getCareer())]);
+        global::Reflect.setField(c, "Career", HxConstant.getCareerbyIndex(global::haxe.lang.Runtime.toInt(model.getCareer())));
         global::Reflect.setField(c, "Quality", HxConstant.getColorbyIndex(model.getQuality()));
         global::Reflect.setField(c, "Color", HxConstant.getEColorbyIndex(model.getQuality()));
         global::Reflect.setField(c, "Strength", hero.getSumAttribute(HxHeroAttributeKey.ATTR_COMBAT_POWER));

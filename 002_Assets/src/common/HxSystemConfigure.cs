@@ -62,7 +62,7 @@ public class HxSystemConfigure : haxe.lang.HxObject
         global::Reflect.setField(info, "VipTip", HxTEXT.OneString(3604).Replace("$X$", global::Std.@string(role.vipLevel)));
         global::Reflect.setField(info, "Level", role.level);
         global::Reflect.setField(info, "Name", role.nickname);
-        global::Reflect.setField(info, "Profession", new global::Array<object>(new object[]{"", "肉盾", "先锋", "群攻", "贯穿", "致晕", "施毒", "强攻"})[global::haxe.lang.Runtime.toInt(hero.getCareer())]);
+        global::Reflect.setField(info, "Profession", HxConstant.getCareerbyIndex(global::haxe.lang.Runtime.toInt(hero.getCareer())));
         global::Reflect.setField(info, "Qualification", HxConstant.getColorbyIndex(hero.getQuality()));
         global::Reflect.setField(info, "Color", HxConstant.getEColorbyIndex(hero.getQuality()));
         global::Reflect.setField(info, "HeadBmp", global::haxe.Json.parse(global::haxe.lang.Runtime.toString(global::Reflect.field(hero.so, "point"))));
