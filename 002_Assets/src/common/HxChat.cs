@@ -119,7 +119,7 @@ public class HxChat : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(name, "Send_Chat_Content"))
         {
             this.sending = global::Std.@string(param);
-            HxMessageManager.send(HxMessageCode.U_CHAT_SEND, global::haxe.Json.stringify(HxChat.obj("channel", this.channel, "content", this.sending, "receiver", ( (( this.channel == 4 )) ? (this.receiver) : ("") ))));
+            HxMessageManager.send(HxMessageCode.U_CHAT_SEND, global::haxe.Json.stringify(HxGangPanel.obj("channel", this.channel, "content", this.sending, "receiver", ( (( this.channel == 4 )) ? (this.receiver) : ("") ))));
         }
         else if (global::haxe.lang.Runtime.eq(name, "Get_Private_Chat_Player"))
         {
@@ -130,7 +130,7 @@ public class HxChat : haxe.lang.HxObject
                 return ;
             }
 
-            HxMessageManager.send(HxMessageCode.D_CHAT_FIND_PLAYER, global::haxe.Json.stringify(HxChat.obj("name", this.looking)));
+            HxMessageManager.send(HxMessageCode.D_CHAT_FIND_PLAYER, global::haxe.Json.stringify(HxGangPanel.obj("name", this.looking)));
         }
         else if (global::haxe.lang.Runtime.eq(name, "ShowChatOnly"))
         {
@@ -154,7 +154,7 @@ public class HxChat : haxe.lang.HxObject
 
     public virtual void ask()
     {
-        HxMessageManager.send(HxMessageCode.D_CHAT_LIST, global::haxe.Json.stringify(HxChat.obj("channel", this.channel)));
+        HxMessageManager.send(HxMessageCode.D_CHAT_LIST, global::haxe.Json.stringify(HxGangPanel.obj("channel", this.channel)));
     }
 
     // The channel's messages (4601): those not heard before join the list and show on the chat bar in turn.
@@ -192,7 +192,7 @@ public class HxChat : haxe.lang.HxObject
             return ;
         }
 
-        object own = HxChat.obj("channel", this.channel, "name", HxRoleUser.instance().nickname, "content", this.sending, "to", ( (( this.channel == 4 )) ? (this.receiver) : (null) ));
+        object own = HxGangPanel.obj("channel", this.channel, "name", HxRoleUser.instance().nickname, "content", this.sending, "to", ( (( this.channel == 4 )) ? (this.receiver) : (null) ));
         this.messages.push(own);
         this.single(own);
         this.listOut(false);
@@ -205,7 +205,7 @@ public class HxChat : haxe.lang.HxObject
         if (found)
         {
             this.receiver = this.looking;
-            this.eventOut("Get_Private_Chat_Player", HxChat.obj("Result", true, "Name", this.receiver));
+            this.eventOut("Get_Private_Chat_Player", HxGangPanel.obj("Result", true, "Name", this.receiver));
         }
         else
         {
@@ -229,12 +229,12 @@ public class HxChat : haxe.lang.HxObject
             }
         }
 
-        object info = HxChat.obj("Receiver", this.receiver, "PrivateChatType", ( (this.jump) ? ("Jump") : ( (asked) ? ("Open") : ("") ) ), "WindowId", this.back);
-        this.eventOut("Get_Chat_Content", HxChat.obj("Channel", this.channel, "Content", content, "PrivateInfo", info));
+        object info = HxGangPanel.obj("Receiver", this.receiver, "PrivateChatType", ( (this.jump) ? ("Jump") : ( (asked) ? ("Open") : ("") ) ), "WindowId", this.back);
+        this.eventOut("Get_Chat_Content", HxGangPanel.obj("Channel", this.channel, "Content", content, "PrivateInfo", info));
         if (this.jump)
         {
             this.jump = false;
-            this.eventOut("Get_Private_Chat_Player", HxChat.obj("Result", true, "Name", this.receiver));
+            this.eventOut("Get_Private_Chat_Player", HxGangPanel.obj("Result", true, "Name", this.receiver));
         }
     }
 
@@ -242,7 +242,7 @@ public class HxChat : haxe.lang.HxObject
     public virtual void single(object msg)
     {
         bool system = ( global::haxe.lang.Runtime.toInt(global::Reflect.field(msg, "channel")) == -1 );
-        this.eventOut("Refresh_Single_Chat_Words", HxChat.obj("Content", ( "<s:0.042>" + this.line(msg, -1) ), "Prior", system));
+        this.eventOut("Refresh_Single_Chat_Words", HxGangPanel.obj("Content", ( "<s:0.042>" + this.line(msg, -1) ), "Prior", system));
     }
 
     // A message as text: its channel, then the sender's name as a link to its menu (index in the list), the receiver, then what was said.
@@ -258,17 +258,6 @@ public class HxChat : haxe.lang.HxObject
         string name = ( ( ( ( (( index < 0 )) ? ("") : ( ( "<l:1," + index ) + ">" ) ) + "[" ) + global::Std.@string(global::Reflect.field(msg, "name")) ) + "]" ) + ( (( index < 0 )) ? ("") : ("<l:>") );
         string to = ( (( global::Reflect.field(msg, "to") == null )) ? ("") : ( ( "→[" + global::Std.@string(global::Reflect.field(msg, "to")) ) + "]" ) );
         return ( ( ( ( "<c:00ffff>[" + ( (( ch == 2 )) ? ("联盟") : ( (( ch == 4 )) ? ("私聊") : ("世界") ) ) ) + "]<c:ffff00>" ) + name ) + to + HxChat.WHITE ) + "：" + said;
-    }
-
-    public static object obj(params object[] kv)
-    {
-        object o = new haxe.lang.DynamicObject();
-        for (int i = 0; i < kv.Length; i += 2)
-        {
-            global::Reflect.setField(o, ((string) (kv[i]) ), kv[( i + 1 )]);
-        }
-
-        return o;
     }
 
     public virtual void eventOut(string thingsName, object param)

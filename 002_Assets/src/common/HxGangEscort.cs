@@ -118,7 +118,7 @@ public class HxGangEscort : haxe.lang.HxObject
                 return ;
             }
 
-            HxMessageManager.send(HxMessageCode.U_ESCORT_FIGHT, global::haxe.Json.stringify(HxChat.obj("id", param)));
+            HxMessageManager.send(HxMessageCode.U_ESCORT_FIGHT, global::haxe.Json.stringify(HxGangPanel.obj("id", param)));
         }
         else if (( name == "Clearup" ))
         {

@@ -55,7 +55,7 @@ public class HxGangFight : haxe.lang.HxObject
                 return ;
             }
 
-            HxMessageManager.send(HxMessageCode.U_GANG_FIGHT_ATTACK, global::haxe.Json.stringify(HxChat.obj("id", global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true))));
+            HxMessageManager.send(HxMessageCode.U_GANG_FIGHT_ATTACK, global::haxe.Json.stringify(HxGangPanel.obj("id", global::haxe.lang.Runtime.getField(_v, "EventParam", 811699763, true))));
         }
     }
 
@@ -72,14 +72,14 @@ public class HxGangFight : haxe.lang.HxObject
         {
             this.openPanel = 2;
             this.state = global::haxe.lang.Runtime.toInt(global::Reflect.field(content, "state"));
-            this.eventOut("init", HxChat.obj("Side", global::haxe.lang.Runtime.toBool(global::Reflect.field(content, "side")), "Tong", global::Reflect.field(content, "tong")));
+            this.eventOut("init", HxGangPanel.obj("Side", global::haxe.lang.Runtime.toBool(global::Reflect.field(content, "side")), "Tong", global::Reflect.field(content, "tong")));
             if (( this.state == 3 ))
             {
                 this.eventOut("readyPanel", null);
             }
 
-            this.eventOut("countDown", HxChat.obj("state", this.state, "time", global::Reflect.field(content, "time")));
-            this.eventOut("refreshRanking", HxChat.obj("attacker", global::Reflect.field(content, "attacker"), "defender", global::Reflect.field(content, "defender")));
+            this.eventOut("countDown", HxGangPanel.obj("state", this.state, "time", global::Reflect.field(content, "time")));
+            this.eventOut("refreshRanking", HxGangPanel.obj("attacker", global::Reflect.field(content, "attacker"), "defender", global::Reflect.field(content, "defender")));
             if (( this.state == 4 ))
             {
                 this.eventOut("refreshFightList", global::Reflect.field(content, "list"));
@@ -88,7 +88,7 @@ public class HxGangFight : haxe.lang.HxObject
         else
         {
             global::NotificationCenter.DefaultCenter().PostNotification(this, "on_fight_over", false);
-            HxManageUI.instance().fight = HxChat.obj("Own", this, "Mark", content);
+            HxManageUI.instance().fight = HxGangPanel.obj("Own", this, "Mark", content);
             HxFighter.instance().Fight(global::Reflect.field(content, "battle"));
             return ;
         }
