@@ -201,12 +201,13 @@ public class HxAgainstInfo : haxe.lang.HxObject
 
         this.eventOut(this.from(), this.node, null, "Hide");
         this.fightNode = this.node;
+        HxManageUI.instance().fight = HxGangPanel.obj("Own", this, "Mark", this.node);
         HxFighter.instance().Fight(global::Reflect.field(_v, "content"));
     }
 
-    // The fight closed (HxFighter.close, after the task scene's battle_finish has passed a won gate's): a won
+    // The fight closed (HxManageUI.fightEnd, after the task scene's battle_finish has passed a won gate's): a won
     // gathering or strengthen fight joins its hero back in the gather hero window.
-    public virtual void fightEnd()
+    public virtual void FightEnd(object Mark, int type)
     {
         if (( HxFighter.instance().win && ( ( this.fightNode == "GatherHero" ) || ( this.fightNode == "StrengthHero" ) ) ))
         {

@@ -315,7 +315,6 @@ public class HxFighter : haxe.lang.HxObject
         this.eventOut(null, "Hide");
         this.battle = null;
         HxManageUI.instance().fightEnd(( winId != null ));
-        HxAgainstInfo.instance().fightEnd();
         if (global::haxe.lang.Runtime.eq(winId, HxWinIds.WIN_GatherHero))
         {
             HxGatherHero.instance().MenuOpen(default(haxe.lang.Null<int>), default(haxe.lang.Null<int>));

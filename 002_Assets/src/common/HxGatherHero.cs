@@ -239,7 +239,7 @@ public class HxGatherHero : haxe.lang.HxObject
     // The success page's kind: a strengthen fight's (强化), else a gathering fight's (参悟).
     public bool strength;
 
-    // A won fight of a hero's battle array (HxAgainstInfo.fightEnd): the hero is gathered (参悟), or the strengthen
+    // A won fight of a hero's battle array (HxAgainstInfo.FightEnd): the hero is gathered (参悟), or the strengthen
     // heroes' array's hero gains a strengthen level (强化); the success page (GatherBuyHero, window 37) shows it.
     public virtual void FightWon(bool strength)
     {

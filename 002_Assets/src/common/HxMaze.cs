@@ -151,7 +151,7 @@ public class HxMaze : haxe.lang.HxObject
         this.current = ( ( this.current + move ) % this.map.length );
     }
 
-    // The monster's fight: the maze closes and the fight plays (as a gate's; not a gate's, so none is passed by it).
+    // The monster's fight: the maze closes and the fight plays (no gate passed by it).
     public virtual void D_Fight(object _v)
     {
         if (( global::haxe.lang.Runtime.toInt(global::Reflect.field(_v, "code")) != 0 ))
@@ -161,7 +161,6 @@ public class HxMaze : haxe.lang.HxObject
 
         this.map = null;
         this.eventOut("HxMazeShowClose", "Hide", null);
-        HxAgainstInfo.instance().node = "Maze";
         HxFighter.instance().Fight(global::Reflect.field(_v, "content"));
     }
 
