@@ -103,6 +103,16 @@ public class HxBagControl : haxe.lang.HxObject
         return names;
     }
 
+    // The server's gains put in the bag, listed in the tip (获得：名x1，名x2).
+    public virtual void gainTip(global::Array goods)
+    {
+        string names = this.gainAll(goods);
+        if (( names != "" ))
+        {
+            HxMessageManager.Notice(HxTEXT.OneString(3404).Replace("$X$", names), null);
+        }
+    }
+
     // The equips in the bag.
     public static global::Array getEquips()
     {

@@ -274,11 +274,7 @@ public class HxGhostlands : haxe.lang.HxObject
         }
 
         object content = global::Reflect.field(_v, "content");
-        string names = HxBagControl.instance().gainAll(((global::Array) (global::Reflect.field(content, "goods")) ));
-        if (( names != "" ))
-        {
-            HxMessageManager.Notice(HxTEXT.OneString(3404).Replace("$X$", names), null);
-        }
+        HxBagControl.instance().gainTip(((global::Array) (global::Reflect.field(content, "goods")) ));
 
         this.eventOut("HxGhostlands_Init", thingsName, global::Reflect.field(content, "list"));
     }

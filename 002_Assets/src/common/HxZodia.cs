@@ -55,12 +55,7 @@ public class HxZodia : haxe.lang.HxObject
         else if (global::haxe.lang.Runtime.eq(name, "Reward"))
         {
             global::Array goods = ((global::Array) (global::Reflect.field(param, "goods")) );
-            string names = HxBagControl.instance().gainAll(goods);
-
-            if (( names != "" ))
-            {
-                HxMessageManager.Notice(HxTEXT.OneString(3404).Replace("$X$", names), null);
-            }
+            HxBagControl.instance().gainTip(goods);
         }
         else if (global::haxe.lang.Runtime.eq(name, "Prompt"))
         {
