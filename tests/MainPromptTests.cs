@@ -29,6 +29,13 @@ public class MainPromptTests
         Assert.Equal("未开启", Reflect.field(Reflect.field(box, "Duel"), "Time"));
         // the five state-time icons (the online gift's among them) are in the menu, so the box fills their time bars
         Assert.Equal("未开启", GameObject.Find("Game/Menu_V/Game_menu_v_FireFighting/Time_Bar/Text").GetComponent<TextMesh>().text);
+        // from then on the logic's one-second clock steps the box: the black shop's managed store counts down
+        game.Send("Menu", "UIMenuBlackShop", "Show");
+        game.Send("BlackShop", "UIBlackShop", "Hide");
+        var shop = GameObject.Find("Game/Menu_V/Game_menu_v_BlackShop/Time_Bar/Text").GetComponent<TextMesh>();
+        string time = shop.text;
+        Engine.Run(2);
+        Assert.True(System.TimeSpan.Parse(shop.text) < System.TimeSpan.Parse(time));
     }
 
     [Fact]

@@ -4,7 +4,7 @@ using haxe.lang;
 // Fire fighting (the arena, window 6): the main menu opens it. The game server holds the player's info, the top
 // three and the fight list (0601; receiving the own purse, 0605, answers them anew with the purse), the fight
 // reports (0602); a challenge (0603, not in the cool-down) and a report watched (0604) answer a battle that the
-// fight plays once the window has closed. The cool-down runs on the window each second.
+// fight plays once the window has closed. The cool-down runs on the window each second, and on the left info box.
 public class HxFireFighting : haxe.lang.HxObject
 {
     public HxFireFighting()
@@ -100,6 +100,7 @@ public class HxFireFighting : haxe.lang.HxObject
         }
 
         this.cool = global::haxe.lang.Runtime.toInt(global::Reflect.field(c, "CoolingTime"));
+        HxMainPromptBean.instance().fireFightingTime = ( this.cool * 1000 );
         global::Reflect.setField(c, "CoolingTime", this.time());
         this.color(global::Reflect.field(c, "Rank3"), c);
         this.color(global::Reflect.field(c, "List"), c);

@@ -44,9 +44,15 @@ public class HxGangFight : haxe.lang.HxObject
         HxMessageManager.send(HxMessageCode.D_GANG_FIGHT, "{}");
     }
 
-    // The fight list's point (GateFightList): Fight {its id}.
+    // The fight list's point (GateFightList): Fight {its id}; the way out (Hide) gives the main scene back.
     public virtual void event_in(object _v)
     {
+        if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Hide"))
+        {
+            this.openPanel = 0;
+            this.eventOut("Hide", null);
+        }
+
         if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Fight"))
         {
             if (( this.state != 4 ))

@@ -314,6 +314,10 @@ public class BangFightMain : MonoBehaviour
             {
                 this.set_ship_obj((Boo.Lang.Runtime.RuntimeServices.Coerce(Reflect.field(eventObj, "EventParam"), typeof(DynamicObject)) as DynamicObject));
             }
+            else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(_local0, "Hide"))
+            {
+                this.show_hide_main_scecne_obj("show");
+            }
         }
     }
     

@@ -327,6 +327,7 @@ public class HxMainPromptBean : haxe.lang.HxObject
 	{
 		if (HxMainPromptBean.sign >= 5)
 		{
+			global::HxTimer.Register(this);
 			if (global::HxMainMenu.CheckOpen(global::HxMainMenu.TYPE_HANGUP, new global::haxe.lang.Null<bool>(false, true), default(global::haxe.lang.Null<int>)))
 			{
 				this.mark++;
@@ -359,6 +360,13 @@ public class HxMainPromptBean : haxe.lang.HxObject
 			
 		}
 		
+	}
+	
+	
+	// The logic's one-second clock (HxTimer) steps the box's times once it has its five time answers.
+	public virtual   void TimeRunning(int ms)
+	{
+		this.initLeftInfo();
 	}
 	
 	
