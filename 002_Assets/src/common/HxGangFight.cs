@@ -47,13 +47,13 @@ public class HxGangFight : haxe.lang.HxObject
     // The fight list's point (GateFightList): Fight {its id}; the way out (Hide) gives the main scene back.
     public virtual void event_in(object _v)
     {
-        if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Hide"))
+        object name = global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true);
+        if (global::haxe.lang.Runtime.eq(name, "Hide"))
         {
             this.openPanel = 0;
             this.eventOut("Hide", null);
         }
-
-        if (global::haxe.lang.Runtime.eq(global::haxe.lang.Runtime.getField(_v, "EventThingsName", 1171064394, true), "Fight"))
+        else if (global::haxe.lang.Runtime.eq(name, "Fight"))
         {
             if (( this.state != 4 ))
             {
