@@ -240,7 +240,7 @@ public class MyGuess_Init : UnityEngine.MonoBehaviour {
 		if (this.gameType == "A") {
 			this.tempTextMesh.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("大区赛总计领取贝里：", this.totalMoney);
 		}
-		else if (this.gameType == "G") {
+		else if (this.gameType == "M") {
 			this.tempTextMesh.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("全球赛总计领取贝里：", this.totalMoney);
 		}
 		CaculateAllBound bound;
