@@ -225,7 +225,7 @@ public class Game_Accept : MonoBehaviour
 		UnityEngine.Vector3 localPosition2;
 		float x;
 		UnityEngine.Vector3 localPosition3;
-		for (index = Drug_Length; index < large; index++)
+		for (index = Drug_Arrlist.length; index < large; index++)
 		{
 			transform = (Transform)UnityEngine.Object.Instantiate(Drug_perfab);
 			transform.parent = Drug_start.parent;
@@ -1321,6 +1321,10 @@ public class Game_Accept : MonoBehaviour
 			}
 			Game_set_UV_scale(menu_Param.Trans_my, x, y, width, height, scalex, scaley);
 			component = menu_Param.Trans_my.GetComponent<Menu_Menu_Frame_SH>();
+		}
+		else
+		{
+			return;
 		}
 		switch (menu_id)
 		{
