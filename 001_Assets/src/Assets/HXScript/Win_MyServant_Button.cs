@@ -9,12 +9,15 @@ public class MyServant_Button : UnityEngine.MonoBehaviour
 	public UnityEngine.Transform MyServant_Explain;
 	private MyServant myServant;
 	private DynamicObject ev = new DynamicObject();
+	private bool awaitingPressCount;
 	
 	public virtual void  Awake (){
 		NotificationCenter.DefaultCenter().AddObserver(this, "on_MyServant_ExplainInit");
 	}
 	
 	public virtual void  on_MyServant_ExplainInit ( Notification e  ){
+		if (!this.awaitingPressCount) return;
+		this.awaitingPressCount = false;
 		this.myServant = ((MyServant)this.gameObject.transform.parent.GetComponent("MyServant"));
 		int count = RuntimeServices.UnboxInt32(e.data);
 		DynamicObject eventParam = new DynamicObject();
@@ -30,6 +33,7 @@ public class MyServant_Button : UnityEngine.MonoBehaviour
 		Reflect.setField(this.ev, "EventType", "click");
 		Reflect.setField(this.ev, "EventNode", "Grip");
 		if (this.Index == 0){
+			this.awaitingPressCount = true;
 			UnityEngine.Object.Instantiate(this.MyServant_Explain);
 			Reflect.setField(this.ev, "EventFrom", "Press");
 			Reflect.setField(this.ev, "EventThingsName", "Show");
