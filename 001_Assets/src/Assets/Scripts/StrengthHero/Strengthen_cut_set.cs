@@ -52,9 +52,9 @@ public class Strengthen_cut_set : MonoBehaviour
 	public virtual void HxStrengthen_Create_all_Prop(int num_n, int now_page_num)
 	{
 		int pageCount = 0;
-		if (num_n == 0) pageCount = 1; else if (num_n % 16 != 0) pageCount = num_n / 16 + 1; else pageCount = num_n / 16;
+		if (num_n == 0) pageCount = 1; else if (num_n % page_has_num != 0) pageCount = num_n / page_has_num + 1; else pageCount = num_n / page_has_num;
 		Set_page_num(pageCount, now_page_num);
-		for (int index = now_prop_num; index < pageCount * 16; index++)
+		for (int index = now_prop_num; index < pageCount * page_has_num; index++)
 		{
 			Vector3 pos;
 			pos = default(Vector3);
@@ -172,5 +172,6 @@ public class Strengthen_cut_set : MonoBehaviour
 			UnityEngine.Object.DestroyImmediate((prop).gameObject);
 		}
 		AllProp.Clear();
+		now_prop_num = 0;
 	}
 }
