@@ -171,6 +171,7 @@ public class Bag_frame_Accept : MonoBehaviour
 			//页数更新
 			
 			TotalPage = (int)UnityEngine.Mathf.Ceil(UnityScript.Lang.UnityBuiltins.parseFloat(my_Bag_frame_Cut_set.Sell_NUm_Can.ToString())/UnityScript.Lang.UnityBuiltins.parseFloat(max_obj_per_page.ToString()));
+			NowPage = 1;
 			Set_page_num(1,TotalPage);
 			
 			//装备物品在拖动板里
