@@ -289,10 +289,7 @@ public class BlackShop_Init : MonoBehaviour
                 set_gameobject_show_hide("BlackShop_Slaver_Page", false);
                 set_gameobject_show_hide("BlackShop_Bottom_logList", true);
 
-                if (PlunderTagTime == 0)
-                {
-                    PlunderTagTime = HxDate.timestamp_utc;
-                }
+                PlunderTagTime = HxDate.timestamp_utc;
 
 
                 plunder_set_init(e);
