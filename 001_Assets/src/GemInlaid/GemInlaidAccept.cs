@@ -137,6 +137,7 @@ public class GemInlaidAccept : MonoBehaviour
             UnityEngine.Object.DestroyImmediate(((UnityEngine.Component)(_obj)).gameObject);
         }
         this.AllGem.Clear();
+        GemInlaidAccept.GemNum = 0;
     }
     
     private void initGemPack(haxe.lang.DynamicObject info)
@@ -672,6 +673,8 @@ public class GemInlaidAccept : MonoBehaviour
             nowHero_strengthen_text = ((UnityEngine.TextMesh)(((UnityEngine.Component)(((UnityEngine.Component)(this.heroinfo[i])).transform.Find("Strengthen_Text"))).GetComponent(typeof(UnityEngine.TextMesh))));
             if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(nowHero_strengthen, 0) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(nowHero_strengthen, null))
                 nowHero_strengthen_text.text = global::Boo.Lang.Runtime.RuntimeServices.op_Addition("+", nowHero_strengthen);
+            else
+                nowHero_strengthen_text.text = string.Empty;
             object hero_state_list1 = hero_state_list;
             if (!(hero_state_list is Array)) hero_state_list1 = Boo.Lang.Runtime.RuntimeServices.Coerce(hero_state_list1, typeof(Array));
             object nowHero_state_position = HxArray.getChildByIndex(((Array)(hero_state_list1)), i);
