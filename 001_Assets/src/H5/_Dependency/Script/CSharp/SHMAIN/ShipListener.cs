@@ -65,6 +65,7 @@ public class ShipListener : UnityEngine.MonoBehaviour {
         tw.totalTime = (float)(0.800000);
         tw.id = ((UnityEngine.Object)(object)transform).name;
         UnityTween node = (UnityTween)gameObject.GetComponent("UnityTween");
+        node.TweenPosition(tw);
         StartCoroutine_Auto(NotificationCenter.DefaultCenter().AsynPostNotification(this, "SeaMap_OnDotClick", (object)(e.data)));
         isFollowed = true;
         if (nowArea == targetArea) {
