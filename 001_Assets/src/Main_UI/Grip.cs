@@ -38,7 +38,7 @@ public virtual void on_HxGrip(Notification e){
 
 //每行：名字和说明（我的仆人：声望、剩余时间；其他人：等级、身份）
 private void fill_list(Transform list, Transform item, object data){
-  foreach(Transform old in list) DestroyImmediate(old.gameObject);
+  for(int c = list.childCount - 1; c >= 0; c--) DestroyImmediate(list.GetChild(c).gameObject);
   global::Array rows = (global::Array)data;
   for(int i = 0; i < rows.length; i++){
     DynamicObject row = (DynamicObject)rows[i];
