@@ -282,6 +282,8 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public static Camera main => GameObject.FindWithTag("MainCamera")?.GetComponent<Camera>();
+        public static Camera[] allCameras => Engine.AllObjects().Where(g => g.activeInHierarchy).Select(g => g.GetComponent<Camera>()).Where(c => c != null && c.enabled).ToArray();
+        public int cullingMask = -1;
         public bool orthographic;
         public float orthographicSize = 5, fieldOfView = 60;
         public Vector3 ScreenToWorldPoint(Vector3 p) => p;

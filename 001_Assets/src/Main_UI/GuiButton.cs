@@ -24,9 +24,16 @@ public virtual void OnMouseDown(){
 
 //拖拽中：可拖拽的按钮跟着手指走
 public virtual void OnMouseDrag(){
-  Vector3 d = Input.mousePosition - LastMouse;
+  Camera cam = DragCamera();
+  float z = cam.WorldToScreenPoint(transform.position).z;
+  Vector3 d = cam.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, z)) - cam.ScreenToWorldPoint(new Vector3(LastMouse.x, LastMouse.y, z));
   LastMouse = Input.mousePosition;
   if(IsCanDrag) transform.position = transform.position + d;
+}
+
+private Camera DragCamera(){
+  foreach(Camera c in Camera.allCameras) if((c.cullingMask & (1 << gameObject.layer)) != 0) return c;
+  return Camera.main;
 }
 
 public virtual void OnMouseUpAsButton(){
