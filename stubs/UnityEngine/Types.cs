@@ -151,12 +151,17 @@ namespace UnityEngine
     }
     public sealed class Coroutine : YieldInstruction { internal bool done; }
 
+    public class TextAsset : Object { public string text { get; internal set; } }
+
     public static class Resources
     {
         // A view under Resources; an asset of art (material, texture, clip, sound) is a blank placeholder.
         public static Object Load(string path) => Engine.Prefab(path);
+        public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
         public static Object Load(string path, Type t)
         {
+            // A text asset is the file's text (the game's tables: Sql/<table>.json).
+            if (t == typeof(TextAsset)) { var f = System.IO.Path.Combine(Engine.ResourcesDir, path + ".json"); return System.IO.File.Exists(f) ? new TextAsset { name = path, text = System.IO.File.ReadAllText(f) } : null; }
             var g = Engine.Prefab(path);
             if (g != null) return t == typeof(Transform) ? g.transform : t == typeof(GameObject) || t == typeof(Object) ? g : g.GetComponent(t);
             // A window whose view is not written yet is a blank placeholder.

@@ -45,7 +45,7 @@ private static bool match(DynamicObject row, string where){
 
 private static Array<DynamicObject> read_table(string name){
   if(!tables.ContainsKey(name)){
-    Array parsed = (Array)haxe.Json.parse(File.ReadAllText(Path.Combine(Application.dataPath, "Resources", "Sql", name + ".json")));
+    Array parsed = (Array)haxe.Json.parse(Resources.Load<TextAsset>("Sql/" + name).text);
     DynamicObject[] rows = new DynamicObject[parsed.length];
     for(int i = 0; i < rows.Length; i++) rows[i] = (DynamicObject)parsed[i];
     tables[name] = new Array<DynamicObject>(rows);
