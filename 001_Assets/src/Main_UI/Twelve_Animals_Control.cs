@@ -8,8 +8,10 @@ public class Twelve_Animals_Control : MonoBehaviour
 {
 public virtual void analysisReward(DynamicObject rewardsResult){
   Twelve_Animals_Accept accept = (Twelve_Animals_Accept)GetComponent(typeof(Twelve_Animals_Accept));
-  foreach(Transform t in accept.m_fristPropsButtonPostion)
+  for(int c = accept.m_fristPropsButtonPostion.childCount - 1; c >= 0; c--){
+    Transform t = accept.m_fristPropsButtonPostion.GetChild(c);
     if(t.GetComponent(typeof(Twelve_Animals_Button_Will_Get_Prop)) != null) DestroyImmediate(t.gameObject);
+  }
   Array goods = (Array)Reflect.field(rewardsResult, "goods");
   for(int i = 0; goods != null && i < goods.length; i++){
     string id = (string)Reflect.field(goods[i], "protoId");
