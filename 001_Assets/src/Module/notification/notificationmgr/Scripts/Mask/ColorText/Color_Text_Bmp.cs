@@ -128,7 +128,7 @@ public partial class Color_Text_Bmp
         if (temp_width != 0)
         {
             this._ling_width = this.letterPos.x + temp_width;
-            if (!(this._ling_width < this.MaxWidth))
+            if (this.MaxWidth != 0 && !(this._ling_width < this.MaxWidth))
             {
                 this._ling_width = 0;
                 this.new_line();
@@ -186,7 +186,7 @@ public partial class Color_Text_Bmp
             this._height = this._height + this._ling_height + this.LineSpace;
             this._ling_height = 0;
             this.letterPos.x = -(float)(bounds.max.x - bounds.min.x);
-            this.letterPos.y = (float)this._height;
+            this.letterPos.y = -(float)this._height;
         }
     }
 
