@@ -170,6 +170,7 @@ public class ChargeDart_Init : MonoBehaviour{
 		int totalItemsToShow = HxArray.getLength(toArray(ev));
 		if (totalItemsToShow > this.playerListNums) {
 			this.Create_PlayerList_Ietm(totalItemsToShow, -10);
+			this.Create_PlayerIetm(totalItemsToShow);
 		}else {
 			this.Create_PlayerIetm(totalItemsToShow);
 		};
@@ -217,6 +218,7 @@ public class ChargeDart_Init : MonoBehaviour{
 		
 		if (getEvLength >= this.RankNums) {
 			this.Create_Rank_Ietm(getEvLength);
+			this.Create_RankIetm(getEvLength);
 		}else {
 			this.Create_RankIetm(getEvLength);
 		};
