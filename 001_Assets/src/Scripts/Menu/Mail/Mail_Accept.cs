@@ -122,6 +122,7 @@ public class Mail_Accept : MonoBehaviour
         Array mails = (Array) (g is Array ? g : RuntimeServices.Coerce(g, typeof(Array)));
         my_Mail_cut_set.mail_length = HxArray.getLength(mails);
         my_Mail_cut_set.HxMail_Create_all_Mail(my_Mail_cut_set.mail_length);
+        isread.Clear();
         for (int i = 0; i < my_Mail_cut_set.arry_count; i++)
         {
             isread.Add(Reflect.field(HxArray.getChildByIndex(mails, i), "Read"));
