@@ -413,7 +413,7 @@ public class Slip : MonoBehaviour
 						deltaTime = nowTime - LastTimeWindows;
 						LastTimeWindows = nowTime;
 						float inertiaProgress = (Time.time - timeTouchPhaseEnded) / inertiaDuration;
-						if (inertiaProgress >= inertiaDuration)
+						if (inertiaProgress >= 1)
 						{
 							scrollVelocity = 0;
 						}
