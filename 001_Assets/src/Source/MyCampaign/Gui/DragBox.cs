@@ -178,7 +178,7 @@ public class DragBox : MonoBehaviour
 	{
 		TotalPages = _totalPages;
 		CurPage = _curPage;
-		EachPageDis = EndPoint.localPosition.x - StartPoint.localPosition.x;
+		EachPageDis = EndPoint.position.x - StartPoint.position.x;
 	}
 	
 	
