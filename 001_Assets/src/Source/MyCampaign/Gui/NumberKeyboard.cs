@@ -41,7 +41,7 @@ public class NumberKeyboard : MonoBehaviour
 			
 			if (keyboard.done)
 			{
-				InputString = keyboard.text;
+				InputString = InputShowTextMesh.text;
 				keyboard = null;
 			}
 		}
