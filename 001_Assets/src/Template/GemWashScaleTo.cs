@@ -59,6 +59,7 @@ public class GemWashScaleTo : MonoBehaviour {
 		m_time = time;
 		m_scaleTo = scaleToY;
 		m_oldScaleY = transform.localScale.y;
+		m_nowTime = 0;
 	}
 	
 	public virtual void runActionScale ()
