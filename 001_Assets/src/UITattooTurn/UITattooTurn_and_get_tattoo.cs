@@ -36,7 +36,7 @@ public UnityEngine.Material[] Tyepe_Matri;
 		}
 		else if ((RuntimeServices.EqualityOperator(Reflect.field(e.data, "EventThingsName"), "TattooStart"))) {
 			if ((RuntimeServices.ToBool(Reflect.field(e.data, "EventParam")))) {
-				if ((RuntimeServices.ToBool(Reflect.field(Reflect.field(e.data, "EventParam"), "Index")))) {
+				if ((Reflect.field(Reflect.field(e.data, "EventParam"), "Index") != null)) {
 					Tattoo_turn_set_p.trunLastNum = RuntimeServices.UnboxInt32(Reflect.field(Reflect.field(e.data, "EventParam"), "Index"));
 				}
 				Tattoo_turn_set_p.trunType = ((string) (Reflect.field(Reflect.field(e.data, "EventParam"), "Type")) );
