@@ -102,7 +102,7 @@ public class Server_Select_Sign_In_Success : MonoBehaviour
 	{
 		DynamicObject _serverData = (DynamicObject) haxe.Json.parse( _result );
 		DynamicObject _serverDetail = (DynamicObject) Reflect.field( _serverData, "ServerData" );
-		DynamicObject _content = (DynamicObject) Reflect.field( _serverDetail, "content" );
+		DynamicObject _content = Reflect.field( _serverDetail, "content" ) as DynamicObject;
 		int _code = RuntimeServices.UnboxInt32( Reflect.field( _serverDetail, "code" ) );
 		if( _code == 0 )
 		{
