@@ -366,7 +366,7 @@ public class Wing_accept : MonoBehaviour
 
 	public virtual void setCurrentRate(int Exp, int NextExp)
 	{
-		int num = Exp / (NextExp / 10);
+		int num = (NextExp / 10 != 0) ? Exp / (NextExp / 10) : 0;
 		Transform transform = W_upgrade.Find("Wing_Upgrade_right/Wing_Upgrade_stars");
 		for (int i = 1; i <= 10; i++)
 		{
