@@ -19,6 +19,7 @@ public class Tong_Page_On_Message_Come3 : MonoBehaviour
 	private float MemberInfoPageDis;
 	private int EachPageInfoNum;
 	private Vector2[] back_location=new Vector2[]{new Vector2(231,517),new Vector2(231,616)};
+	private float[] AddtionBoxZ;
 	
 	public Tong_Page_On_Message_Come3()
 	{
@@ -166,10 +167,18 @@ public class Tong_Page_On_Message_Come3 : MonoBehaviour
 		// 总的加成
 		TextMesh total_soul_num =(TextMesh)TotalSoulText.GetComponent("TextMesh") as TextMesh;
 		total_soul_num.text=""+tongsoul_num;
+		if(AddtionBoxZ==null){
+			AddtionBoxZ=new float[TotalAddtionEffect.Length];
+			for(int j=0;j<TotalAddtionEffect.Length;j++)
+				AddtionBoxZ[j]=TotalAddtionEffect[j].transform.Find("Addtion_Effect_Speed_box").localPosition.z;
+		}
 		for(int i=0;i<TotalAddtionEffect.Length;i++)
 		if(i<addtion_len){
 			TextMesh total_addtion_num =(TextMesh)TotalAddtionEffect[i].GetComponent("TextMesh") as TextMesh;
 			total_addtion_num.text="+"+HxArray.getChildByIndex((Array)tongAddtion,i);
+			TotalAddtionEffect[i].renderer.enabled=true;
+			Transform addtion_box=TotalAddtionEffect[i].transform.Find("Addtion_Effect_Speed_box");
+			addtion_box.localPosition=new Vector3(addtion_box.localPosition.x,addtion_box.localPosition.y,AddtionBoxZ[i]);
 		}
 		else{
 			TotalAddtionEffect[i].renderer.enabled=false;
