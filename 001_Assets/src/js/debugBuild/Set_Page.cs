@@ -109,6 +109,8 @@ public class Set_Page_Info : MonoBehaviour
                     var temp = (GameObject)this.EquipHeroInfo[current_show_count];
                     var script = (Button_Move_New)temp.GetComponentInChildren(typeof(Button_Move_New));
                     script.BtnCanDrag = true;
+                    var script1 = (GuiButton)temp.GetComponentInChildren(typeof(GuiButton));
+                    script1.IsCanDrag = true;
                     temp.transform.parent = this.LeftHeroPosition[table_id - 1].transform;
                     var _position = new Vector3(0, 0, 5);
                     this.set_single_hero_info(temp, _position, (DynamicObject)RuntimeServices.Coerce(Reflect.field(_hero_info, "EquipHeroInfo"), typeof(DynamicObject)), false, "Me");
@@ -256,6 +258,8 @@ public class Set_Page_Info : MonoBehaviour
                     GameObject temp = (GameObject)this.EquipHeroInfo[current_show_count];
                     var script = (Button_Move_New)temp.GetComponentInChildren(typeof(Button_Move_New));
                     script.BtnCanDrag = true;
+                    var script1 = (GuiButton)temp.GetComponentInChildren(typeof(GuiButton));
+                    script1.IsCanDrag = true;
                     var _position = new Vector3(0, 0, 5);
                     temp.transform.parent = this.LeftHeroPosition[table_id - 1].transform;
                     if (table_count < 3)
