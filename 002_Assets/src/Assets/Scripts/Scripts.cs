@@ -265,10 +265,10 @@ public class HxEnemyManager : haxe.lang.HxObject {
                     Runtime.setField(att, "DefenseValue", 239493617, (object) Std.@string(Runtime.getField(et, "defense", 509831552, true)));
                     Runtime.setField(att, "SpeedValue", 1530376842, (object) Std.@string(Runtime.getField(et, "speed", 23697287, true)));
                     object rts = haxe.Json.parse(Runtime.toString(Runtime.getField(et, "rates", 1680093587, true)));
-                    Runtime.setField(att, "HitValue", 1254725694, (object) Std.@string((object) this.getAttribute(rts, Runtime.toInt(Runtime.getField(et, "level", 1919096196, true)), 4)));
+                    Runtime.setField(att, "HitValue", 1254725694, (object) Std.@string((object) this.getAttribute(rts, Runtime.toInt(Runtime.getField(et, "level", 1919096196, true)), 1)));
                     Runtime.setField(att, "EvasionValue", 2070839116, (object) Std.@string((object) this.getAttribute(rts, Runtime.toInt(Runtime.getField(et, "level", 1919096196, true)), 2)));
-                    Runtime.setField(att, "CriticalValue", 1580274226, (object) Std.@string((object) this.getAttribute(rts, Runtime.toInt(Runtime.getField(et, "level", 1919096196, true)), 1)));
-                    Runtime.setField(att, "BreakValue", 1649556050, (object) Std.@string((object) this.getAttribute(rts, Runtime.toInt(Runtime.getField(et, "level", 1919096196, true)), 3)));
+                    Runtime.setField(att, "CriticalValue", 1580274226, (object) Std.@string((object) this.getAttribute(rts, Runtime.toInt(Runtime.getField(et, "level", 1919096196, true)), 3)));
+                    Runtime.setField(att, "BreakValue", 1649556050, (object) Std.@string((object) this.getAttribute(rts, Runtime.toInt(Runtime.getField(et, "level", 1919096196, true)), 4)));
                     if (( this.mark == 1 )) {
                         Runtime.setField(att, "Skill1", 288931232, (object) this.getEnemySkill(Runtime.toString(Runtime.getField(this.enemysample[i], "skill", 2115933585, true))));
                     }
