@@ -56,6 +56,8 @@ public class HxGemPanel : haxe.lang.HxObject
 
     public int askedLoc;
 
+    private string askedEquip;
+
     public global::Array<object> selling_ids;
 
     public virtual void MenuOpen()
@@ -192,6 +194,7 @@ public class HxGemPanel : haxe.lang.HxObject
 
         this.asked = gem;
         this.askedLoc = loc;
+        this.askedEquip = e.id;
         HxMessageManager.send(HxMessageCode.U_GEM_INLAY, ( ( ( ( ( "{\"gemId\":\"" + global::Std.@string(global::Reflect.field(gem, "id")) ) + "\",\"equipId\":\"" ) + e.id ) + "\",\"loc\":" ) + loc ) + "}");
     }
 
@@ -232,7 +235,7 @@ public class HxGemPanel : haxe.lang.HxObject
 
         if (( code == HxMessageCode.U_GEM_INLAY ))
         {
-            global::Reflect.setField(this.asked, "equipId", this.chosenEquip().id);
+            global::Reflect.setField(this.asked, "equipId", this.askedEquip);
             global::Reflect.setField(this.asked, "loc", this.askedLoc);
         }
         else if (( code == HxMessageCode.U_GEM_TAKEOFF ))
