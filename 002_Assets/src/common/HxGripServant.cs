@@ -42,6 +42,7 @@ public class HxGripServant : haxe.lang.HxObject
         }
         else
         {
+            this.from = "GripServant";
             HxMessageManager.send(HxMessageCode.D_GRIP, "{}");
         }
     }
