@@ -63,7 +63,10 @@ public class HxMailPanel : haxe.lang.HxObject
         else if (( global::haxe.lang.Runtime.eq(name, "All") || global::haxe.lang.Runtime.eq(name, "System") || global::haxe.lang.Runtime.eq(name, "Private") ))
         {
             this.type = global::haxe.lang.Runtime.toString(name);
-            this.listOut();
+            if (( this.mails != null ))
+            {
+                this.listOut();
+            }
         }
         else if (( global::haxe.lang.Runtime.eq(name, "Read") && ( this.mails != null ) ))
         {
