@@ -52,7 +52,8 @@ public static class Player
                 else { TouchScreenKeyboard.Current.Type(arg); Engine.Run(0.1f); }
                 break;
             case "wait":
-                Engine.Run(float.Parse(arg, System.Globalization.CultureInfo.InvariantCulture));
+                if (!float.TryParse(arg, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out float secs)) output.Add("usage: wait <seconds>");
+                else Engine.Run(secs);
                 break;
             case "screen":
                 output.Add("scene: " + Application.loadedLevelName);
