@@ -26,7 +26,7 @@ public virtual void Update(){
 		InputShowTextMesh.text=keyboard.text;
 		if(keyboard.done){
 			//传值
-			InputString=keyboard.text;
+			InputString=InputShowTextMesh.text;
 			keyboard=null;
 		}
 	}
