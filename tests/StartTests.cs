@@ -49,6 +49,24 @@ public class StartTests
     }
 
     [Fact]
+    public void RefusedServerListShowsTheServersMessage()
+    {
+        string answers = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllText(answers, "{\"1000\": {\"ServerData\": {\"code\": 5, \"content\": \"服务器维护中\"}}}");
+        string o = Play.RunWith(answers, Play.ToServerList.Then("wait 1", "screen"));
+        Assert.Contains("MyMsgObj/Tip: 服务器维护中", o);                      // the content is the message, not the list
+        Assert.DoesNotContain("Exception", o);
+    }
+
+    [Fact]
+    public void WaitWithoutSecondsTellsItsUsageAndThePlayerGoesOn()
+    {
+        string o = Play.Run("wait", "wait 3", "screen");
+        Assert.Contains("usage: wait <seconds>", o);
+        Assert.Contains("Down_Joy_Logo: 当乐", o);
+    }
+
+    [Fact]
     public void ChangeAccountSignsOut()
     {
         string o = Play.Run(Play.ToServerList.Then("click Server_List_Page(Clone)/Close_Btn", "click GUI/Change_Account_Btn", "screen"));
