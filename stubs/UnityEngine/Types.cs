@@ -151,12 +151,17 @@ namespace UnityEngine
     }
     public sealed class Coroutine : YieldInstruction { internal bool done; }
 
+    public class TextAsset : Object { public string text { get; internal set; } }
+
     public static class Resources
     {
         // A view under Resources; an asset of art (material, texture, clip, sound) is a blank placeholder.
         public static Object Load(string path) => Engine.Prefab(path);
+        public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
         public static Object Load(string path, Type t)
         {
+            // A text asset is the file's text (the game's tables: Sql/<table>.json).
+            if (t == typeof(TextAsset)) { var f = System.IO.Path.Combine(Engine.ResourcesDir, path + ".json"); return System.IO.File.Exists(f) ? new TextAsset { name = path, text = System.IO.File.ReadAllText(f) } : null; }
             var g = Engine.Prefab(path);
             if (g != null) return t == typeof(Transform) ? g.transform : t == typeof(GameObject) || t == typeof(Object) ? g : g.GetComponent(t);
             // A window whose view is not written yet is a blank placeholder.
@@ -282,6 +287,8 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public static Camera main => GameObject.FindWithTag("MainCamera")?.GetComponent<Camera>();
+        public static Camera[] allCameras => Engine.AllObjects().Where(g => g.activeInHierarchy).Select(g => g.GetComponent<Camera>()).Where(c => c != null && c.enabled).ToArray();
+        public int cullingMask = -1;
         public bool orthographic;
         public float orthographicSize = 5, fieldOfView = 60;
         public Vector3 ScreenToWorldPoint(Vector3 p) => p;
