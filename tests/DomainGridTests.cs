@@ -2,8 +2,8 @@ using Boo.Lang.Runtime;
 using haxe.lang;
 using Xunit;
 
-// A domain grid (HxDomainGridData): one industry of the black shop. Nothing in the build makes one yet; its
-// reader, BlackShop_Init (a later issue), reads it by name, the way the logic sets it and resets it.
+// A domain grid (HxDomainGridData): one industry of the black shop. Nothing in the build makes one; its
+// reader, BlackShop_Init, reads it by name, the way the logic sets it and resets it.
 [Collection("InGame")]
 public class DomainGridTests
 {

@@ -2,9 +2,8 @@ using System.Linq;
 using haxe.lang;
 using Xunit;
 
-// The enemy info before a gate's battle (HxEnemyManager, shown through HxAgainstInfo). Nothing in this issue calls
-// it yet (its caller and screen, Battle_Array_Before_Battle_Prepare, come later), so the test enters where that
-// caller does, HxEnemyManager.getPoint(1, {point, playerName, difficulty}); the loads it starts come back through
+// The enemy info before a gate's battle (HxEnemyManager, shown through HxAgainstInfo in Battle_Array_Before_Battle_Prepare).
+// The test enters where that caller does, HxEnemyManager.getPoint(1, {point, playerName, difficulty}); the loads it starts come back through
 // HxMain.data_in, and what it sends out (event_out) is checked.
 [Collection("InGame")]
 public class EnemyInfoTests

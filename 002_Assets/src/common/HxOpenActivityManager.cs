@@ -27,7 +27,7 @@ public class HxOpenActivityManager : haxe.lang.HxObject
 
     public static HxOpenActivityManager m_instance;
 
-    // The activities' data and screens come in a later issue; the VIP and diamonds tables' menu icons.
+    // The VIP and diamonds tables' menu icons.
     public virtual void initActivity()
     {
         HxTurnTable.instance().menuInit();
