@@ -161,7 +161,7 @@ namespace UnityEngine
         public static Object Load(string path, Type t)
         {
             // A text asset is the file's text (the game's tables: Sql/<table>.json).
-            if (t == typeof(TextAsset)) { var f = System.IO.Path.Combine(Engine.ResourcesDir, path + ".json"); return System.IO.File.Exists(f) ? new TextAsset { name = path, text = System.IO.File.ReadAllText(f) } : null; }
+            if (t == typeof(TextAsset)) return Engine.ResourceText(path) is string s ? new TextAsset { name = path, text = s } : null;
             var g = Engine.Prefab(path);
             if (g != null) return t == typeof(Transform) ? g.transform : t == typeof(GameObject) || t == typeof(Object) ? g : g.GetComponent(t);
             // A window whose view is not written yet is a blank placeholder.
