@@ -31,7 +31,6 @@ public class Create_Role_Name_Input : MonoBehaviour
 	{
 		if (keyboard != null && keyboard.done)
 		{
-			InputString = keyboard.text.Length > MaxLen ? keyboard.text.Substring(0, MaxLen) : keyboard.text;
 			if (keyboard.text.Length > MaxLen)
 			{
 				InputShowTextMesh.text   = keyboard.text.Substring(0, MaxLen);
@@ -40,6 +39,7 @@ public class Create_Role_Name_Input : MonoBehaviour
 			{
 				InputShowTextMesh.text   = keyboard.text;
 			}
+			InputString = InputShowTextMesh.text;
 			
 			keyboard = null;
 		}
