@@ -24,6 +24,7 @@ public class RechargeTests
         var (code, request) = GameServer.Requests.Last();
         Assert.Equal("1002_100", code);
         Assert.Contains("\"nums\":\"3000\"", request);
+        Assert.StartsWith("https://", SHUserInfo.MAIN_SERVER_LINK);          // the pay's request is not sent in clear text
         Assert.Contains("phone: PayMoney order_1001_1", s);
         Assert.Contains("MyMsgObj/Loading: 加载中...", s);
         s = Player.Do("wait 2") + Player.Do("screen");

@@ -124,9 +124,9 @@ public class Bonjour : MonoBehaviour
 	public static void set_game_main_link()
 	{
 		string gameMainUrl = TpCallDeviceAPI.GetInStance().GetGameMainUrl();
-		SHUserInfo.MAIN_SERVER_LINK = "http://" + gameMainUrl + ".soltazo.example/api/?v=";
-		SHUserInfo.php_login_charge = "http://" + gameMainUrl + ".soltazo.example/api/";
-		SHUserInfo.TokenCheckURL = "http://" + gameMainUrl + ".soltazo.example/api/";
+		SHUserInfo.MAIN_SERVER_LINK = "https://" + gameMainUrl + ".soltazo.example/api/?v=";
+		SHUserInfo.php_login_charge = "https://" + gameMainUrl + ".soltazo.example/api/";
+		SHUserInfo.TokenCheckURL = "https://" + gameMainUrl + ".soltazo.example/api/";
 	}
 	
 	public static string get_game_pf_name()
