@@ -120,12 +120,14 @@ public class Button_Move : UnityEngine.MonoBehaviour
 		{
 			haxe.lang.DynamicObject obj = new haxe.lang.DynamicObject();
 			Reflect.setField(((object)(obj)), "ReceivePage", ((object)(this.MsgReceivePageName)));
-			if (!(DragEndPos.x <= DragStartPos.x))
+			float start = (this.MoveDirection == "Y") ? this.DragStartPos.y : this.DragStartPos.x;
+			float end = (this.MoveDirection == "Y") ? this.DragEndPos.y : this.DragEndPos.x;
+			if (!(end <= start))
 			{
 				Reflect.setField(((object)(obj)), "DragDir", ((object)("Right")));
 				NotificationCenter.DefaultCenter().PostNotification(((object)(this)), "drag_opt_change_page", ((object)(((haxe.lang.DynamicObject)(obj)))));
 			}
-			else if (!(DragStartPos.x <= DragEndPos.x))
+			else if (!(start <= end))
 			{
 				Reflect.setField(((object)(obj)), "DragDir", ((object)("Left")));
 				NotificationCenter.DefaultCenter().PostNotification(((object)(this)), "drag_opt_change_page", ((object)(((haxe.lang.DynamicObject)(obj)))));
